@@ -1,0 +1,10 @@
+using System.Windows;
+
+namespace Garsalin {
+    /// <summary>
+    /// Implemented by objects that reapply their locale when asked.
+    /// </summary>
+    public interface ILocalized {
+        void RefreshLocale();
+    }
+}
