@@ -80,6 +80,58 @@ namespace Garsalin.OpenXml
             // A DataTable already inside another DataSet cannot be added to this new one.
             TransformData(new DataSet() { Tables = { dataTable } }, fileName, includeHeaders);
         }
+        /// <summary>
+        /// Writes the table as one worksheet named after it: a header row of column names when
+        /// includeHeaders is set, then a row per data row. Numbers become number cells, other values
+        /// shared strings, and null or DBNull an empty cell.
+        /// </summary>
+        private static void TransformDataTable(DataTable dataTable, WorkbookPart workbookPart, SharedStringTable sharedStringTable, Sheets sheets, bool includeHeaders)
+        {
+            var worksheetPart = workbookPart.AddNewPart<WorksheetPart>();
+            var sheetData = new SheetData();
+            worksheetPart.Worksheet = new Worksheet();
+            if (dataTable.Columns.Count > 0)
+                worksheetPart.Worksheet.Append(new Columns(Enumerable.Range(1, dataTable.Columns.Count).Select(BuildColumns)));
+            worksheetPart.Worksheet.Append(sheetData);
+
+            var rowIndex = 0;
+            if (includeHeaders)
+                sheetData.Append(BuildRow(++rowIndex, dataTable.Columns.Cast<DataColumn>().Select(c => (object) c.ColumnName), sharedStringTable));
+            foreach (DataRow dataRow in dataTable.Rows)
+                sheetData.Append(BuildRow(++rowIndex, dataRow.ItemArray, sharedStringTable));
+            worksheetPart.Worksheet.Save();
+
+            sheets.Append(new Sheet
+            {
+                Id = workbookPart.GetIdOfPart(worksheetPart),
+                SheetId = (sheets.Elements<Sheet>().Count() + 1).ToOpenXmlValue(),
+                Name = dataTable.TableName,
+            });
+        }
+        private static Row BuildRow(int rowIndex, IEnumerable<object> values, SharedStringTable sharedStringTable)
+        {
+            var row = new Row { RowIndex = rowIndex.ToOpenXmlValue() };
+            var columnIndex = 0;
+            foreach (var value in values)
+            {
+                var cell = new Cell { CellReference = GetCellReference(rowIndex, ++columnIndex) };
+                if (value != null && value != DBNull.Value)
+                {
+                    if (IsNumeric(value))
+                    {
+                        cell.DataType = CellValues.Number;
+                        cell.CellValue = new CellValue(Double.Parse(Convert.ToString(value)).ToString(System.Globalization.CultureInfo.InvariantCulture));
+                    }
+                    else
+                    {
+                        cell.DataType = CellValues.SharedString;
+                        cell.CellValue = new CellValue(sharedStringTable.GetStringIndex(Convert.ToString(value)).ToString());
+                    }
+                }
+                row.Append(cell);
+            }
+            return row;
+        }
         private static Boolean IsNumeric(Object obj)
         {
             Double num;
