@@ -1,8 +1,15 @@
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
+using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Text;
+using System.Text.RegularExpressions;
+using System.Windows;
+using System.Windows.Input;
+using System.Windows.Interop;
+using System.Windows.Media;
 
 namespace Garsalin {
 
@@ -22,14 +29,96 @@ namespace Garsalin {
             }
         }
 
-        /// <summary>The index of the first item that matches, or -1 when none does.</summary>
-        public static int IndexOf<T>(this IEnumerable<T> items, Func<T, bool> predicate) {
+        /// <summary>
+        /// The index of the occurrence-th item that matches (1 is the first), or -1 when there are
+        /// fewer matches.
+        /// </summary>
+        public static int IndexOf<T>(this IEnumerable<T> items, Func<T, bool> predicate, int occurrence = 1) {
             var index = 0;
             foreach (var item in items) {
-                if (predicate(item)) return index;
+                if (predicate(item) && --occurrence <= 0) return index;
                 index++;
             }
             return -1;
+        }
+
+        /// <summary>The index of the first item that matches; when none does, -1, or an exception if required.</summary>
+        public static int IndexOf<T>(this IEnumerable<T> items, Func<T, bool> predicate, bool required) {
+            var index = items.IndexOf(predicate);
+            if (index < 0 && required) throw new InvalidOperationException("No item matches.");
+            return index;
+        }
+
+        /// <summary>The first type of that full name in the assemblies, or null.</summary>
+        public static Type FirstByFullName(this IEnumerable<Assembly> assemblies, string fullName) {
+            return assemblies.Select(a => a.GetType(fullName, false)).FirstOrDefault(t => t != null);
+        }
+
+        public static string PathCombine(this string path, params string[] paths) {
+            return Path.Combine(new[] { path }.Concat(paths).ToArray());
+        }
+
+        /// <summary>Joins an address and a relative path with one slash between them.</summary>
+        public static string PathCombineUnix(this string path, string relativePath) {
+            return path.TrimEnd('/') + "/" + relativePath.TrimStart('/');
+        }
+
+        /// <summary>
+        /// The exception's type, message and stack trace, then those of each inner exception, with
+        /// the text that buildPathRegex matches (the build machine's source paths) taken out.
+        /// </summary>
+        public static string GetFullDetails(this Exception exception, Regex buildPathRegex = null) {
+            var details = new StringBuilder();
+            for (var e = exception; e != null; e = e.InnerException) {
+                details.AppendFormat("{0}: {1}\r\n{2}\r\n\r\n", e.GetType().FullName, e.Message, e.StackTrace);
+            }
+            var text = details.ToString().TrimEnd();
+            return buildPathRegex == null ? text : buildPathRegex.Replace(text, string.Empty);
+        }
+
+        /// <summary>The version as major.minor.build, as the program shows it.</summary>
+        public static string ToValdenoStyleString(this Version version) {
+            return string.Format("{0}.{1}.{2}", version.Major, version.Minor, version.Build);
+        }
+
+        static readonly DateTime SqlServerMinDate = new DateTime(1753, 1, 1), SqlServerMaxDate = new DateTime(9999, 12, 31, 23, 59, 59, 997);
+
+        /// <summary>Whether the date is empty or within the range a SQL Server datetime holds.</summary>
+        public static bool IsSqlServerRangeConstrained(this DateTime? date) {
+            return date == null || (date >= SqlServerMinDate && date <= SqlServerMaxDate);
+        }
+
+        /// <summary>The date moved into the range a SQL Server datetime holds.</summary>
+        public static DateTime? ApplySqlServerRangeConstraint(this DateTime? date) {
+            return date == null ? date : date < SqlServerMinDate ? SqlServerMinDate : date > SqlServerMaxDate ? SqlServerMaxDate : date;
+        }
+
+        /// <summary>Ctrl with the mouse wheel scales the window's content between half and three times.</summary>
+        public static Window InstallZoom(this Window window) {
+            var scale = new ScaleTransform(1, 1);
+            window.PreviewMouseWheel += (s, e) => {
+                var content = window.Content as FrameworkElement;
+                if (content == null || Keyboard.Modifiers != ModifierKeys.Control) return;
+                scale.ScaleX = scale.ScaleY = Math.Max(0.5, Math.Min(3, scale.ScaleX + (e.Delta > 0 ? 0.1 : -0.1)));
+                content.LayoutTransform = scale;
+                e.Handled = true;
+            };
+            return window;
+        }
+
+        /// <summary>Extends the glass frame over the whole window where the desktop composes glass.</summary>
+        public static void VistaGlass(this Window window) {
+            Action apply = () => {
+                bool enabled;
+                var handle = new WindowInteropHelper(window).Handle;
+                if (Environment.OSVersion.Version.Major < 6 || Windows.DwmIsCompositionEnabled(out enabled) != 0 || !enabled) return;
+                window.Background = Brushes.Transparent;
+                HwndSource.FromHwnd(handle).CompositionTarget.BackgroundColor = Colors.Transparent;
+                var margins = new Windows.Margins { Left = -1, Right = -1, Top = -1, Bottom = -1 };
+                Windows.DwmExtendFrameIntoClientArea(handle, ref margins);
+            };
+            if (new WindowInteropHelper(window).Handle != IntPtr.Zero) apply();
+            else window.SourceInitialized += (s, e) => apply();
         }
 
         /// <summary>

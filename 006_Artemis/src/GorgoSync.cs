@@ -1,7 +1,6 @@
 using Artemis.DataStore;
 using Garsalin;
 using Garsalin.OpenXml;
-using Garsalin.Wpf;
 using Gorgo.Client;
 using Gorgo.Client.Reports;
 using Gorgo.Client.Synchronization;

@@ -6,7 +6,6 @@ using Artemis.Purchasing.Controls;
 using Artemis.Data;
 using System.Windows.Markup;
 using System.Windows.Resources;
-using Garsalin.Interfaces;
 using Telerik.Windows.Controls;
 
 namespace Artemis.Controls
