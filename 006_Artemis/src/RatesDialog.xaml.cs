@@ -26,7 +26,7 @@ using Artemis.Purple.App;
 using Artemis.Purple.App.Server;
 using Artemis.Purple.ApplicationData;
 
-using Strings = Artemis.Purple.Resources.Strings;
+using Strings = Artemis.Strings;
 
 namespace Artemis
 	{

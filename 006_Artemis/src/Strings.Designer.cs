@@ -2,9 +2,8 @@ namespace Artemis {
     using System;
     
     
-    public class Strings : Garsalin.StringTableBase {
+    public partial class Strings : Garsalin.StringTableBase {
 
-        public static System.Globalization.CultureInfo Culture { get; set; }
 
         public static string AwayDialog_Save {
             get {

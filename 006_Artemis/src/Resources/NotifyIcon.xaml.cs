@@ -16,7 +16,7 @@ using Hardcodet.Wpf.TaskbarNotification;
 using Artemis.Purple.App;
 using Artemis.Purple.ApplicationData;
 
-using Strings = Artemis.Purple.Resources.Strings;
+using Strings = Artemis.Strings;
 
 namespace Artemis.Resources
 	{
