@@ -731,6 +731,7 @@ namespace Aristotle.Client
                     }
 
                     break;
+                case RequestContentType.ApplicationJson:
                 case RequestContentType.MicrosoftJson:
                     webRequest.ContentType = "application/json";
 
