@@ -11,7 +11,6 @@ using Artemis;
 using System.Windows.Threading;
 using Garsalin;
 using Microsoft.Win32;
-using Artemis.Tools;
 using System.Windows.Media.Animation;
 
 namespace Artemis

@@ -1,4 +1,3 @@
-using Akston.Client;
 using System;
 using System.Collections.Generic;
 using System.Data;

@@ -1,8 +1,6 @@
 using Aristotle;
 using Aristotle.Client;
 using Artemis.DataStore;
-using Artemis.Sync;
-using Artemis.UI;
 using IronPython;
 using IronPython.Hosting;
 using IronPython.Runtime;

@@ -1,6 +1,5 @@
 using Garsalin;
 using Artemis.DataStore;
-using Artemis.UI;
 using System;
 using System.Windows;
 using System.Windows.Controls;

@@ -1,6 +1,5 @@
 using Garsalin;
 using Artemis.DataStore;
-using Artemis.UI;
 using System;
 using System.Linq;
 using System.Threading;

@@ -22,9 +22,6 @@ using System.Windows.Media.Effects;
 
 using Garsalin;
 
-using Artemis.Purple.App;
-using Artemis.Purple.App.Server;
-using Artemis.Purple.ApplicationData;
 
 using Strings = Artemis.Strings;
 

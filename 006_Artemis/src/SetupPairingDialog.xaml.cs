@@ -1,4 +1,3 @@
-using Akston.Client.Grindstone3;
 using Artemis.DataStore;
 using Gorgo.Client.Synchronization;
 using Garsalin;

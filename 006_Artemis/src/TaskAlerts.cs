@@ -4,7 +4,6 @@ using System.Linq;
 using System.Data.SqlServerCe;
 using System.Data;
 using Garsalin;
-using Artemis.DataStore.Entities;
 using System.Windows.Input;
 using System.Globalization;
 

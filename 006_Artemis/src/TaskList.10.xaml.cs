@@ -3,18 +3,12 @@ using System.Windows;
 using Microsoft.Win32;
 using System.Windows.Forms;
 using Microsoft.Scripting;
-using Artemis.XmlSettings;
 using System.Windows.Threading;
-using Artemis.Sterol.Objects;
 using Telerik.Windows.Data;
-using Aristotle.UI.Extensions;
 using System.Windows.Controls;
-using Artemis.XmlSettings.Core;
 using IronPython.Hosting;
-using Artemis.Sterol.Extensions;
 using Telerik.Windows.Controls;
 using Gorgo.Client.Synchronization;
-using Aristotle.ClientApp.Extensions;
 using Telerik.Windows.Controls.GridView;
 using Telerik.Windows.DragDrop.Primitives;
 

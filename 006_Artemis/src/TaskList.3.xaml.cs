@@ -12,7 +12,6 @@ using Artemis.DataStore;
 using Garsalin;
 using Telerik.Windows.Controls;
 using Telerik.Windows.Controls.GridView;
-using Akston.Client.Grindstone3;
 
 namespace Artemis
 {

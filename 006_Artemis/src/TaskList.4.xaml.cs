@@ -16,7 +16,6 @@ using System.Windows.Threading;
 using Artemis;
 using Artemis.Dilios.Objects;
 using Artemis.DataStore;
-using Artemis.Zeno.Client;
 using Gorgo.Client;
 using Hardcodet.Wpf.TaskbarNotification;
 using Telerik.Windows;

@@ -14,7 +14,6 @@ using Telerik.Windows.Data;
 using Aristotle.Client;
 using Artemis.DataStore;
 using Artemis.Localization;
-using Artemis.TroubleReports;
 using Telerik.Windows.Controls.ScheduleView;
 using Telerik.Windows.Controls.Data;
 using Artemis.VectorGraphics;

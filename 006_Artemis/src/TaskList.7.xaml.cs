@@ -1,5 +1,3 @@
-using Akston.Client;
-using Artemis.LGM2;
 using Garsalin;
 using Gorgo.Client;
 using Telerik.Windows.Data;

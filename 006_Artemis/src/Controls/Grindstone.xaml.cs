@@ -2,8 +2,6 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Ink;
 using System.Windows.Media.Animation;
-using Artemis.Purchasing.Controls;
-using Artemis.Data;
 using System.Windows.Markup;
 using System.Windows.Resources;
 using Telerik.Windows.Controls;

@@ -1,4 +1,3 @@
-using Akston.Client;
 using System;
 using System.Linq;
 using System.Windows.Data;

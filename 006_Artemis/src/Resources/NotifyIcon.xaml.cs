@@ -13,8 +13,6 @@ using Telerik.Windows.Controls.ScheduleView;
 using Telerik.Windows.Controls.GridView;
 using Hardcodet.Wpf.TaskbarNotification;
 
-using Artemis.Purple.App;
-using Artemis.Purple.ApplicationData;
 
 using Strings = Artemis.Strings;
 
