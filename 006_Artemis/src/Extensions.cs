@@ -78,6 +78,15 @@ namespace Artemis {
          return hs.HasValue ? (HourSpan?)hs.Value.ApplyGranularity( to ) : null;
       }
 
+      /// <summary>
+      /// The number the text reads as in the current culture, or null when it is blank or no
+      /// number.
+      /// </summary>
+      public static double? NumericValue( this string text ) {
+         double value;
+         return double.TryParse( text, System.Globalization.NumberStyles.Float | System.Globalization.NumberStyles.AllowThousands, System.Globalization.CultureInfo.CurrentCulture, out value ) ? (double?)value : null;
+      }
+
    }
 
 }

@@ -238,7 +238,7 @@ namespace Artemis
         {
             switch (display)
             {
-                case TimeValueDisplay.DecimalHours:
+                case TimeValueDisplay.HoursRoundedToHundredths:
                     // Uses the current culture's decimal separator, with two places: 90 minutes
                     // gives 1.50.
                     return TotalHours.ToString("0.00");
