@@ -222,7 +222,7 @@ namespace Artemis
 			{
 				RelativeSource = new RelativeSource(RelativeSourceMode.FindAncestor)
 				{
-					AncestorType = typeof(Grid),
+					AncestorType = typeof(System.Windows.Controls.Grid),
 				},
 				Converter = (IValueConverter)FindResource("SubtractedByConverter"),
 				ConverterParameter = 270d + viewLabel.ActualWidth,
