@@ -1,0 +1,127 @@
+using System;
+using System.Collections.Generic;
+using System.Data.SqlServerCe;
+using System.IO;
+using System.Linq;
+using System.Threading;
+using Artemis;
+using Xunit;
+
+// The data layer is shared static state: these tests run one after another.
+[CollectionDefinition("Database", DisableParallelization = true)]
+public class DatabaseCollection { }
+
+[Collection("Database")]
+public class DatabaseTests : IDisposable
+{
+    readonly string path = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".gsdb");
+    readonly string connectionString;
+
+    public DatabaseTests()
+    {
+        connectionString = Database.GenerateConnectionString(path);
+        using (var engine = new SqlCeEngine(connectionString))
+            engine.CreateDatabase();
+        Database.Open(connectionString);
+    }
+
+    public void Dispose()
+    {
+        Database.Close();
+        File.Delete(path);
+    }
+
+    static List<T> WaitFor<T>(Func<List<T>> retrieve, int count)
+    {
+        // The interlocker writes on a pool thread.
+        var result = retrieve();
+        for (var i = 0; i < 200 && result.Count != count; i++)
+        {
+            Thread.Sleep(25);
+            result = retrieve();
+        }
+        return result;
+    }
+
+    List<Task> TaskById(Guid id)
+    {
+        return Database.TaskInterlocker.Retrieve("a.Id = @id", new Dictionary<string, object> { { "@id", id } }).ToList();
+    }
+
+    [Fact]
+    public void TaskInsertedThroughInterlockerIsReadBackFromTheFile()
+    {
+        var field = new CustomField { Name = "Client" };
+        Database.CustomFieldInterlocker.Insert(new[] { field });
+        var task = new Task { Name = "Write report", Notes = "weekly", Estimate = HourSpan.FromHours(2), Due = new DateTime(2026, 12, 24, 17, 0, 0) };
+        task.CustomValues.Add(field.Id, "Acme");
+        Database.TaskInterlocker.Insert(new[] { task });
+        WaitFor(() => TaskById(task.Id), 1);
+        Database.TimeInterlocker.Insert(new[] { new Time { TaskId = task.Id, Start = new DateTime(2026, 12, 1, 9, 0, 0), End = new DateTime(2026, 12, 1, 10, 30, 0) } });
+        WaitFor(() => Database.TimeInterlocker.Retrieve("i.TaskId = @id", new Dictionary<string, object> { { "@id", task.Id } }).ToList(), 1);
+
+        // Opened again: the schema is kept and the rows come from the file.
+        Database.Close();
+        Database.Open(connectionString);
+        var read = TaskById(task.Id).Single();
+
+        Assert.Equal("Write report", read.Name);
+        Assert.Equal("weekly", read.Notes);
+        Assert.Equal(HourSpan.FromHours(2), read.Estimate);
+        Assert.Equal(new DateTime(2026, 12, 24, 17, 0, 0), read.Due);
+        Assert.Null(read.Complete);
+        Assert.Equal("Acme", read.CustomValues[field.Id]);
+        Assert.Equal(HourSpan.FromMinutes(90), read.TotalTime);
+        Assert.Equal(new DateTime(2026, 12, 1, 9, 0, 0), read.EarliestTimeStart);
+        Assert.Equal("Client", Database.CustomFieldInterlocker.RetrieveFromCache().Single().Name);
+    }
+
+    [Fact]
+    public void DeletingTaskDeletesItsTimes()
+    {
+        var task = new Task { Name = "Old" };
+        Database.TaskInterlocker.Insert(new[] { task });
+        WaitFor(() => TaskById(task.Id), 1);
+        Database.TimeInterlocker.Insert(new[] { new Time { TaskId = task.Id, Start = DateTime.Today, End = DateTime.Today.AddHours(1) } });
+        Func<List<Guid>> times = () =>
+        {
+            var ids = new List<Guid>();
+            Database.Execute(db =>
+            {
+                using (var cmd = db.CreateCommand())
+                {
+                    cmd.CommandText = "SELECT Id FROM Times";
+                    using (var reader = cmd.ExecuteReader())
+                        while (reader.Read())
+                            ids.Add(reader.GetGuid(0));
+                }
+            });
+            return ids;
+        };
+        WaitFor(times, 1);
+
+        Database.TaskInterlocker.Delete(new[] { task.Id });
+
+        Assert.Empty(WaitFor(() => TaskById(task.Id), 0));
+        Assert.Empty(WaitFor(times, 0));
+    }
+
+    [Fact]
+    public void ChargeFollowsTheRate()
+    {
+        decimal charge = 0;
+        HourSpan duration = HourSpan.Zero;
+        Action<decimal, HourSpan> result = (c, d) => { charge = c; duration = d; };
+
+        // Four blocks an hour: 20 minutes are charged as two blocks.
+        Database.Charge(new Rate { Charge = 60m, Blocks = 4 }, HourSpan.FromMinutes(20), result);
+        Assert.Equal(30m, charge);
+        Assert.Equal(HourSpan.FromMinutes(30), duration);
+
+        Database.Charge(new Rate { Charge = 60m }, HourSpan.FromMinutes(20), result);
+        Assert.Equal(20m, Math.Round(charge, 2));
+
+        Database.Charge(new Rate { Charge = 500m, Fixed = true }, HourSpan.FromHours(7), result);
+        Assert.Equal(500m, charge);
+    }
+}
