@@ -1,5 +1,6 @@
 using Artemis.DataStore;
 using Artemis.Dilios.Objects;
+using Config = Artemis.Dilios.Objects.Config;
 using Garsalin;
 using System;
 using System.Collections.Generic;
@@ -147,7 +148,7 @@ namespace Artemis
 							progress.Maximum = p.CustomFields.Count + p.Rates.Count + p.Tasks.Count;
 
 							// Move all custom fields (migrating database format over to 2.0 format) if not already migrated
-							p.CustomFields.Where(cf => !customFields.ContainsKey(cf.Name.Trim().ToLower())).Each(delegate(CustomField cf)
+							p.CustomFields.Where(cf => !customFields.ContainsKey(cf.Name.Trim().ToLower())).Each(delegate(Artemis.Dilios.Objects.CustomField cf)
 							{
 								progress.Value++;
 								status.ChangeStatus(String.Format(Strings.ImportDiliosDatabase_TransformingCustomField, p.Name, progress.Value, p.CustomFields.Count));
@@ -179,7 +180,7 @@ namespace Artemis
 
 							// Rates are deduplicated across profiles by trimmed, lowercased name,
 							// the same way as custom fields.
-							p.Rates.Where(r => !rates.ContainsKey(r.Name.Trim().ToLower())).Each(delegate(Rate r)
+							p.Rates.Where(r => !rates.ContainsKey(r.Name.Trim().ToLower())).Each(delegate(Artemis.Dilios.Objects.Rate r)
 							{
 								progress.Value++;
 
@@ -254,7 +255,7 @@ namespace Artemis
 								}
 								
 								// Create the times
-								task.Times.Each(delegate(Time time)
+								task.Times.Each(delegate(Artemis.Dilios.Objects.Time time)
 								{
 									using (var cmd = connection.CreateCommand())
 									{
@@ -346,7 +347,7 @@ namespace Artemis
 						var customFields = new Dictionary<string, Guid>();
 
 						// Move all custom fields (migrating database format over to 2.0 format)
-						p.CustomFields.Each(delegate(CustomField cf)
+						p.CustomFields.Each(delegate(Artemis.Dilios.Objects.CustomField cf)
 						{
 							progress.Value++;
 							status.ChangeStatus(String.Format(Strings.ImportDiliosDatabase_TransformingCustomField, p.Name, progress.Value, p.CustomFields.Count));
@@ -376,7 +377,7 @@ namespace Artemis
 						// Move all rates
 						var rates = new Dictionary<string, Guid>();
 
-						p.Rates.Each(delegate (Rate r)
+						p.Rates.Each(delegate(Artemis.Dilios.Objects.Rate r)
 						{
 							progress.Value++;
 
@@ -441,7 +442,7 @@ namespace Artemis
 							}
 
 							// Create the times
-							task.Times.Each(delegate(Time time)
+							task.Times.Each(delegate(Artemis.Dilios.Objects.Time time)
 							{
 								// Save the time
 								using(var cmd = connection.CreateCommand())

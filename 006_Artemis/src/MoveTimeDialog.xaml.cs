@@ -54,7 +54,7 @@ namespace Artemis
 
                     // perform the move
                     var timeIds = times.Select(t => t.Id).ToArray();
-                    var timing = Background.GetInstance<Timing>();
+                    var timing = Artemis.Background.GetInstance<Timing>();
                     var activeTimeId = timing.ActiveTimeId;
                     // A null active id becomes Guid.Empty, which matches no time id, so nothing is
                     // stopped when no timer runs.

@@ -138,7 +138,7 @@ namespace Artemis
 
 							WPF.Disjoin(() =>
 							{
-								var timing = Background.GetInstance<Timing>();
+								var timing = Artemis.Background.GetInstance<Timing>();
 								var activeTimeId = timing.ActiveTimeId;
 
 								// Load times
@@ -578,7 +578,7 @@ namespace Artemis
 			TaskTemporalFieldUpdater.Change(TimeSpan.Zero, TimeSpan.FromMilliseconds(Timeout.Infinite)); // Kick off the timer
 
 			// Setup timing auto-restart
-			var timing = Background.GetInstance<Timing>();
+			var timing = Artemis.Background.GetInstance<Timing>();
 
 			// The current timing task and time are recorded as the starting point for
 			// auto-restart.

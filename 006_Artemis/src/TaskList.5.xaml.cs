@@ -462,7 +462,7 @@ namespace Artemis
 					return;
 				}
 			}
-			Timing t = Background.GetInstance<Timing>();
+			Timing t = Artemis.Background.GetInstance<Timing>();
 			t.Start(taskGridView.SelectedItems.Cast<Task>().First().Id);
 		}
 
@@ -486,7 +486,7 @@ namespace Artemis
 			StartTiming();
 			// Closes only if a task was selected and timing actually became active, so a failed
 			// start leaves the window open.
-			if (taskGridView.SelectedItems.Count > 0 && Background.GetInstance<Timing>().IsActive)
+			if (taskGridView.SelectedItems.Count > 0 && Artemis.Background.GetInstance<Timing>().IsActive)
 			{
 				Close();
 			}
@@ -499,7 +499,7 @@ namespace Artemis
 
 		private static void StopTiming()
 		{
-			Timing t = Background.GetInstance<Timing>();
+			Timing t = Artemis.Background.GetInstance<Timing>();
 			t.Stop(false);
 		}
 
@@ -518,7 +518,7 @@ namespace Artemis
 				// command _is_ cleared and _must_ be manually set before changing
 				// Timing.TheView.DateRange or nothing happens, though no exception is
 				// thrown.
-				Background.GetInstance<Timing>().ResetDateRange();
+				Artemis.Background.GetInstance<Timing>().ResetDateRange();
 			}
 		}
 

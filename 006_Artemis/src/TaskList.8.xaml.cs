@@ -60,12 +60,12 @@ namespace Artemis
 						start = t.Start.Value;
 					if (t.End > end)
 						end = t.End.Value;
-					duration += t.Duration;
+					duration += t.Duration.Value;
 					// Unbilled entries add to the total duration but not to the charged duration,
 					// so the two can differ. Charge stays null until some entry has one.
 					if (t.Charge.HasValue)
 					{
-						chargeDuration += t.Duration;
+						chargeDuration += t.Duration.Value;
 						charge = (charge ?? 0.0M) + t.Charge.Value;
 					}
 				});
