@@ -100,7 +100,7 @@ namespace Artemis {
             if(attributes.Length > 0)
                 return attributes[0].Graphic;
 
-            return typeof(GIcon);
+            return typeof(Artemis.Controls.Grindstone);
         }
 
         private static int GetPoints(DataStore.Achievements achievement) {
@@ -141,7 +141,7 @@ namespace Artemis {
                               Garsalin.ResourceManager.GetString("Achievement_Category_General"),
                        Graphic = (attributes.Length > 0) ?
                               System.Activator.CreateInstance(attributes[0].Graphic) :
-                              new GIcon(),
+                              new Artemis.Controls.Grindstone(),
                        Points = points,
                        Awarded = awarded,
                    };
