@@ -29,6 +29,29 @@ namespace System.Data.SqlServerCe
             }
         }
 
+        // Rewrites the database compactly: in place when the destination names no other file (a new
+        // Password there changes nothing, as SQLite has none), else into that new file.
+        public void Compact(string destinationConnectionString)
+        {
+            var builder = new DbConnectionStringBuilder { ConnectionString = destinationConnectionString ?? string.Empty };
+            var source = GetDataSource(this.LocalConnectionString);
+            var destination = builder.ContainsKey("Data Source") || builder.ContainsKey("DataSource") ? GetDataSource(builder.ConnectionString) : source;
+            using (var connection = OpenSqlite(this.LocalConnectionString, SqliteOpenMode.ReadWrite))
+            using (var command = connection.CreateCommand())
+            {
+                if (Path.GetFullPath(destination) == Path.GetFullPath(source))
+                    command.CommandText = "VACUUM";
+                else if (File.Exists(destination))
+                    throw new SqlCeException(25114, "The database file already exists: " + destination);
+                else
+                {
+                    command.CommandText = "VACUUM INTO @destination";
+                    command.Parameters.AddWithValue("@destination", destination);
+                }
+                SqlCeException.Wrap(command.ExecuteNonQuery);
+            }
+        }
+
         public void Dispose() { }
 
         internal static string GetDataSource(string connectionString)
