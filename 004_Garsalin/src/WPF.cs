@@ -44,9 +44,13 @@ namespace Garsalin {
             }
         }
 
-        /// <summary>Lets the dispatcher finish the work queued so far (layout, rendering, bindings).</summary>
+        /// <summary>
+        /// Lets the UI thread finish the work queued so far (layout, rendering, bindings); from
+        /// another thread it waits until that is done.
+        /// </summary>
         public static void DoEvents() {
-            Dispatcher.CurrentDispatcher.Invoke(DispatcherPriority.Background, new Action(() => { }));
+            var dispatcher = Application.Current == null ? Dispatcher.CurrentDispatcher : Application.Current.Dispatcher;
+            dispatcher.Invoke(DispatcherPriority.Background, new Action(() => { }));
         }
 
         /// <summary>0 without graphics hardware acceleration, 1 partial, 2 full.</summary>
