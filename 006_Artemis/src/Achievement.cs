@@ -56,37 +56,37 @@ namespace Artemis {
                 // If the user doesn't already have this achievement,
                 // check other achievements to see if the user has now
                 // earned some meta-achievement badge
-                if(!App.Config.Achievements.Contains(Achievements.LearnerBadge) &&
-                    Enumerable.Range((int)Achievements.InputMethods, (int)Achievements.EditorInterface - (int)Achievements.InputMethods + 1)
+                if(!App.Config.Achievements.Contains(Achievements.ProductivityMastery) &&
+                    Enumerable.Range((int)Achievements.TimingSwitch, (int)Achievements.SelectTaskInStopwatch - (int)Achievements.TimingSwitch + 1)
                   .Cast<Achievements>().Except(App.Config.Achievements).Count() == 0) {
                     // Recursive call re-enters the same lock, which Monitor allows on one thread;
                     // the nested call also reruns every badge check, and the Contains guard stops
                     // a badge from being awarded twice.
-                    Award(Achievements.LearnerBadge);
+                    Award(Achievements.ProductivityMastery);
                 }
 
-                if(!App.Config.Achievements.Contains(Achievements.MilestoneAchieverBadge) &&
-                   Enumerable.Range((int)Achievements.FirstQuest, (int)Achievements.WorldMapMode - (int)Achievements.FirstQuest + 1)
+                if(!App.Config.Achievements.Contains(Achievements.ManagementMastery) &&
+                   Enumerable.Range((int)Achievements.ModifyMultipleTasks, (int)Achievements.ClearFilters - (int)Achievements.ModifyMultipleTasks + 1)
                   .Cast<Achievements>().Except(App.Config.Achievements).Count() == 0) {
-                    Award(Achievements.MilestoneAchieverBadge);
+                    Award(Achievements.ManagementMastery);
                 }
 
-                if(!App.Config.Achievements.Contains(Achievements.AchievementUnlockedBadge) &&
-                    Enumerable.Range((int)Achievements.NoteAccuracy, (int)Achievements.GrindstoneStakhanovite - (int)Achievements.NoteAccuracy + 1)
+                if(!App.Config.Achievements.Contains(Achievements.TaskForceMastery) &&
+                    Enumerable.Range((int)Achievements.PairWithTaskForce, (int)Achievements.SendModificationToTaskForce - (int)Achievements.PairWithTaskForce + 1)
                   .Cast<Achievements>().Except(App.Config.Achievements).Count() == 0) {
-                    Award(Achievements.AchievementUnlockedBadge);
+                    Award(Achievements.TaskForceMastery);
                 }
 
-                if(!App.Config.Achievements.Contains(Achievements.TimeTrialerBadge) &&
-                    Enumerable.Range((int)Achievements.TimeTrialNoteMaster, (int)Achievements.Speedster - (int)Achievements.TimeTrialNoteMaster + 1)
+                if(!App.Config.Achievements.Contains(Achievements.PowerUserMastery) &&
+                    Enumerable.Range((int)Achievements.CustomizeAggregates, (int)Achievements.UseGlobalHotKey - (int)Achievements.CustomizeAggregates + 1)
                   .Cast<Achievements>().Except(App.Config.Achievements).Count() == 0) {
-                    Award(Achievements.TimeTrialerBadge);
+                    Award(Achievements.PowerUserMastery);
                 }
 
-                if(!App.Config.Achievements.Contains(Achievements.Gamer101Badge) &&
-                    Enumerable.Range((int)Achievements.I_woke_up_in_a_dungeon, (int)Achievements.I_completed_the_game - (int)Achievements.I_woke_up_in_a_dungeon + 1)
+                if(!App.Config.Achievements.Contains(Achievements.UpAndRunning) &&
+                    Enumerable.Range((int)Achievements.FirstLaunch, (int)Achievements.DiscoverAchievementList - (int)Achievements.FirstLaunch + 1)
                   .Cast<Achievements>().Except(App.Config.Achievements).Count() == 0) {
-                    Award(Achievements.Gamer101Badge);
+                    Award(Achievements.UpAndRunning);
                 }
             }
         }

@@ -85,7 +85,7 @@ namespace Artemis
 									{
 										if ((!(c.Tag is string) || (string)c.Tag != "dyTotalTime" || a.Operation != typeof(AggregateFunctions.HourSpanSumFunction)))
 										{
-											Achievement.Award(Achievements.TotalDistractionThievery);
+											Achievement.Award(Achievements.CustomizeAggregates);
 										}
 									}
 								}

@@ -224,7 +224,7 @@ namespace Artemis
                 }
 
                 // This is only reached when CreateDatabase did not throw.
-                Achievement.Award(Achievements.OpenOrganizer);
+                Achievement.Award(Achievements.CreateDatabase);
 
                 // Setting DialogResult closes the window and makes ShowDialog return true in
                 // Present.

@@ -30,7 +30,7 @@ namespace Artemis {
                     Finish = DateTime.Now + TimeSpan.FromSeconds(preset.Duration),
                 };
                 //  achievement
-                Achievement.Award(Artemis.DataStore.Achievements.EggTimerFromPreset);
+                Achievement.Award(Artemis.DataStore.Achievements.LaunchEggTimerPreset);
             }
             WPF.Join(() => {
                 var dialog = new EggTimerDialog { Alert = Strings.GridViewFilterDistinctValueNull };
@@ -73,7 +73,7 @@ namespace Artemis {
                             //  achievement
                             timingDisplayAmount.Text = HourSpan.FromTimeSpan(TimeSpan.Zero).ToString();
                             Stop();
-                            Achievement.Award(Achievements.farewell);
+                            Achievement.Award(Achievements.FinishEggTimer);
 
                             // After expiry Duration falls back to the first length set, and
                             // FreshDuration is cleared so the next ResetDuration records a new

@@ -74,7 +74,7 @@ namespace Artemis
 						else
 							preset.Duration = (dlg.finishAtValue.SelectedValue.Value - DateTime.Now).TotalSeconds;
 
-						Achievement.Award(Achievements.MakeYourOwnBreakfast);
+						Achievement.Award(Achievements.LaunchEggTimerPreset);
 					}
 				}
 

@@ -1050,7 +1050,7 @@ WHERE
 
                         // The award is given when at least one item was accepted.
                         if (rejectedCustomFields.Length < customFields.Count)
-                            Achievement.Award(Achievements.Glider);
+                            Achievement.Award(Achievements.SendModificationToTaskForce);
                     }
                 }
             }
@@ -1533,7 +1533,7 @@ WHERE
                         });
 
                         if (rejectedTasks.Length < tasks.Count)
-                            Achievement.Award(Achievements.Glider);
+                            Achievement.Award(Achievements.SendModificationToTaskForce);
                     }
                 }
             }
@@ -1814,7 +1814,7 @@ WHERE
                         });
 
                         if (rejectedTimes.Length < times.Count)
-                            Achievement.Award(Achievements.Glider);
+                            Achievement.Award(Achievements.SendModificationToTaskForce);
                     }
                 }
             }
@@ -1911,7 +1911,7 @@ WHERE
                     }
                     // The award is given when at least one field was accepted.
                     if (customFieldIds.Count(id => !id.HasValue) < customFields.Length)
-                        Achievement.Award(Achievements.Amphibious);
+                        Achievement.Award(Achievements.SubmitCustomFieldToTaskForce);
                     App.ExecuteDataStoreOperation(db =>
                     {
                         for (var i = 0; i < customFields.Length; i++)
@@ -2010,7 +2010,7 @@ WHERE
                             };
                         }
                         if (taskIds.Count(id => !id.HasValue) < tasks.Length)
-                            Achievement.Award(Achievements.TaskForceMember);
+                            Achievement.Award(Achievements.SubmitTaskToTaskForce);
                         for (var i = 0; i < tasks.Length; i++)
                         {
                             var t = tasks[i];
@@ -2120,7 +2120,7 @@ WHERE
                             };
                         }
                         if (timeIds.Count(id => !id.HasValue) < submittableTimes.Length)
-                            Achievement.Award(Achievements.MortarBattalion);
+                            Achievement.Award(Achievements.SubmitTimeToTaskForce);
                         // The server's answer lines up with submittableTimes, not with the input
                         // array, so the loop must walk the filtered list.
                         for (var i = 0; i < submittableTimes.Length; i++)

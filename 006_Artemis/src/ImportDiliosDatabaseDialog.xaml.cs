@@ -110,7 +110,7 @@ namespace Artemis
 						db.CreateDatabase();
 					}
 
-					Achievement.Award(Achievements.GarsalinGrindstoneCreateDatabase);
+					Achievement.Award(Achievements.CreateDatabase);
 
 					// Update database schema
 					using (var connection = new SqlCeConnection(databaseCs))
@@ -328,7 +328,7 @@ namespace Artemis
 						db.CreateDatabase();
 					}
 
-					Achievement.Award(Achievements.GarsalinGrindstoneCreateDatabase);
+					Achievement.Award(Achievements.CreateDatabase);
 
 					// Update database schema
 					using (var connection = new SqlCeConnection(databaseCs))
@@ -484,7 +484,7 @@ namespace Artemis
 			// All databases imported
 			if(databasesCreated.Count > 0)
 			{
-				Achievement.Award(Achievements.GarsalinGrindstoneImport);
+				Achievement.Award(Achievements.UpgradeFromGS2);
 			}
 
 			// Return the databases that were created

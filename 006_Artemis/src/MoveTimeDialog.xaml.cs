@@ -75,7 +75,7 @@ namespace Artemis
                         timing.Start(taskId, activeTimeId, true);
                     }
 
-                    Achievement.Award(Artemis.DataStore.Achievements.TimesMoved);
+                    Achievement.Award(Artemis.DataStore.Achievements.MoveTime);
                 }
             });
         }

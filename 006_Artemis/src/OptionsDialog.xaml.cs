@@ -465,13 +465,13 @@ namespace Artemis
 					// Achievements are awarded on every OK while a feature is on, not only when it
 					// is first turned on.
 					if (App.Config.BreakTime > 0d)
-						Achievement.Award(Artemis.DataStore.Achievements.BecomeACoffeeAddictAndGetHauledOffToRehab);
+						Achievement.Award(Artemis.DataStore.Achievements.EnableBreakTime);
 					if (App.Config.Productivity > 0d)
-						Achievement.Award(Artemis.DataStore.Achievements.StopYouAreInfringingOnMyResponsibilitiesAsMyAssistantAndHaveBeenHauledOffToRehabForProcrastinationAddiction);
+						Achievement.Award(Artemis.DataStore.Achievements.EnableProductivityProdding);
 					if (App.Config.Workaholic > 0d)
-						Achievement.Award(Artemis.DataStore.Achievements.InCommittingWorkAndCommittedToWorkAndGetHauledOffToRehabForBeingAWorkaholic);
+						Achievement.Award(Artemis.DataStore.Achievements.EnableWorkaholicDeterrent);
 					if (App.Config.AlertDue > 0d || App.Config.AlertEstimate > 0d)
-						Achievement.Award(Artemis.DataStore.Achievements.GoodDayInAndDayOutUSaveMeMountainsOfTimeAndManyWorryMonstersManageTasks_ssSoIGetToGoHomeHasTimeOnMyHandsAndIneverAchiveAnythingSadlyBut_ss);
+						Achievement.Award(Artemis.DataStore.Achievements.EnableTaskAlerts);
 
 					// Applied after every field is written, so the app sees the complete new
 					// configuration at once.

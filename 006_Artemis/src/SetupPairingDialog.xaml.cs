@@ -149,7 +149,7 @@ namespace Artemis
 							}
 							else
 							{
-								Achievement.Award(Achievements.Explainer);
+								Achievement.Award(Achievements.PairWithTaskForce);
 
 								WPF.Join(() => {
 									// The Intermittent status marks a pairing that has not

@@ -465,7 +465,7 @@ namespace Artemis
 				var task = (Task)e.AddedItems[0];
 				Artemis.Background.GetInstance<Timing>().Start(task.Id);
 				taskPopup.IsOpen = false;
-				Achievement.Award(Achievements.JustOneMore);
+				Achievement.Award(Achievements.SelectTaskInStopwatch);
 				}
 			}
 
@@ -537,7 +537,7 @@ namespace Artemis
 				// The award goes only when notes change from blank to non-blank.
 				if((notesBefore == null || notesBefore.Trim() == string.Empty) && (time.Notes != null && time.Notes.Trim() != string.Empty))
 					{
-					Achievement.Award(Achievements.IHaveMuchToSay);
+					Achievement.Award(Achievements.AddTimeNoteInStopwatch);
 					}
 				}
 			}
@@ -658,7 +658,7 @@ namespace Artemis
 						var task = new Task();
 						task.ParseAdvancedDataEntry(name);
 						App.TaskInterlocker.Insert(new[] { task });
-						Achievement.Award(Achievements.SkyPilotDispatched);
+						Achievement.Award(Achievements.CreateTaskInStopwatch);
 						this.Join(new Action(() =>
 							{
 							// Setting the flag makes the selection below start timing the new
@@ -731,7 +731,7 @@ namespace Artemis
 								// database.
 								if (dbPath == App.Config.DatabasePath)
 									{
-									Achievement.Award(Achievements.PhotogenicMemory);
+									Achievement.Award(Achievements.ChangeDatabaseViaShell);
 									}
 								}), null);
 						});

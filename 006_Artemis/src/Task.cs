@@ -493,7 +493,7 @@ namespace Artemis
                   string.Empty,
                   RegexOptions.IgnoreCase | RegexOptions.Singleline);
               }
-              Achievement.Award(Achievements.DataEntrePreneur);
+              Achievement.Award(Achievements.TriggerAdvancedDataEntry);
             }
           }
           catch (ArgumentException)

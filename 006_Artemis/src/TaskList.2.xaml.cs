@@ -127,7 +127,7 @@ namespace Artemis
 						// current state without recording it.
 						if (viewName != null)
 						{
-							Achievement.Award(Achievements.BrowsedTasksWithSavedView);
+							Achievement.Award(Achievements.RestoreView);
 							SaveView();
 						}
 

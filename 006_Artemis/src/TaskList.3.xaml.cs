@@ -317,7 +317,7 @@ namespace Artemis
 
 					// Once the achievement is held, the timestamps are no longer tracked, so the
 					// list stops growing.
-					if (!App.Config.Achievements.Contains(Achievements.NinjaGrindstone))
+					if (!App.Config.Achievements.Contains(Achievements.QuickTaskEntry))
 					{
 						// This is a sliding 20-second window. Entries older than 20 seconds are
 						// dropped before the new one is counted. Five entries at 0, 5, 10, 15 and
@@ -326,7 +326,7 @@ namespace Artemis
 						QuickTaskEntries.RemoveAll(dt => dt + TimeSpan.FromSeconds(20) < DateTime.Now);
 						QuickTaskEntries.Add(DateTime.Now);
 						if (QuickTaskEntries.Count >= 5)
-							Achievement.Award(Achievements.NinjaGrindstone);
+							Achievement.Award(Achievements.QuickTaskEntry);
 					}
 				}
 				// Only Return is consumed. Every other key reaches the text box as usual.
@@ -346,10 +346,10 @@ namespace Artemis
 					// A column that is grouped on is hidden, and it is shown again when its
 					// grouping is removed.
 					cgd.Column.IsVisible = false;
-					Achievement.Award(Achievements.TotalChaos);
+					Achievement.Award(Achievements.FirstGrouping);
 					// A count above one means at least two grouping levels are active.
 					if (taskGridView.GroupDescriptors.Count > 1)
-						Achievement.Award(Achievements.FromChaosToOrder);
+						Achievement.Award(Achievements.MultiGroupTasks);
 					break;
 				case GroupingEventAction.Removed:
 					cgd.Column.IsVisible = true;

@@ -157,13 +157,13 @@ namespace Artemis
 								// Update times
 								App.TimeInterlocker.Update(movedTimes);
 
-								Achievement.Award(Achievements.DidSomethingInTaskList);
+								Achievement.Award(Achievements.MoveTime);
 
 								// The dragged payload is checked, not the reloaded times, to find
 								// out whether the running time was moved.
 								if (timesArr.Any(x => x.Id == activeTimeId))
 								{
-									Achievement.Award(Achievements.DroppedTimingIntoTaskList);
+									Achievement.Award(Achievements.MoveTimedSegment);
 								}
 							});
 
@@ -321,7 +321,7 @@ namespace Artemis
 								// Tag is cast to string, so a non-string Tag throws here.
 								if ((string)c.Tag == "End")
 								{
-									Achievement.Award(Achievements.ShowEndTimeColumn);
+									Achievement.Award(Achievements.ShowTimeEndColumn);
 								}
 							};
 

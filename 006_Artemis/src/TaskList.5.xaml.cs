@@ -124,7 +124,7 @@ namespace Artemis
 		{
 			if (AnyFilters)
 			{
-				Achievement.Award(Achievements.ClearedFilters);
+				Achievement.Award(Achievements.ClearFilters);
 			}
 
 			// Notifications are suspended so the column clears and the search text reset raise one
@@ -203,7 +203,7 @@ namespace Artemis
 
 			if (AnyFilters)
 			{
-				Achievement.Award(Achievements.FilteredTasks);
+				Achievement.Award(Achievements.FirstFilter);
 			}
 		}
 
@@ -235,7 +235,7 @@ namespace Artemis
 
 		private void menuGrindstoneAchievements_Click(object sender, RoutedEventArgs e)
 		{
-			Achievement.Award(Achievements.ViewedAchievements);
+			Achievement.Award(Achievements.DiscoverAchievementList);
 			AchievementScoresDialog.Present(this);
 		}
 
@@ -538,7 +538,7 @@ namespace Artemis
 				View.Save(viewName, taskGridView, timeGridView, timePaneGridRow, () =>
 				{
 					ResumeSaveViewTriggers();
-					Achievement.Award(Achievements.SavedView);
+					Achievement.Award(Achievements.SaveView);
 					RefreshViews(() =>
 					{
 						WPF.Join(() =>

@@ -113,7 +113,7 @@ namespace Artemis
 
 					if (newTasks.Length > 1)
 					{
-						Achievement.Award(Achievements.DuplicateTaskForceTasks);
+						Achievement.Award(Achievements.DuplicateMoreThanOneTask);
 					}
 
 					WPF.Join
@@ -213,7 +213,7 @@ namespace Artemis
 
 			if (timing.ActiveTimeId == null)
 			{
-				Achievement.Award(Achievements.ShowStopwatchWhileNotTiming);
+				Achievement.Award(Achievements.ManuallyShowStopwatchWhileNotTiming);
 			}
 
 			App.ShowSingleWindow<Stopwatch>();
@@ -582,7 +582,7 @@ namespace Artemis
 
 						if (toRemove.Count > 0)
 						{
-							Achievement.Award(Achievements.MergeTimeEntries);
+							Achievement.Award(Achievements.MergeTime);
 						}
 					}
 				);

@@ -68,7 +68,7 @@ namespace Artemis
                     // Only a paste of two or more tasks earns the achievement; a single line does
                     // not.
                     if (tasks.Count > 1)
-                        Achievement.Award(Artemis.DataStore.Achievements.EasierTaskManagement);
+                        Achievement.Award(Artemis.DataStore.Achievements.PasteMoreThanOneTask);
                     WPF.Join(() =>
                     {
                         taskGridView.SelectedItems.Clear();
@@ -447,7 +447,7 @@ namespace Artemis
                         App.SelectDatabase(this, dbPath, () =>
                         {
                             if (dbPath == App.Config.DatabasePath)
-                                Achievement.Award(Artemis.DataStore.Achievements.MultipleDatabases);
+                                Achievement.Award(Artemis.DataStore.Achievements.ChangeDatabaseViaShell);
                         });
                     });
                 }
