@@ -1,5 +1,6 @@
 using System;
 using System.Windows;
+using Garsalin;
 using Microsoft.Win32;
 using System.Windows.Forms;
 using Microsoft.Scripting;
@@ -10,7 +11,6 @@ using IronPython.Hosting;
 using Telerik.Windows.Controls;
 using Gorgo.Client.Synchronization;
 using Telerik.Windows.Controls.GridView;
-using Telerik.Windows.DragDrop.Primitives;
 
 namespace Artemis
 {

@@ -625,8 +625,8 @@ namespace Artemis
 							// descriptor compiles again, and the cache is never pruned here.
 							if (!CompiledTaskColumnFilters.TryGetValue(filter, out filterDelegate))
 							{
-								var param = Expression.Parameter(typeof(Task));
-								filterDelegate = Expression.Lambda<Func<Task, bool>>(filter.CreateFilterExpression(param), param).Compile();
+								var param = System.Linq.Expressions.Expression.Parameter(typeof(Task));
+								filterDelegate = System.Linq.Expressions.Expression.Lambda<Func<Task, bool>>(filter.CreateFilterExpression(param), param).Compile();
 								CompiledTaskColumnFilters.Add(filter, filterDelegate);
 							}
 
@@ -669,8 +669,8 @@ namespace Artemis
 						Func<Time, bool> filterDelegate;
 						if (!CompiledTimeColumnFilters.TryGetValue(filter, out filterDelegate))
 						{
-							var param = Expression.Parameter(typeof(Time));
-							filterDelegate = Expression.Lambda<Func<Time, bool>>(filter.CreateFilterExpression(param), param).Compile();
+							var param = System.Linq.Expressions.Expression.Parameter(typeof(Time));
+							filterDelegate = System.Linq.Expressions.Expression.Lambda<Func<Time, bool>>(filter.CreateFilterExpression(param), param).Compile();
 							CompiledTimeColumnFilters.Add(filter, filterDelegate);
 						}
 

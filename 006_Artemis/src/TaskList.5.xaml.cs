@@ -15,7 +15,6 @@ using Aristotle.Client;
 using Artemis.DataStore;
 using Artemis.Localization;
 using Telerik.Windows.Controls.ScheduleView;
-using Telerik.Windows.Controls.Data;
 using Artemis.VectorGraphics;
 using GroupDescriptor = Telerik.Windows.Data.GroupDescriptor;
 using SortDescriptor = Telerik.Windows.Data.SortDescriptor;

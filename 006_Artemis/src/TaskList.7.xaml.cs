@@ -1,7 +1,6 @@
 using Garsalin;
 using Gorgo.Client;
 using Telerik.Windows.Data;
-using Telerik.Windows.Controls.Chart;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -13,12 +12,8 @@ using System.Windows.Documents;
 using System.Windows.Input;
 using System.Windows.Threading;
 using Telerik.Windows.Controls;
-using Telerik.Windows.Controls.Data.PropertyGrid;
 using Telerik.Windows.Controls.GridView;
-using Telerik.Windows.Controls.Navigation;
 using Telerik.Windows.Controls.ScheduleView;
-using Telerik.Windows.Controls.Data;
-using Telerik.Windows.Controls.Charting;
 using Telerik.Windows.Data;
 
 namespace Artemis
@@ -129,11 +124,11 @@ namespace Artemis
             var start = _end.Value;
             switch (unit)
             {
-                case Artemis.DataStore.DateUnitType.Days:
+                case Artemis.DataStore.DateUnitType.Day:
                     // Days counts the end day itself, so an amount of 3 goes back 2 days and
                     // covers 3 calendar days.
                     start = start.AddDays((amount - 1) * -1); break;
-                case Artemis.DataStore.DateUnitType.Weeks:
+                case Artemis.DataStore.DateUnitType.Week:
                     // Move start back to the appropriate beginning of week
                     var weekFraction = amount;
                     // The step forward offsets the first step back inside the loop, so the end day
@@ -157,7 +152,7 @@ namespace Artemis
                     while (_end.Value.AddDays(1).DayOfWeek != System.Globalization.CultureInfo.CurrentCulture.DateTimeFormat.FirstDayOfWeek)
                         _end = _end.Value.AddDays(1);
                     break;
-                case Artemis.DataStore.DateUnitType.Months:
+                case Artemis.DataStore.DateUnitType.Month:
                     // Move start back to the appropriate beginning of month
                     var monthFraction = amount;
                     // As with weeks, this step forward offsets the step back below, so a start
@@ -176,7 +171,7 @@ namespace Artemis
                     while (_end.Value.AddDays(1).Day != 1)
                         _end = _end.Value.AddDays(1);
                     break;
-                case Artemis.DataStore.DateUnitType.Years:
+                case Artemis.DataStore.DateUnitType.Year:
                     // Move start back to the appropriate beginning of year
                     start = new DateTime(start.Year - ((int)amount - 1), 1, 1);
                     // Move the end forward to the appropriate end of year
@@ -189,29 +184,29 @@ namespace Artemis
             App.RangeSelection.UnregisteredBroadcast(dcs => new Tuple<Guid[], DateTime, DateTime>(dcs.Item1, start, _end.Value));
         }
 
-        void toolbarShowAllTimeForToday_Click(object sender, RoutedEventArgs e) { SetDateRange(DataStore.DateUnitType.Days, 1); }
-        void toolbarShowAllTimeForYesterday_Click(object sender, RoutedEventArgs e) { SetDateRange(DataStore.DateUnitType.Days, 1, DateTime.Now.AddDays(-1)); }
-        void toolbarShowAllTimeForThisWeek_Click(object sender, RoutedEventArgs e) { SetDateRange(DataStore.DateUnitType.Weeks, 1); }
+        void toolbarShowAllTimeForToday_Click(object sender, RoutedEventArgs e) { SetDateRange(DataStore.DateUnitType.Day, 1); }
+        void toolbarShowAllTimeForYesterday_Click(object sender, RoutedEventArgs e) { SetDateRange(DataStore.DateUnitType.Day, 1, DateTime.Now.AddDays(-1)); }
+        void toolbarShowAllTimeForThisWeek_Click(object sender, RoutedEventArgs e) { SetDateRange(DataStore.DateUnitType.Week, 1); }
         /// <summary>
         /// Going back 7 days lands in the previous week, and the Weeks case then widens it to that
         /// full week.
         /// </summary>
-        void toolbarShowAllTimeForLastWeek_Click(object sender, RoutedEventArgs e) { SetDateRange(DataStore.DateUnitType.Weeks, 1, DateTime.Now.AddDays(-7)); }
-        void toolbarShowAllTimeForThisMonth_Click(object sender, RoutedEventArgs e) { SetDateRange(DataStore.DateUnitType.Months, 1); }
+        void toolbarShowAllTimeForLastWeek_Click(object sender, RoutedEventArgs e) { SetDateRange(DataStore.DateUnitType.Week, 1, DateTime.Now.AddDays(-7)); }
+        void toolbarShowAllTimeForThisMonth_Click(object sender, RoutedEventArgs e) { SetDateRange(DataStore.DateUnitType.Month, 1); }
         /// <summary>
         /// AddMonths(-1) keeps the day of the month where the previous month has it, otherwise
         /// clamps it; any day inside that month gives the same full-month range.
         /// </summary>
-        void toolbarShowAllTimeForLastMonth_Click(object sender, RoutedEventArgs e) { SetDateRange(DataStore.DateUnitType.Months, 1, DateTime.Now.AddMonths(-1)); }
-        void toolbarShowAllTimeForThisYear_Click(object sender, RoutedEventArgs e) { SetDateRange(DataStore.DateUnitType.Years, 1); }
+        void toolbarShowAllTimeForLastMonth_Click(object sender, RoutedEventArgs e) { SetDateRange(DataStore.DateUnitType.Month, 1, DateTime.Now.AddMonths(-1)); }
+        void toolbarShowAllTimeForThisYear_Click(object sender, RoutedEventArgs e) { SetDateRange(DataStore.DateUnitType.Year, 1); }
 
-        void menuTimeShowAllTimeForToday_Click(object sender, RoutedEventArgs e) { SetDateRange(DataStore.DateUnitType.Days, 1); }
-        void menuTimeShowAllTimeForYesterday_Click(object sender, RoutedEventArgs e) { SetDateRange(DataStore.DateUnitType.Days, 1, DateTime.Now.AddDays(-1)); }
-        void menuTimeShowAllTimeForThisWeek_Click(object sender, RoutedEventArgs e) { SetDateRange(DataStore.DateUnitType.Weeks, 1); }
-        void menuTimeShowAllTimeForLastWeek_Click(object sender, RoutedEventArgs e) { SetDateRange(DataStore.DateUnitType.Weeks, 1, DateTime.Now.AddDays(-7)); }
-        void menuTimeShowAllTimeForThisMonth_Click(object sender, RoutedEventArgs e) { SetDateRange(DataStore.DateUnitType.Months, 1); }
-        void menuTimeShowAllTimeForLastMonth_Click(object sender, RoutedEventArgs e) { SetDateRange(DataStore.DateUnitType.Months, 1, DateTime.Now.AddMonths(-1)); }
-        void menuTimeShowAllTimeForThisYear_Click(object sender, RoutedEventArgs e) { SetDateRange(DataStore.DateUnitType.Years, 1); }
+        void menuTimeShowAllTimeForToday_Click(object sender, RoutedEventArgs e) { SetDateRange(DataStore.DateUnitType.Day, 1); }
+        void menuTimeShowAllTimeForYesterday_Click(object sender, RoutedEventArgs e) { SetDateRange(DataStore.DateUnitType.Day, 1, DateTime.Now.AddDays(-1)); }
+        void menuTimeShowAllTimeForThisWeek_Click(object sender, RoutedEventArgs e) { SetDateRange(DataStore.DateUnitType.Week, 1); }
+        void menuTimeShowAllTimeForLastWeek_Click(object sender, RoutedEventArgs e) { SetDateRange(DataStore.DateUnitType.Week, 1, DateTime.Now.AddDays(-7)); }
+        void menuTimeShowAllTimeForThisMonth_Click(object sender, RoutedEventArgs e) { SetDateRange(DataStore.DateUnitType.Month, 1); }
+        void menuTimeShowAllTimeForLastMonth_Click(object sender, RoutedEventArgs e) { SetDateRange(DataStore.DateUnitType.Month, 1, DateTime.Now.AddMonths(-1)); }
+        void menuTimeShowAllTimeForThisYear_Click(object sender, RoutedEventArgs e) { SetDateRange(DataStore.DateUnitType.Year, 1); }
 
         #endregion
         #region Track Changes
