@@ -5,6 +5,7 @@ using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Threading;
 using System.Windows;
 using System.Xml.Serialization;
 
@@ -114,7 +115,7 @@ namespace Artemis
 
     static void StartBackgroundOperations()
     {
-      Background.GetInstance<Timing>();
+      Background.GetInstance<Timing>().ResetDateRange();
       Background.GetInstance<TaskAlerts>();
       Background.GetInstance<GorgoSync>();
       Background.GetInstance<Update>();
@@ -334,11 +335,26 @@ namespace Artemis
 
     /// <summary>
     /// Stops the scheduled jobs (timing, alerts, team sync, updates) while the database is being
-    /// changed; true once they are stopped.
+    /// changed; true once they are stopped. Ticks under way finish first: while they take long, a
+    /// window says so, and the UI thread goes on serving them.
     /// </summary>
     public static bool SuspendBackgroundOperations(Window owner)
     {
-      Background.SuspendAll();
+      var suspended = new ManualResetEvent(false);
+      WPF.Disjoin(() =>
+      {
+        Background.SuspendAll();
+        suspended.Set();
+      });
+      if (!suspended.WaitOne(250))
+      {
+        var wait = StartupDialog.Produce(Strings.CloseDatabase_Wait);
+        var onUIThread = Current.Dispatcher.CheckAccess();
+        while (!suspended.WaitOne(10))
+          if (onUIThread)
+            WPF.DoEvents();
+        wait.Dispel();
+      }
       return true;
     }
 
