@@ -1,4 +1,5 @@
 using Artemis.DataStore;
+using Gorgo.Client;
 using Gorgo.Client.Synchronization;
 using Garsalin;
 using Garsalin.OpenXml;
