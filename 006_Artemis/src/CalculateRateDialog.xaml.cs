@@ -1,3 +1,4 @@
+using Garsalin;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -39,8 +40,8 @@ namespace Artemis {
             // update.
             releaseActions.AddRange(new Action[] {
                 App.TaskInterlocker.RegisterParticipant(
-                    delete: ids => Garsalin.WPF.Join(() => { if(ids.Contains(this.Task.Id)) Close(); })
-                    ,update: ts => Garsalin.WPF.Join(() => {
+                    onDelete: ids => Garsalin.WPF.Join(() => { if(ids.Contains(this.Task.Id)) Close(); })
+                    ,onUpdate: ts => Garsalin.WPF.Join(() => {
                         var task = ts.FirstOrDefault(t => t.Id == this.Task.Id);
                         if(task != null) {
                             this.Task = task;
@@ -209,12 +210,12 @@ timeConsideredRange.IsChecked ?? false
 
             var newRate = RateDialog.PresentCreate(
                 owner: this
-                , nameExists: n =>
+                , nameInUsePredicate: n =>
                     App.RateInterlocker.RetrieveFromCache(r =>
                         r.Name.Trim().ToLower() == n.Trim().ToLower()
                     ).Any()
-                , defaultCx: cxPref
-                , defaultCpH: Decimal.Parse((string)rate.Content)
+                , defaultCulture: cxPref
+                , defaultCharge: Decimal.Parse((string)rate.Content)
             );
 
             if(newRate != null) {

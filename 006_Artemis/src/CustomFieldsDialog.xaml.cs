@@ -30,21 +30,21 @@ namespace Artemis
             // this dialog's list. Each callback marshals onto the UI thread through WPF.Join
             // before touching the collection, and the returned release action is called when the
             // window closes.
-            ReleaseAction = App.CustomFieldInterlocker.RegisterParticipant(null, null, CustomFields, removeCustomFields: new System.Action<IEnumerable<Guid>>(ids =>
+            ReleaseAction = App.CustomFieldInterlocker.RegisterParticipant(null, null, CustomFields, onDelete: new System.Action<IEnumerable<Guid>>(ids =>
             {
                 WPF.Join(() =>
                 {
                     CustomFields.RemoveAll(cf => ids.Contains(cf.Id));
                 });
             }),
-            addCustomFields: new System.Action<IEnumerable<CustomField>>(cfs =>
+            onInsert: new System.Action<IEnumerable<CustomField>>(cfs =>
             {
                 WPF.Join(() =>
                 {
                     CustomFields.AddRange(cfs);
                 });
             }),
-            replaceCustomFields: new System.Action<IEnumerable<CustomField>>(cfs =>
+            onUpdate: new System.Action<IEnumerable<CustomField>>(cfs =>
             {
                 WPF.Join(() =>
                 {

@@ -134,6 +134,21 @@ namespace Artemis
       }
     }
 
+    private HourSpan? _StopwatchDuration;
+    /// <summary>
+    /// Gets or sets, on the entry being timed, the amount the stopwatch shows for it as the
+    /// options choose; null on other entries.
+    /// </summary>
+    public HourSpan? StopwatchDuration
+    {
+      get { return _StopwatchDuration; }
+      set
+      {
+        _StopwatchDuration = value;
+        OnPropertyChanged("StopwatchDuration");
+      }
+    }
+
     /// <summary>
     /// Drops the fractions of a second from Start and End.
     /// </summary>

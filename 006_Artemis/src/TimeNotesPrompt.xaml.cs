@@ -87,9 +87,8 @@ namespace Artemis
 				}
 			});
 
-			// The task's last-modified time is left unchanged.
 			if (commit)
-				App.TimeInterlocker.Update(new[] { time }, updateTaskLastModified: false);
+				App.TimeInterlocker.Update(new[] { time }, false);
 		}
 
 		#endregion

@@ -2,6 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
+using Artemis.DataStore;
+using Garsalin;
 
 namespace Artemis
 {
@@ -16,6 +18,12 @@ namespace Artemis
     {
       FirstTick = TimeSpan.FromSeconds(1);
       RepeatEvery = TimeSpan.FromSeconds(1);
+      // Marking the timed task complete stops timing, when the options say so.
+      App.TaskInterlocker.RegisterParticipant(onUpdate: tasks =>
+      {
+        if (App.Config.StopTimingWhenTimedTaskMarkedComplete && tasks.Any(t => t.Id == ActiveTaskId && t.Complete.HasValue))
+          Stop();
+      });
     }
 
     public event PropertyChangedEventHandler PropertyChanged;
@@ -111,6 +119,14 @@ namespace Artemis
         ActiveTaskId = taskId;
         ActiveTimeId = time.Id;
       }
+      // Timing a complete task makes it incomplete again, when the options say so.
+      if (App.Config.MarkTimedTaskIncompleteWhenTimingStarts)
+      {
+        var completed = App.TaskInterlocker.Retrieve("a.Id = @id", new Dictionary<string, object> { { "@id", taskId } })
+          .Where(t => t.Complete.HasValue).ToArray();
+        completed.Each(t => t.Complete = null);
+        App.TaskInterlocker.Update(completed);
+      }
       if (!quiet && (App.Config.TimeNotePrompt == TimeNotePrompt.StartTiming || App.Config.TimeNotePrompt == TimeNotePrompt.StartOrStopTiming))
         Garsalin.Threading.Split(() => TimeNotesPrompt.Present(null, time, true));
     }
@@ -136,6 +152,7 @@ namespace Artemis
       if (time == null)
         return;
       time.End = DateTime.Now.ApplyGranularity(TemporalGranularity.Second);
+      time.StopwatchDuration = null;
       App.TimeInterlocker.Update(new[] { time });
       ActiveTime = null;
       ActiveTimeId = null;
@@ -157,7 +174,49 @@ namespace Artemis
         if (ActiveTime.End == now)
           return;
         ActiveTime.End = now;
+        ActiveTime.StopwatchDuration = StopwatchAmount(ActiveTime);
         App.TimeInterlocker.Update(new[] { ActiveTime });
+      }
+    }
+
+    /// <summary>
+    /// The amount the stopwatch shows while the entry is timed, as the options choose it: the
+    /// entry itself, its task's time today or in all, all time today, what is left of the task's
+    /// estimate, or what is left of the day's workaholic limit. Null when it shows none.
+    /// </summary>
+    private HourSpan? StopwatchAmount(Time active)
+    {
+      var today = DateTime.Today;
+      var tomorrow = today.AddDays(1);
+      // The running entry is counted as it stands here, not as last stored.
+      Func<string, Dictionary<string, object>, bool, HourSpan> total = (predicate, parameters, todayOnly) =>
+        App.TimeInterlocker.Retrieve(predicate, parameters)
+          .Where(t => t.Id != active.Id)
+          .Concat(new[] { active })
+          .Select(t => (HourSpan)(todayOnly
+            ? (t.End.Value < tomorrow ? t.End.Value : tomorrow) - (t.Start.Value > today ? t.Start.Value : today)
+            : t.End.Value - t.Start.Value))
+          .Aggregate(HourSpan.Zero, (sum, d) => sum + d);
+      Func<HourSpan> taskTotal = () => total("i.TaskId = @taskId", new Dictionary<string, object> { { "@taskId", active.TaskId } }, false);
+      Func<HourSpan> allToday = () => total("i.[End] > @from AND i.[Start] < @to", new Dictionary<string, object> { { "@from", today }, { "@to", tomorrow } }, true);
+      switch (App.Config.StopwatchDisplay)
+      {
+        case StopwatchDisplay.CurrentTimeSegment:
+          return active.Duration;
+        case StopwatchDisplay.CurrentTaskToday:
+          return total("i.TaskId = @taskId AND i.[End] > @from AND i.[Start] < @to",
+            new Dictionary<string, object> { { "@taskId", active.TaskId }, { "@from", today }, { "@to", tomorrow } }, true);
+        case StopwatchDisplay.CurrentTaskTotal:
+          return taskTotal();
+        case StopwatchDisplay.AllTasksToday:
+          return allToday();
+        case StopwatchDisplay.CurrentTaskEstimateRemaining:
+          var task = App.TaskInterlocker.Retrieve("a.Id = @taskId", new Dictionary<string, object> { { "@taskId", active.TaskId } }).First();
+          return (task.Estimate ?? HourSpan.Zero) - taskTotal();
+        case StopwatchDisplay.WorkaholicDeterrentRemaining:
+          return HourSpan.FromSeconds(App.Config.Workaholic) - allToday();
+        default:
+          return null;
       }
     }
 
