@@ -33,7 +33,6 @@ using Telerik.Windows.Controls.GridView;
 using System.Windows.Controls.Primitives;
 using Telerik.Windows.Data;
 using Artemis.VectorGraphics;
-using Telerik.Windows.Controls.Charting;
 using Hardcodet.Wpf.TaskbarNotification;
 using Artemis.Localization;
 
