@@ -98,6 +98,7 @@ namespace Telerik.Windows.Controls
 	public class GridViewColumn : DataGridColumn
 	{
 		public static readonly DependencyProperty TagProperty = DependencyProperty.Register("Tag", typeof(object), typeof(GridViewColumn));
+		public static readonly DependencyProperty CellTemplateProperty = DependencyProperty.Register("CellTemplate", typeof(DataTemplate), typeof(GridViewColumn));
 
 		ColumnFilterDescriptor columnFilterDescriptor;
 
@@ -109,6 +110,9 @@ namespace Telerik.Windows.Controls
 		public object Tag { get { return GetValue(TagProperty); } set { SetValue(TagProperty, value); } }
 
 		public string UniqueName { get; set; }
+
+		/// <summary>Shows each cell; without it the column shows its member as text.</summary>
+		public DataTemplate CellTemplate { get { return (DataTemplate)GetValue(CellTemplateProperty); } set { SetValue(CellTemplateProperty, value); } }
 
 		public bool IsVisible
 		{
@@ -148,7 +152,7 @@ namespace Telerik.Windows.Controls
 
 		protected override FrameworkElement GenerateElement(DataGridCell cell, object dataItem)
 		{
-			return new ContentPresenter { Content = dataItem };
+			return new ContentPresenter { Content = dataItem, ContentTemplate = CellTemplate };
 		}
 
 		protected override FrameworkElement GenerateEditingElement(DataGridCell cell, object dataItem)
@@ -201,6 +205,8 @@ namespace Telerik.Windows.Controls
 
 		protected override FrameworkElement GenerateElement(DataGridCell cell, object dataItem)
 		{
+			if (CellTemplate != null)
+				return base.GenerateElement(cell, dataItem);
 			var text = new TextBlock();
 			if (dataMemberBinding != null)
 				text.SetBinding(TextBlock.TextProperty, dataMemberBinding);
@@ -209,6 +215,8 @@ namespace Telerik.Windows.Controls
 
 		protected override FrameworkElement GenerateEditingElement(DataGridCell cell, object dataItem)
 		{
+			if (CellTemplate != null)
+				return base.GenerateElement(cell, dataItem);
 			var box = new TextBox();
 			if (dataMemberBinding != null)
 				box.SetBinding(TextBox.TextProperty, dataMemberBinding);
@@ -290,6 +298,7 @@ namespace Telerik.Windows.Controls
 		bool syncingSort;
 		DataItemCollection items;
 		SelectedItemCollection selectedItems;
+		readonly HashSet<IGroup> collapsedGroups = new HashSet<IGroup>();
 
 		public RadGridView()
 		{
@@ -353,15 +362,54 @@ namespace Telerik.Windows.Controls
 			}
 		}
 
-		public void ExpandAllGroups() { SetGroupsExpanded(true); }
-
-		public void CollapseAllGroups() { SetGroupsExpanded(false); }
-
-		void SetGroupsExpanded(bool expanded)
+		/// <summary>Adds the items to the selection and brings the first into view.</summary>
+		public void Select(IEnumerable items)
 		{
-			foreach (var row in this.ChildrenOfType<GroupHeaderRow>().ToList())
-				row.IsExpanded = expanded;
+			var list = items.Cast<object>().ToList();
+			SelectedItems.AddRange(list);
+			if (list.Count > 0)
+				ScrollIntoView(list[0]);
 		}
+
+		public void ExpandAllGroups()
+		{
+			collapsedGroups.Clear();
+			SetRowsExpanded(null, true);
+		}
+
+		public void CollapseAllGroups()
+		{
+			foreach (var group in AllGroups(Items.Groups))
+				collapsedGroups.Add(group);
+			SetRowsExpanded(null, false);
+		}
+
+		/// <summary>Expands a group, whether or not its header row is shown yet.</summary>
+		public void ExpandGroup(IGroup group)
+		{
+			collapsedGroups.Remove(group);
+			SetRowsExpanded(group, true);
+		}
+
+		public void CollapseGroup(IGroup group)
+		{
+			collapsedGroups.Add(group);
+			SetRowsExpanded(group, false);
+		}
+
+		static IEnumerable<IGroup> AllGroups(IEnumerable<IGroup> groups)
+		{
+			return groups == null ? Enumerable.Empty<IGroup>() : groups.SelectMany(g => new[] { g }.Concat(AllGroups(g.Subgroups)));
+		}
+
+		/// <summary>Changes the shown header rows of one group, or of all groups when it is null, without reporting it as the user's change.</summary>
+		void SetRowsExpanded(IGroup group, bool expanded)
+		{
+			foreach (var row in this.ChildrenOfType<GroupHeaderRow>().Where(r => group == null || r.Group == group).ToList())
+				row.SetExpanded(expanded);
+		}
+
+		internal bool IsGroupExpanded(IGroup group) { return !collapsedGroups.Contains(group); }
 
 		/// <summary>Works out every column's aggregate functions over the items that pass the filters.</summary>
 		public void CalculateAggregates()
@@ -487,6 +535,7 @@ namespace Telerik.Windows.Controls
 		protected override void OnItemsSourceChanged(IEnumerable oldValue, IEnumerable newValue)
 		{
 			base.OnItemsSourceChanged(oldValue, newValue);
+			collapsedGroups.Clear();
 			ApplyGroups();
 			ApplyFilter();
 			var h = DataLoaded;
@@ -567,6 +616,13 @@ namespace Telerik.Windows.Controls
 
 		internal void OnGroupRowIsExpandedChanged(GroupHeaderRow row)
 		{
+			if (row.Group != null)
+			{
+				if (row.IsExpanded)
+					collapsedGroups.Remove(row.Group);
+				else
+					collapsedGroups.Add(row.Group);
+			}
 			var h = GroupRowIsExpandedChanged;
 			if (h != null) h(this, new GroupRowEventArgs(row));
 		}

@@ -18,23 +18,55 @@ namespace Telerik.Windows.Controls.GridView
 	/// <summary>The header of one group in the grid; it shows or hides the group's rows.</summary>
 	public class GroupHeaderRow : Expander
 	{
-		public static readonly DependencyProperty GroupProperty = DependencyProperty.Register("Group", typeof(IGroup), typeof(GroupHeaderRow));
+		public static readonly DependencyProperty GroupProperty =
+			DependencyProperty.Register("Group", typeof(IGroup), typeof(GroupHeaderRow), new PropertyMetadata(null, (d, e) => ((GroupHeaderRow)d).TakeGridState()));
 
-		public GroupHeaderRow() { IsExpanded = true; }
+		bool quiet;
+
+		public GroupHeaderRow()
+		{
+			IsExpanded = true;
+			Loaded += (s, e) => TakeGridState();
+		}
 
 		public IGroup Group { get { return (IGroup)GetValue(GroupProperty); } set { SetValue(GroupProperty, value); } }
+
+		/// <summary>A row shown for a group takes the state the grid keeps for it.</summary>
+		void TakeGridState()
+		{
+			var grid = Grid;
+			if (grid != null && Group != null)
+				SetExpanded(grid.IsGroupExpanded(Group));
+		}
+
+		/// <summary>Sets the state without reporting it as the user's change.</summary>
+		internal void SetExpanded(bool expanded)
+		{
+			quiet = true;
+			try { IsExpanded = expanded; }
+			finally { quiet = false; }
+		}
 
 		protected override void OnExpanded() { base.OnExpanded(); Notify(); }
 
 		protected override void OnCollapsed() { base.OnCollapsed(); Notify(); }
 
+		RadGridView Grid
+		{
+			get
+			{
+				DependencyObject parent = this;
+				while (parent != null && !(parent is RadGridView))
+					parent = VisualTreeHelper.GetParent(parent);
+				return parent as RadGridView;
+			}
+		}
+
 		void Notify()
 		{
-			DependencyObject parent = this;
-			while (parent != null && !(parent is RadGridView))
-				parent = VisualTreeHelper.GetParent(parent);
-			if (parent != null)
-				((RadGridView)parent).OnGroupRowIsExpandedChanged(this);
+			var grid = Grid;
+			if (grid != null && !quiet)
+				grid.OnGroupRowIsExpandedChanged(this);
 		}
 	}
 
