@@ -284,7 +284,7 @@ namespace Artemis
 								}
 
 								// Reattach all custom fields
-								task.CustomValues.Where(cv => !String.IsNullOrEmpty(cv.Value)).Each(delegate (CustomValue cv)
+								task.CustomValues.Where(cv => !String.IsNullOrEmpty(cv.Value)).Each(delegate(Artemis.Dilios.Objects.CustomValue cv)
 								{
 									using(var cmd = connection.CreateCommand())
 									{
@@ -459,7 +459,7 @@ namespace Artemis
 							});
 
 							// Reattach all custom fields
-							task.CustomValues.Where(cv => !String.IsNullOrEmpty(cv.Value)).Each(delegate(CustomValue cv)
+							task.CustomValues.Where(cv => !String.IsNullOrEmpty(cv.Value)).Each(delegate(Artemis.Dilios.Objects.CustomValue cv)
 							{
 								using(var cmd = connection.CreateCommand())
 								{

@@ -4,7 +4,6 @@ using System.Windows;
 using Garsalin;
 using System.Windows.Controls;
 using Telerik.Windows.Controls;
-using Artemis.Localization.Controls;
 
 namespace Artemis
 {
