@@ -187,9 +187,9 @@ namespace Telerik.Windows.Controls
 			DependencyProperty.Register("Value", typeof(double?), typeof(RadNumericUpDown),
 				new FrameworkPropertyMetadata(null, FrameworkPropertyMetadataOptions.BindsTwoWayByDefault, OnValueChanged, CoerceValue));
 		public static readonly DependencyProperty MinimumProperty =
-			DependencyProperty.Register("Minimum", typeof(double), typeof(RadNumericUpDown), new PropertyMetadata(0.0, OnRangeChanged));
+			DependencyProperty.Register("Minimum", typeof(double), typeof(RadNumericUpDown), new PropertyMetadata(double.MinValue, OnRangeChanged));
 		public static readonly DependencyProperty MaximumProperty =
-			DependencyProperty.Register("Maximum", typeof(double), typeof(RadNumericUpDown), new PropertyMetadata(100.0, OnRangeChanged));
+			DependencyProperty.Register("Maximum", typeof(double), typeof(RadNumericUpDown), new PropertyMetadata(double.MaxValue, OnRangeChanged));
 		public static readonly DependencyProperty SmallChangeProperty =
 			DependencyProperty.Register("SmallChange", typeof(double), typeof(RadNumericUpDown), new PropertyMetadata(1.0));
 		public static readonly DependencyProperty IsIntegerProperty =
@@ -223,12 +223,16 @@ namespace Telerik.Windows.Controls
 		static void OnValueChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)
 		{
 			var box = (RadNumericUpDown)d;
-			var value = (double?)e.NewValue;
-			box.updatingText = true;
-			box.Text = value == null ? "" : value.Value.ToString(box.IsInteger ? "0" : "G", CultureInfo.CurrentCulture);
-			box.updatingText = false;
+			box.ShowValue();
 			var h = box.ValueChanged;
-			if (h != null) h(box, new RadRangeBaseValueChangedEventArgs((double?)e.OldValue, value));
+			if (h != null) h(box, new RadRangeBaseValueChangedEventArgs((double?)e.OldValue, (double?)e.NewValue));
+		}
+
+		void ShowValue()
+		{
+			updatingText = true;
+			Text = Value == null ? "" : Value.Value.ToString(IsInteger ? "0" : "G", CultureInfo.CurrentCulture);
+			updatingText = false;
 		}
 
 		protected override void OnTextChanged(TextChangedEventArgs e)
@@ -246,7 +250,7 @@ namespace Telerik.Windows.Controls
 		protected override void OnLostFocus(RoutedEventArgs e)
 		{
 			base.OnLostFocus(e);
-			OnValueChanged(this, new DependencyPropertyChangedEventArgs(ValueProperty, Value, Value));
+			ShowValue();
 		}
 
 		protected override void OnPreviewKeyDown(KeyEventArgs e)
@@ -254,7 +258,7 @@ namespace Telerik.Windows.Controls
 			base.OnPreviewKeyDown(e);
 			if (e.Key == Key.Up || e.Key == Key.Down)
 			{
-				Value = (Value ?? Minimum) + (e.Key == Key.Up ? SmallChange : -SmallChange);
+				Value = (Value ?? Math.Max(Minimum, 0)) + (e.Key == Key.Up ? SmallChange : -SmallChange);
 				e.Handled = true;
 			}
 		}

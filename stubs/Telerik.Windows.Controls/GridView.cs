@@ -230,7 +230,11 @@ namespace Telerik.Windows.Controls
 		readonly IList selected;
 		bool syncing;
 
-		internal SelectedItemCollection(IList selected) { this.selected = selected; }
+		internal SelectedItemCollection(IList selected)
+		{
+			this.selected = selected;
+			Update(new object[0], selected);
+		}
 
 		public void AddRange(IEnumerable items)
 		{
@@ -308,7 +312,7 @@ namespace Telerik.Windows.Controls
 			FilterDescriptors.CollectionChanged += (s, e) => ApplyFilter();
 			SortDescriptors.CollectionChanged += (s, e) => ApplySort();
 			GroupDescriptors.CollectionChanged += (s, e) => ApplyGroups();
-			Columns.CollectionChanged += Columns_CollectionChanged;
+			AddHandler(System.Windows.Controls.Primitives.Thumb.DragCompletedEvent, new System.Windows.Controls.Primitives.DragCompletedEventHandler(Gripper_DragCompleted));
 			AutoGenerateColumns = false;
 			GroupStyle.Add(new GroupStyle { ContainerStyle = GroupContainerStyle() });
 		}
@@ -436,11 +440,14 @@ namespace Telerik.Windows.Controls
 				FilterDescriptors.Add(descriptor);
 			else if (!descriptor.IsActive && FilterDescriptors.Contains(descriptor))
 				FilterDescriptors.Remove(descriptor);
-			else
+			else if (descriptor.IsActive)
 				ApplyFilter();
 		}
 
-		void ApplyFilter()
+		void ApplyFilter() { ApplyFilter(true); }
+
+		/// <summary>Filters the collection view with every active descriptor; a change of descriptors is reported as Filtered.</summary>
+		void ApplyFilter(bool report)
 		{
 			var active = FilterDescriptors.Where(f => !(f is IColumnFilterDescriptor) || ((IColumnFilterDescriptor)f).IsActive).ToList();
 			var type = ItemType;
@@ -455,7 +462,7 @@ namespace Telerik.Windows.Controls
 				base.Items.Filter = i => test(i);
 			}
 			var h = Filtered;
-			if (h != null) h(this, new GridViewFilteredEventArgs());
+			if (h != null && report) h(this, new GridViewFilteredEventArgs());
 		}
 
 		void ApplySort()
@@ -537,7 +544,8 @@ namespace Telerik.Windows.Controls
 			base.OnItemsSourceChanged(oldValue, newValue);
 			collapsedGroups.Clear();
 			ApplyGroups();
-			ApplyFilter();
+			ApplySort();
+			ApplyFilter(false);
 			var h = DataLoaded;
 			if (h != null) h(this, EventArgs.Empty);
 		}
@@ -597,21 +605,14 @@ namespace Telerik.Windows.Controls
 			if (done != null) done(this, new GridViewColumnEventArgs(column));
 		}
 
-		void Columns_CollectionChanged(object sender, NotifyCollectionChangedEventArgs e)
+		/// <summary>A column header's gripper let go: the user has resized that column.</summary>
+		void Gripper_DragCompleted(object sender, System.Windows.Controls.Primitives.DragCompletedEventArgs e)
 		{
-			var width = DependencyPropertyDescriptor.FromProperty(DataGridColumn.WidthProperty, typeof(DataGridColumn));
-			if (e.OldItems != null)
-				foreach (DataGridColumn column in e.OldItems)
-					width.RemoveValueChanged(column, Column_WidthChanged);
-			if (e.NewItems != null)
-				foreach (DataGridColumn column in e.NewItems)
-					width.AddValueChanged(column, Column_WidthChanged);
-		}
-
-		void Column_WidthChanged(object sender, EventArgs e)
-		{
+			var thumb = e.OriginalSource as System.Windows.Controls.Primitives.Thumb;
+			var header = thumb == null ? null : thumb.TemplatedParent as System.Windows.Controls.Primitives.DataGridColumnHeader;
+			var column = header == null ? null : header.Column as GridViewColumn;
 			var h = ColumnWidthChanged;
-			if (h != null && sender is GridViewColumn) h(this, new ColumnWidthChangedEventArgs((GridViewColumn)sender));
+			if (h != null && column != null) h(this, new ColumnWidthChangedEventArgs(column));
 		}
 
 		internal void OnGroupRowIsExpandedChanged(GroupHeaderRow row)
