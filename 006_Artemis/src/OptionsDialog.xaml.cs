@@ -244,7 +244,7 @@ namespace Artemis
 					dialog.globalHotKeyKey.SelectedItem = App.Config.GlobalHotKey;
 					switch (App.Config.GlobalHotKeyAction)
 					{
-						case GlobalHotKeyAction.DisplayStopwatch:
+						case GlobalHotKeyAction.ShowStopwatch:
 							dialog.globalHotKeyStopwatch.IsChecked = true;
 							break;
 						default:
@@ -270,7 +270,7 @@ namespace Artemis
 				dialog.proxyServerPort.Value = App.Config.ProxyServerPort;
 				switch (App.Config.ProxyServerCredentialSource)
 				{
-					case ProxyServerCredentialSource.Windows:
+					case ProxyServerCredentialSource.Default:
 						dialog.proxyServerSpecificWindowsCredentials.IsChecked = true;
 						break;
 					case ProxyServerCredentialSource.Specific:
@@ -438,7 +438,7 @@ namespace Artemis
 					App.Config.GlobalHotKey = (dialog.enableGlobalHotKey.IsChecked ?? false) && dialog.globalHotKeyKey.SelectedItem != null ? (System.Windows.Forms.Keys)dialog.globalHotKeyKey.SelectedItem : System.Windows.Forms.Keys.None;
 					// The action is saved even when the hot key is disabled. With neither radio
 					// checked it falls back to the task list.
-					App.Config.GlobalHotKeyAction = (dialog.globalHotKeyStopwatch.IsChecked ?? false) ? GlobalHotKeyAction.DisplayStopwatch : GlobalHotKeyAction.DisplayTaskList;
+					App.Config.GlobalHotKeyAction = (dialog.globalHotKeyStopwatch.IsChecked ?? false) ? GlobalHotKeyAction.ShowStopwatch : GlobalHotKeyAction.ShowTaskList;
 
 					// save network tab
 					if (dialog.proxyServerSpecific.IsChecked ?? false)
@@ -446,12 +446,12 @@ namespace Artemis
 					else if (dialog.proxyServerNone.IsChecked ?? false)
 						App.Config.ProxyServerMode = ProxyServerMode.None;
 					else
-						App.Config.ProxyServerMode = ProxyServerMode.AutomaticallyDetectedDefault;
+						App.Config.ProxyServerMode = ProxyServerMode.WPAD;
 					App.Config.ProxyServerAddress = dialog.proxyServerAddress.Text;
 					// The port box allows 0 to 65535, which fits ushort. An empty box stores 0.
 					App.Config.ProxyServerPort = (ushort)(dialog.proxyServerPort.Value ?? 0);
 					if (dialog.proxyServerSpecificWindowsCredentials.IsChecked ?? false)
-						App.Config.ProxyServerCredentialSource = ProxyServerCredentialSource.Windows;
+						App.Config.ProxyServerCredentialSource = ProxyServerCredentialSource.Default;
 					else if (dialog.proxyServerSpecificSpecificCredentials.IsChecked ?? false)
 						App.Config.ProxyServerCredentialSource = ProxyServerCredentialSource.Specific;
 					else

@@ -196,7 +196,7 @@ namespace Artemis
 						var taskid = timing.ActiveTaskId;
 						// Nothing is queried unless both a task and a time entry are active and a
 						// display mode is chosen.
-						if (taskid != null && prestige != null && App.Config.StopwatchDisplay != Artemis.DataStore.StopwatchDisplay.None)
+						if (taskid != null && prestige != null && App.Config.StopwatchDisplay != Artemis.DataStore.StopwatchDisplay.NoDisplay)
 							{
 							var sqlQuery = default(String);
 							// A fixed culture keeps the dates written into the SQL text in one
@@ -204,14 +204,14 @@ namespace Artemis
 							var culture = new System.Globalization.CultureInfo("en-US", false);
 							switch (App.Config.StopwatchDisplay)
 								{
-								case Artemis.DataStore.StopwatchDisplay.Time:
+								case Artemis.DataStore.StopwatchDisplay.CurrentTimeSegment:
 									// Each query casts to BIGINT so ExecuteScalar returns an
 									// Int64, which the cast below needs. COALESCE turns a NULL
 									// result into 0.
 									sqlQuery = String.Format(culture, "SELECT COALESCE(CAST(DATEDIFF(s, i.[Start], i.[End]) AS BIGINT), 0) Item1 FROM Times i WHERE i.Id = '{0}'",
 										prestige);
 									break;
-								case Artemis.DataStore.StopwatchDisplay.ActiveTaskDay:
+								case Artemis.DataStore.StopwatchDisplay.CurrentTaskToday:
 									// Each entry is clipped to today's bounds before summing, so
 									// only today's part counts. For example, an entry from 23:00
 									// yesterday to 01:00 today adds 3600 s.
@@ -220,23 +220,23 @@ namespace Artemis
 										DateTime.Now.Date,
 										DateTime.Now.Date.AddDays(1));
 									break;
-								case Artemis.DataStore.StopwatchDisplay.ActiveTaskCumulative:
+								case Artemis.DataStore.StopwatchDisplay.CurrentTaskTotal:
 									sqlQuery = String.Format(culture, "SELECT COALESCE(SUM(CAST(DATEDIFF(s, i.[Start], i.[End]) AS BIGINT)), 0) Item1 FROM Times i WHERE i.TaskId = '{0}'",
 										taskid);
 									break;
-								case Artemis.DataStore.StopwatchDisplay.Today:
+								case Artemis.DataStore.StopwatchDisplay.AllTasksToday:
 									sqlQuery = String.Format(culture, "SELECT COALESCE(SUM(CAST(DATEDIFF(s, CASE WHEN i.[Start] > '{0}' THEN i.[Start] ELSE '{0}' END, CASE WHEN i.[End] < '{1}' THEN i.[End] ELSE '{1}' END) AS BIGINT)), 0) Item1 FROM Times i WHERE i.[End] > '{0}' AND i.[Start] < '{1}'"
 										, DateTime.Now.Date,
 										DateTime.Now.Date.AddDays(1));
 									break;
-								case Artemis.DataStore.StopwatchDisplay.ActiveTaskEstimateRemaining:
+								case Artemis.DataStore.StopwatchDisplay.CurrentTaskEstimateRemaining:
 									// Remaining estimate is the estimate minus the time spent. For
 									// example, an estimate of 7200 s with 5400 s spent shows 1800
 									// s, and overrun shows as negative.
 									sqlQuery = String.Format(culture, "SELECT (COALESCE(SUM(CAST(DATEDIFF(s, i.[Start], i.[End]) AS BIGINT)), 0) - COALESCE(a.Estimate, 0)) * -1 Item1 FROM Times i JOIN Tasks a ON a.Id = i.TaskId WHERE i.TaskId = '{0}' GROUP BY a.Estimate",
 										taskid);
 									break;
-								case Artemis.DataStore.StopwatchDisplay.Workaholic:
+								case Artemis.DataStore.StopwatchDisplay.WorkaholicDeterrentRemaining:
 									sqlQuery = String.Format(culture, "SELECT COALESCE(SUM(CAST(DATEDIFF(s, CASE WHEN i.[Start] > '{0}' THEN i.[Start] ELSE '{0}' END, CASE WHEN i.[End] < '{1}' THEN i.[End] ELSE '{1}' END) AS BIGINT)), 0) Item1 FROM Times i WHERE i.[End] > '{0}' AND i.[Start] < '{1}'"
 										, DateTime.Now.Date,
 										DateTime.Now.Date.AddDays(1));
@@ -253,7 +253,7 @@ namespace Artemis
 
 								// Workaholic shows the configured target minus today's total. For
 								// example, a target of 28800 s with 30000 s worked shows -1200 s.
-								if(App.Config.StopwatchDisplay == Artemis.DataStore.StopwatchDisplay.Workaholic)
+								if(App.Config.StopwatchDisplay == Artemis.DataStore.StopwatchDisplay.WorkaholicDeterrentRemaining)
 									amount = HourSpan.FromSeconds((Int64)App.Config.Workaholic - duration);
 								else
 									amount = HourSpan.FromSeconds(duration);
@@ -343,7 +343,7 @@ namespace Artemis
 			{
 				var lastViz = timingDisplay.Visibility;
 				timingDisplay.Visibility = timing.ActiveTimeId != null ? Visibility.Visible : Visibility.Collapsed;
-				timingDisplayAmount.Visibility = timing.ActiveTimeId != null && App.Config.StopwatchDisplay != Artemis.DataStore.StopwatchDisplay.None ? Visibility.Visible : Visibility.Collapsed;
+				timingDisplayAmount.Visibility = timing.ActiveTimeId != null && App.Config.StopwatchDisplay != Artemis.DataStore.StopwatchDisplay.NoDisplay ? Visibility.Visible : Visibility.Collapsed;
 
 				// When the display first appears, it shows zero rather than a stale amount until
 				// the query returns.
