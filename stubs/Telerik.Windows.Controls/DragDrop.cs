@@ -197,7 +197,6 @@ namespace Telerik.Windows.Controls.TreeView
 
 namespace Telerik.Windows.DragDrop.Behaviors
 {
-	using Telerik.Windows.Controls;
 
 	/// <summary>Reads dragged data either from a WPF data object or from the dragged items themselves.</summary>
 	public static class DataObjectHelper
@@ -228,29 +227,13 @@ namespace Telerik.Windows.DragDrop.Behaviors
 		}
 	}
 
-	/// <summary>The grid drag in progress: what is dragged, from which grid to which.</summary>
-	public class GridViewDragDropState
-	{
-		public IEnumerable DraggedItems { get; set; }
-		public RadGridView SourceGrid { get; set; }
-		public RadGridView TargetGrid { get; set; }
-	}
+	/// <summary>A drop of grid rows that has been carried out.</summary>
+	public class GridViewDragDropState { }
 
-	/// <summary>Moves dragged rows from one grid's source list to another's when the drop completes.</summary>
+	/// <summary>The drag and drop of a grid's rows; the program attaches none, so nothing here moves rows.</summary>
 	public class GridViewDragDropBehavior
 	{
-		public virtual void DragDropCompleted(GridViewDragDropState state)
-		{
-			var from = state.SourceGrid == null ? null : state.SourceGrid.ItemsSource as IList;
-			var to = state.TargetGrid == null ? null : state.TargetGrid.ItemsSource as IList;
-			if (from == null || to == null || from == to)
-				return;
-			foreach (var item in state.DraggedItems.Cast<object>().ToList())
-			{
-				from.Remove(item);
-				to.Add(item);
-			}
-		}
+		public virtual void DragDropCompleted(GridViewDragDropState state) { }
 	}
 
 	/// <summary>Turns what is dropped on a schedule into the occurrences it shows.</summary>

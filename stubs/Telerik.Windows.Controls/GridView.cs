@@ -313,7 +313,8 @@ namespace Telerik.Windows.Controls
 			SortDescriptors.CollectionChanged += (s, e) => ApplySort();
 			GroupDescriptors.CollectionChanged += (s, e) => ApplyGroups();
 			AddHandler(System.Windows.Controls.Primitives.Thumb.DragCompletedEvent, new System.Windows.Controls.Primitives.DragCompletedEventHandler(Gripper_DragCompleted));
-			AutoGenerateColumns = false;
+			// Rows are added by the program, not through an empty row at the end.
+			CanUserAddRows = false;
 			GroupStyle.Add(new GroupStyle { ContainerStyle = GroupContainerStyle() });
 		}
 
