@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
+using System.Data;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -106,6 +107,18 @@ namespace Garsalin {
             return window;
         }
 
+        /// <summary>Keeps the window within the screen's work area: no larger than it, and moved inside it once loaded.</summary>
+        public static Window FitToScreen(this Window window) {
+            var area = SystemParameters.WorkArea;
+            window.MaxWidth = Math.Min(window.MaxWidth, area.Width);
+            window.MaxHeight = Math.Min(window.MaxHeight, area.Height);
+            window.Loaded += (s, e) => {
+                window.Left = Math.Max(area.Left, Math.Min(window.Left, area.Right - window.ActualWidth));
+                window.Top = Math.Max(area.Top, Math.Min(window.Top, area.Bottom - window.ActualHeight));
+            };
+            return window;
+        }
+
         /// <summary>Extends the glass frame over the whole window where the desktop composes glass.</summary>
         public static void VistaGlass(this Window window) {
             Action apply = () => {
@@ -135,6 +148,16 @@ namespace Garsalin {
                 return;
             }
             onSuccess(value);
+        }
+
+        /// <summary>The row's value in the column, or T's default where the column holds DBNull.</summary>
+        public static T GetValue<T>(this DataRow row, int column) {
+            return row.IsNull(column) ? default(T) : (T)row[column];
+        }
+
+        /// <summary>The row's value in the named column, or T's default where it holds DBNull.</summary>
+        public static T GetValue<T>(this DataRow row, string column) {
+            return row.IsNull(column) ? default(T) : (T)row[column];
         }
 
         public static string ToHex(this byte[] bytes) {

@@ -13,7 +13,7 @@ namespace Garsalin
         /// (3).txt". The check and the later file creation are separate steps, so another process
         /// can take the name in between.
         /// </summary>
-        public static string GetNonOverwritingFilePath(string path)
+        public static string GetNonOverwritingFilePath(this string path)
         {
             string checkPath =
                 path;

@@ -6,6 +6,7 @@ using System.Data.SqlServerCe;
 using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
+using Garsalin;
 
 namespace Artemis {
     /// <summary>

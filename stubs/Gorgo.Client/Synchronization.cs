@@ -1,6 +1,6 @@
 // Stand-in for the data types of Gorgo.Client.Synchronization, the team sync service's contract:
 // plain classes that travel as JSON. Server ids are longs; dates travel as text written and read by
-// Gorgo.Client.TimeTranslation, and estimates as whole seconds.
+// TimeTranslation, and estimates as whole seconds.
 namespace Gorgo.Client.Synchronization
 {
     public class UpdatePackage

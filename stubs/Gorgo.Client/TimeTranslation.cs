@@ -1,10 +1,10 @@
-// Stand-in for Gorgo.Client.TimeTranslation: how the sync contract carries dates and durations.
+// Stand-in for Gorgo.Client.Synchronization.TimeTranslation: how the sync contract carries dates and durations.
 // A date travels as round-trip ISO 8601 text, so that it comes back to the same tick; a duration as
 // whole seconds.
 using System;
 using System.Globalization;
 
-namespace Gorgo.Client
+namespace Gorgo.Client.Synchronization
 {
     public static class TimeTranslation
     {
