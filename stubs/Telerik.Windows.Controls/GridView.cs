@@ -122,8 +122,21 @@ namespace Telerik.Windows.Controls
 
 		public SuspendableCollection<AggregateFunction> AggregateFunctions { get; private set; }
 
-		/// <summary>The last results of <see cref="RadGridView.CalculateAggregates"/>, one text per function.</summary>
-		public IList<string> AggregateResults { get; internal set; }
+		/// <summary>The last results of <see cref="RadGridView.CalculateAggregates"/>, one text per function; the column header shows them as its tool tip.</summary>
+		public IList<string> AggregateResults
+		{
+			get { return aggregateResults; }
+			internal set
+			{
+				aggregateResults = value;
+				var style = new Style(typeof(System.Windows.Controls.Primitives.DataGridColumnHeader));
+				if (value.Count > 0)
+					style.Setters.Add(new Setter(FrameworkElement.ToolTipProperty, string.Join(Environment.NewLine, value)));
+				HeaderStyle = style;
+			}
+		}
+
+		IList<string> aggregateResults = new List<string>();
 
 		public IColumnFilterDescriptor ColumnFilterDescriptor
 		{
