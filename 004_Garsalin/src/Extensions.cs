@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
+using System.Globalization;
 using System.Data;
 using System.IO;
 using System.Linq;
@@ -158,6 +159,11 @@ namespace Garsalin {
         /// <summary>The row's value in the named column, or T's default where it holds DBNull.</summary>
         public static T GetValue<T>(this DataRow row, string column) {
             return row.IsNull(column) ? default(T) : (T)row[column];
+        }
+
+        /// <summary>The text as a format with the arguments put in, in the current culture.</summary>
+        public static string FormatWith(this string format, params object[] args) {
+            return string.Format(CultureInfo.CurrentCulture, format, args);
         }
 
         public static string ToHex(this byte[] bytes) {

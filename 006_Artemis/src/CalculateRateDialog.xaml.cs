@@ -1,4 +1,3 @@
-using Garsalin;
 using System;
 using System.Collections.Generic;
 using System.Data;

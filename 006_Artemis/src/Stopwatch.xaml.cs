@@ -107,10 +107,10 @@ namespace Artemis
 						UpdateTimingDisplayVisibility(); 
 						// Only the first time entry that carries a stopwatch duration updates the
 						// display.
-						var ts = times.FirstOrDefault(t => t.Duration != null);
+						var ts = times.FirstOrDefault(t => t.StopwatchDuration != null);
 							if (ts != null)
 								{
-								UpdatingTimingDisplayAmount(ts.Duration.Value);
+								UpdatingTimingDisplayAmount(ts.StopwatchDuration.Value);
 								var t = AutoCompleteTasks.FirstOrDefault(p => p.Id == ts.TaskId);
 								if (t != null)
 									{
