@@ -102,19 +102,10 @@ namespace Telerik.Windows.Data
 			return Expression.Call(typeof(OperatorValueFilterDescriptorBase).GetMethod("Test"), member, Expression.Constant(op), Expression.Constant(value, typeof(object)), Expression.Constant(isCaseSensitive));
 		}
 
-		/// <summary>Follows a dotted property path; a null on the way gives null.</summary>
+		/// <summary>Follows a binding-style property path; a null on the way gives null.</summary>
 		public static object GetMemberValue(object item, string path)
 		{
-			if (string.IsNullOrEmpty(path))
-				return item;
-			foreach (var name in path.Split('.'))
-			{
-				if (item == null)
-					return null;
-				var p = item.GetType().GetProperty(name, BindingFlags.Public | BindingFlags.Instance);
-				item = p == null ? null : p.GetValue(item, null);
-			}
-			return item;
+			return Telerik.Windows.Data.MemberPath.GetValue(item, path);
 		}
 
 		public static bool Test(object member, FilterOperator op, object value, bool caseSensitive)
@@ -299,6 +290,8 @@ namespace Telerik.Windows.Data
 			var selectorType = typeof(Func<,>).MakeGenericType(itemType, memberType);
 			var method = ExtensionMethodsType.GetMethods(BindingFlags.Public | BindingFlags.Static)
 				.Where(m => m.Name == AggregateMethodName && m.IsGenericMethodDefinition && m.GetGenericArguments().Length == 2 && m.GetParameters().Length == 2)
+				// A selector of a named result type is a closer match than one of a type parameter.
+				.OrderBy(m => m.GetParameters()[1].ParameterType.GetGenericArguments().Last().IsGenericParameter)
 				.Select(m => { try { return m.MakeGenericMethod(itemType, memberType); } catch (ArgumentException) { return null; } })
 				.FirstOrDefault(m => m != null && m.GetParameters()[1].ParameterType == selectorType);
 			if (method == null)
@@ -317,19 +310,79 @@ namespace Telerik.Windows.Data
 			}
 		}
 
-		static Type MemberType(Type type, string path)
+		static Type MemberType(Type type, string path) { return MemberPath.GetType(type, path); }
+
+		static Expression MemberExpression(Expression item, string path) { return MemberPath.GetExpression(item, path); }
+	}
+
+	/// <summary>Reads a binding-style property path such as <c>Rate.Name</c> or <c>BindingCustomValues[key]</c>.</summary>
+	static class MemberPath
+	{
+		static IEnumerable<Tuple<string, string>> Steps(string path)
 		{
-			if (!string.IsNullOrEmpty(path))
-				foreach (var name in path.Split('.'))
-					type = type.GetProperty(name).PropertyType;
+			if (string.IsNullOrEmpty(path))
+				yield break;
+			foreach (System.Text.RegularExpressions.Match m in System.Text.RegularExpressions.Regex.Matches(path, @"(\w+)?(?:\[([^\]]*)\])?\.?"))
+				if (m.Length > 0)
+					yield return Tuple.Create(m.Groups[1].Success ? m.Groups[1].Value : null, m.Groups[2].Success ? m.Groups[2].Value : null);
+		}
+
+		static PropertyInfo Indexer(Type type)
+		{
+			return type.GetProperties().FirstOrDefault(p => p.GetIndexParameters().Length == 1);
+		}
+
+		static object IndexArgument(PropertyInfo indexer, string text)
+		{
+			var type = indexer.GetIndexParameters()[0].ParameterType;
+			return type == typeof(string) ? text : TypeDescriptor.GetConverter(type).ConvertFromInvariantString(text);
+		}
+
+		public static object GetValue(object item, string path)
+		{
+			foreach (var step in Steps(path))
+			{
+				if (item != null && step.Item1 != null)
+				{
+					var p = item.GetType().GetProperty(step.Item1, BindingFlags.Public | BindingFlags.Instance);
+					item = p == null ? null : p.GetValue(item, null);
+				}
+				if (item != null && step.Item2 != null)
+				{
+					var indexer = Indexer(item.GetType());
+					try { item = indexer == null ? null : indexer.GetValue(item, new[] { IndexArgument(indexer, step.Item2) }); }
+					catch (TargetInvocationException) { item = null; }
+				}
+				if (item == null)
+					return null;
+			}
+			return item;
+		}
+
+		public static Type GetType(Type type, string path)
+		{
+			foreach (var step in Steps(path))
+			{
+				if (step.Item1 != null)
+					type = type.GetProperty(step.Item1).PropertyType;
+				if (step.Item2 != null)
+					type = Indexer(type).PropertyType;
+			}
 			return type;
 		}
 
-		static Expression MemberExpression(Expression item, string path)
+		public static Expression GetExpression(Expression item, string path)
 		{
-			if (!string.IsNullOrEmpty(path))
-				foreach (var name in path.Split('.'))
-					item = Expression.Property(item, name);
+			foreach (var step in Steps(path))
+			{
+				if (step.Item1 != null)
+					item = Expression.Property(item, step.Item1);
+				if (step.Item2 != null)
+				{
+					var indexer = Indexer(item.Type);
+					item = Expression.Property(item, indexer, Expression.Constant(IndexArgument(indexer, step.Item2), indexer.GetIndexParameters()[0].ParameterType));
+				}
+			}
 			return item;
 		}
 	}

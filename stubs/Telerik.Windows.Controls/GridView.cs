@@ -204,15 +204,8 @@ namespace Telerik.Windows.Controls
 				Type type = grid == null ? null : grid.ItemType;
 				if (type == null)
 					return typeof(object);
-				if (!string.IsNullOrEmpty(MemberPath))
-					foreach (var name in MemberPath.Split('.'))
-					{
-						var property = type.GetProperty(name);
-						if (property == null)
-							return typeof(object);
-						type = property.PropertyType;
-					}
-				return type;
+				try { return Telerik.Windows.Data.MemberPath.GetType(type, MemberPath); }
+				catch (NullReferenceException) { return typeof(object); }
 			}
 		}
 
