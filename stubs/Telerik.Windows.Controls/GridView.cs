@@ -458,6 +458,8 @@ namespace Telerik.Windows.Controls
 		{
 			var active = FilterDescriptors.Where(f => !(f is IColumnFilterDescriptor) || ((IColumnFilterDescriptor)f).IsActive).ToList();
 			var type = ItemType;
+			if (!base.Items.CanFilter)
+				return;
 			if (active.Count == 0 || type == null)
 				base.Items.Filter = null;
 			else
