@@ -14,7 +14,6 @@ using System.Windows.Controls.Primitives;
 using Telerik.Windows;
 using Telerik.Windows.Controls;
 using Telerik.Windows.Data;
-using Telerik.Windows.Controls.Charting;
 using Telerik.Windows.Controls.ScheduleView;
 using Telerik.Windows.Controls.GridView;
 using Hardcodet.Wpf.TaskbarNotification;

@@ -8,7 +8,6 @@ using System.Windows.Media.Animation;
 using Telerik.Windows;
 using Telerik.Windows.Controls;
 using Telerik.Windows.Data;
-using Telerik.Windows.Controls.Charting;
 using Telerik.Windows.Controls.ScheduleView;
 using Telerik.Windows.Controls.GridView;
 using Hardcodet.Wpf.TaskbarNotification;
