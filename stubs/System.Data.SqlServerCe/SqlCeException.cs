@@ -46,8 +46,9 @@ namespace System.Data.SqlServerCe
             {
                 case 5: case 6: return 25090;       // busy, locked: SSCE_M_LOCKTIMEOUT
                 case 13: return 25037;              // full: SSCE_M_DISKFULL
-                case 14: return 25046;              // cannot open: SSCE_M_FILENOTFOUND
-                case 11: case 26: return 25017;     // corrupt, not a database: SSCE_M_DATABASECORRUPTED
+                case 8: case 14: return 25039;      // read-only, cannot open (a missing file is found before): SSCE_M_FILEACCESSDENIED
+                case 11: return 25017;              // corrupt: SSCE_M_DATABASECORRUPTED
+                case 26: return 25011;              // not a database: SSCE_M_INVALIDDATABASE
                 default: return 25501;              // any other, such as a bad statement: SSCE_M_QP_BADPARSE
             }
         }
