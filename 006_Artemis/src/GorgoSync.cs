@@ -2,7 +2,6 @@ using Artemis.DataStore;
 using Garsalin;
 using Garsalin.OpenXml;
 using Gorgo.Client;
-using Gorgo.Client.Reports;
 using Gorgo.Client.Synchronization;
 using System;
 using System.Collections.Generic;
