@@ -35,6 +35,7 @@ namespace Artemis
 
     private readonly object Lock = new object();
     private Time ActiveTime = null;
+    private Rate ActiveRate = null;
 
     private Guid? _ActiveTaskId = null;
     /// <summary>
@@ -92,11 +93,13 @@ namespace Artemis
     public void Start(Guid taskId, Guid? timeId = null, bool quiet = false)
     {
       Time time;
+      Task task;
       lock (Lock)
       {
         IsActive = true;
         EndActiveTime(quiet);
 
+        task = App.TaskInterlocker.Retrieve("a.Id = @id", new Dictionary<string, object> { { "@id", taskId } }).First();
         var now = DateTime.Now.ApplyGranularity(TemporalGranularity.Second);
         time = timeId.HasValue
           ? App.TimeInterlocker.Retrieve("i.Id = @id", new Dictionary<string, object> { { "@id", timeId.Value } }).FirstOrDefault()
@@ -105,6 +108,7 @@ namespace Artemis
         {
           time = timeId.HasValue ? new Time(timeId.Value) : new Time();
           time.TaskId = taskId;
+          time.TaskName = task.Name;
           time.Start = now;
           time.End = now;
           App.TimeInterlocker.Insert(new[] { time });
@@ -112,20 +116,20 @@ namespace Artemis
         else
         {
           time.TaskId = taskId;
+          time.TaskName = task.Name;
           time.End = now;
           App.TimeInterlocker.Update(new[] { time });
         }
         ActiveTime = time;
+        ActiveRate = task.Rate;
         ActiveTaskId = taskId;
         ActiveTimeId = time.Id;
       }
       // Timing a complete task makes it incomplete again, when the options say so.
-      if (App.Config.MarkTimedTaskIncompleteWhenTimingStarts)
+      if (App.Config.MarkTimedTaskIncompleteWhenTimingStarts && task.Complete.HasValue)
       {
-        var completed = App.TaskInterlocker.Retrieve("a.Id = @id", new Dictionary<string, object> { { "@id", taskId } })
-          .Where(t => t.Complete.HasValue).ToArray();
-        completed.Each(t => t.Complete = null);
-        App.TaskInterlocker.Update(completed);
+        task.Complete = null;
+        App.TaskInterlocker.Update(new[] { task });
       }
       if (!quiet && (App.Config.TimeNotePrompt == TimeNotePrompt.StartTiming || App.Config.TimeNotePrompt == TimeNotePrompt.StartOrStopTiming))
         Garsalin.Threading.Split(() => TimeNotesPrompt.Present(null, time, true));
@@ -152,6 +156,7 @@ namespace Artemis
       if (time == null)
         return;
       time.End = DateTime.Now.ApplyGranularity(TemporalGranularity.Second);
+      Charge(time);
       time.StopwatchDuration = null;
       App.TimeInterlocker.Update(new[] { time });
       ActiveTime = null;
@@ -174,9 +179,19 @@ namespace Artemis
         if (ActiveTime.End == now)
           return;
         ActiveTime.End = now;
+        Charge(ActiveTime);
         ActiveTime.StopwatchDuration = StopwatchAmount(ActiveTime);
         App.TimeInterlocker.Update(new[] { ActiveTime });
       }
+    }
+
+    /// <summary>
+    /// Brings the running entry's charge up to its duration at its task's rate.
+    /// </summary>
+    private void Charge(Time time)
+    {
+      if (ActiveRate != null)
+        Database.Charge(ActiveRate, time.Duration.Value, (charge, duration) => { time.Charge = charge; time.ChargeDuration = duration; });
     }
 
     /// <summary>
