@@ -41,11 +41,14 @@ namespace Artemis
     /// </summary>
     public static void SuspendAll()
     {
+      Background[] instances;
       lock (Instances)
       {
         Suspended = true;
-        Instances.Values.Each(b => b.Deactivate());
+        instances = Instances.Values.ToArray();
       }
+      // Outside the lock, so a tick under way can still get an instance while it finishes.
+      instances.Each(b => b.Deactivate());
     }
 
     /// <summary>
@@ -53,11 +56,13 @@ namespace Artemis
     /// </summary>
     public static void ResumeAll()
     {
+      Background[] instances;
       lock (Instances)
       {
         Suspended = false;
-        Instances.Values.Each(b => b.Activate());
+        instances = Instances.Values.ToArray();
       }
+      instances.Each(b => b.Activate());
     }
 
     /// <summary>
