@@ -1,5 +1,4 @@
 using Artemis.DataStore;
-using Gorgo.Client;
 using Gorgo.Client.Synchronization;
 using Garsalin;
 using Garsalin.OpenXml;
