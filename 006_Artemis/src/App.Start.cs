@@ -38,6 +38,12 @@ namespace Artemis
     protected override void OnStartup(StartupEventArgs e)
     {
       base.OnStartup(e);
+      // A second start hands over to the program already running, which shows its task list.
+      if (!SingleInstance.Manage("Artemis", args => ShowSingleWindow<TaskList>()))
+      {
+        Shutdown();
+        return;
+      }
       Threading.OnSplitException = ReportError;
       DispatcherUnhandledException += (sender, args) =>
       {
@@ -111,6 +117,12 @@ namespace Artemis
         ShowSingleWindow<Stopwatch>();
       startup.ChangeStatus(Strings.Startup_Complete);
       startup.Dispel();
+      // From now on, closing the main window (not merely hiding it) ends the program.
+      WPF.Join(() =>
+      {
+        Current.MainWindow = (Window)GetWindow<TaskList>() ?? GetWindow<Stopwatch>();
+        Current.ShutdownMode = ShutdownMode.OnMainWindowClose;
+      });
     }
 
     static void StartBackgroundOperations()
@@ -123,6 +135,7 @@ namespace Artemis
 
     protected override void OnExit(ExitEventArgs e)
     {
+      SingleInstance.Close();
       Background.SuspendAll();
       if (Config != null)
         SaveConfig();
@@ -255,12 +268,15 @@ namespace Artemis
       WPF.Join(() =>
       {
         var stopwatch = GetWindow<Stopwatch>() != null;
+        var shutdownMode = Current.ShutdownMode;
+        Current.ShutdownMode = ShutdownMode.OnExplicitShutdown;
         CancelCloses = false;
         Current.Windows.OfType<Window>().ToArray().Each(w => w.Close());
         CancelCloses = Config.ShowNotificationAreaIcon;
         ShowSingleWindow<TaskList>();
         if (stopwatch)
           ShowSingleWindow<Stopwatch>();
+        Current.ShutdownMode = shutdownMode;
       });
     }
 

@@ -205,8 +205,14 @@ namespace Artemis
       WPF.Join(() =>
       {
         ThemeDark = dark;
+        var palette = Telerik.Windows.Controls.Windows8Colors.PaletteInstance;
         if (accent.A != 0)
+        {
           Current.Resources["AccentBrush"] = new SolidColorBrush(accent);
+          palette.AccentColor = accent;
+        }
+        palette.MainColor = dark ? Colors.Black : Colors.White;
+        palette.MarkerColor = dark ? Colors.White : Color.FromRgb(0x11, 0x11, 0x11);
         Current.Resources[SystemColors.WindowBrushKey] = dark ? Brushes.Black : Brushes.White;
         Current.Resources[SystemColors.WindowTextBrushKey] = dark ? Brushes.White : Brushes.Black;
         Current.Resources[SystemColors.ControlTextBrushKey] = dark ? Brushes.White : Brushes.Black;
