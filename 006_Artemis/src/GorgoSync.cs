@@ -1748,7 +1748,7 @@ WHERE
                                     }
                                     else
                                     {
-                                        var time = App.TimeInterlocker.Retrieve("Id = @id", new Dictionary<string, object> { { "@id", id.Value } }).FirstOrDefault();
+                                        var time = App.TimeInterlocker.Retrieve("i.Id = @id", new Dictionary<string, object> { { "@id", id.Value } }).FirstOrDefault();
 
                                         if (t.Deleted)
                                         {
