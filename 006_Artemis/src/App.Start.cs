@@ -297,8 +297,7 @@ namespace Artemis
           return;
         }
       }
-      var password = InputBoxDialog.Present(owner, Strings.ChangeDatabasePassword_Caption,
-        string.IsNullOrEmpty(DatabasePassword) ? Strings.ChangeDatabasePassword_Set : Strings.ChangeDatabasePassword_Remove, null);
+      var password = InputBoxDialog.Present(owner, Strings.ChangeDatabasePassword_Caption, Strings.ChangeDatabasePassword_Set, null);
       if (password == null || !SuspendBackgroundOperations(owner))
         return;
       try
