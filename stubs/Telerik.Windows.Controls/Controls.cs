@@ -413,17 +413,28 @@ namespace Telerik.Windows.Controls
 		public bool IsReadOnly { get; set; }
 	}
 
-	/// <summary>The colors of the suite's Windows 8 look.</summary>
-	public class Windows8Colors
+	/// <summary>The colors of the suite's Windows 8 look; bindings to them follow a change.</summary>
+	public class Windows8Colors : System.ComponentModel.INotifyPropertyChanged
 	{
 		static readonly Windows8Colors palette = new Windows8Colors();
 
+		Color accentColor = Color.FromRgb(0x25, 0xA0, 0xDA), markerColor = Color.FromRgb(0x11, 0x11, 0x11),
+			validationColor = Color.FromRgb(0xE8, 0x11, 0x23), mainColor = Colors.White;
+
 		public static Windows8Colors PaletteInstance { get { return palette; } }
 
-		public Color AccentColor { get; set; } = Color.FromRgb(0x25, 0xA0, 0xDA);
-		public Color MarkerColor { get; set; } = Color.FromRgb(0x11, 0x11, 0x11);
-		public Color ValidationColor { get; set; } = Color.FromRgb(0xE8, 0x11, 0x23);
-		public Color MainColor { get; set; } = Color.FromRgb(0xFF, 0xFF, 0xFF);
+		public Color AccentColor { get { return accentColor; } set { accentColor = value; Changed("AccentColor"); } }
+		public Color MarkerColor { get { return markerColor; } set { markerColor = value; Changed("MarkerColor"); } }
+		public Color ValidationColor { get { return validationColor; } set { validationColor = value; Changed("ValidationColor"); } }
+		public Color MainColor { get { return mainColor; } set { mainColor = value; Changed("MainColor"); } }
+
+		public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
+
+		void Changed(string name)
+		{
+			var h = PropertyChanged;
+			if (h != null) h(this, new System.ComponentModel.PropertyChangedEventArgs(name));
+		}
 	}
 
 	public static class ChildrenOfTypeExtensions
