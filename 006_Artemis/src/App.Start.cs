@@ -44,6 +44,8 @@ namespace Artemis
         Shutdown();
         return;
       }
+      // The built-in table serves StringTableBase's readers until a language folder is loaded.
+      StringTableBase.ResourceManager = Artemis.Localization.Strings.ResourceManager;
       Threading.OnSplitException = ReportError;
       DispatcherUnhandledException += (sender, args) =>
       {
