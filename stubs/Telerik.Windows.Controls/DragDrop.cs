@@ -106,8 +106,15 @@ namespace Telerik.Windows.Controls.DragDrop
 			}
 		}
 
+		/// <summary>A press on a part that drags by itself (a scroll bar, a gripper, a column header, a text box) starts no drag.</summary>
 		static void Source_MouseDown(object sender, MouseButtonEventArgs e)
 		{
+			for (var element = e.OriginalSource as DependencyObject; element != null && element != sender; element = element is System.Windows.Media.Visual ? System.Windows.Media.VisualTreeHelper.GetParent(element) : LogicalTreeHelper.GetParent(element))
+				if (element is Thumb || element is ScrollBar || element is DataGridColumnHeader || element is TextBoxBase)
+				{
+					dragStart = null;
+					return;
+				}
 			dragStart = e.GetPosition(null);
 		}
 
