@@ -199,6 +199,17 @@ namespace Telerik.Windows.Controls.TreeView
 
 		public object DragActionContent { get { return GetValue(DragActionContentProperty); } set { SetValue(DragActionContentProperty, value); } }
 		public bool IsDropPossible { get { return (bool)GetValue(IsDropPossibleProperty); } set { SetValue(IsDropPossibleProperty, value); } }
+
+		/// <summary>The items side by side, the line about the drop below them.</summary>
+		public TreeViewDragCue()
+		{
+			var panel = new FrameworkElementFactory(typeof(StackPanel));
+			panel.AppendChild(new FrameworkElementFactory(typeof(ItemsPresenter)));
+			var line = new FrameworkElementFactory(typeof(ContentPresenter));
+			line.SetBinding(ContentPresenter.ContentProperty, new System.Windows.Data.Binding("DragActionContent") { RelativeSource = System.Windows.Data.RelativeSource.TemplatedParent });
+			panel.AppendChild(line);
+			Template = new ControlTemplate(typeof(TreeViewDragCue)) { VisualTree = panel };
+		}
 	}
 }
 
