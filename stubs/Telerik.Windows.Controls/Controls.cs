@@ -156,15 +156,31 @@ namespace Telerik.Windows.Controls
 
 	public class GroupBox : System.Windows.Controls.GroupBox { }
 
+	/// <summary>A text box that shows <see cref="WatermarkContent"/>, greyed, while it is empty.</summary>
 	public class RadWatermarkTextBox : TextBox
 	{
 		public static readonly DependencyProperty WatermarkContentProperty =
-			DependencyProperty.Register("WatermarkContent", typeof(object), typeof(RadWatermarkTextBox));
+			DependencyProperty.Register("WatermarkContent", typeof(object), typeof(RadWatermarkTextBox), new PropertyMetadata(null, (d, e) => ((RadWatermarkTextBox)d).ShowWatermark()));
 
 		public object WatermarkContent
 		{
 			get { return GetValue(WatermarkContentProperty); }
 			set { SetValue(WatermarkContentProperty, value); }
+		}
+
+		protected override void OnTextChanged(TextChangedEventArgs e)
+		{
+			base.OnTextChanged(e);
+			ShowWatermark();
+		}
+
+		void ShowWatermark()
+		{
+			if (string.IsNullOrEmpty(Text) && WatermarkContent != null)
+				Background = new VisualBrush(new Label { Content = WatermarkContent, Foreground = Brushes.Gray, Padding = new Thickness(2, 0, 0, 0) })
+					{ AlignmentX = AlignmentX.Left, AlignmentY = AlignmentY.Center, Stretch = Stretch.None };
+			else
+				ClearValue(BackgroundProperty);
 		}
 	}
 
