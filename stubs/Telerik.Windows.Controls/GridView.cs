@@ -555,6 +555,12 @@ namespace Telerik.Windows.Controls
 			ApplyGroups();
 			ApplySort();
 			ApplyFilter(false);
+		}
+
+		/// <summary>Any change of the items shown, such as a reload of the source, counts as data loaded.</summary>
+		protected override void OnItemsChanged(NotifyCollectionChangedEventArgs e)
+		{
+			base.OnItemsChanged(e);
 			var h = DataLoaded;
 			if (h != null) h(this, EventArgs.Empty);
 		}
