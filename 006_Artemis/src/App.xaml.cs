@@ -102,6 +102,9 @@ namespace Artemis
       {
         Config = new Config { InstallationId = Guid.NewGuid().ToString() };
       }
+      // Garsalin keeps the skipped inquiries and window positions; the saved file holds the same lists.
+      SkippedUserInquiry.SkippedUserInquiries = Config.SkippedUserInquiries = Config.SkippedUserInquiries ?? new List<SkippedUserInquiry>();
+      VirtualScreenSettings.All = Config.VirtualScreenSettings = Config.VirtualScreenSettings ?? new List<VirtualScreenSettings>();
     }
 
     /// <summary>
