@@ -153,8 +153,9 @@ namespace Artemis
         public static HourSpan Parse(string s)
         {
             // Split always returns at least one element, so data[0] exists even for an empty
-            // string. A null string throws here.
-            string[] data = s.Split(':');
+            // string. A null string throws here. The culture's time separator, which ToString
+            // writes, is read as well as ':'.
+            string[] data = s.Split(new[] { ":", CultureInfo.CurrentCulture.DateTimeFormat.TimeSeparator }, StringSplitOptions.None);
             int hours;
             int minutes = 0;
             int seconds = 0;
