@@ -148,6 +148,11 @@ WHERE
     AND CAST(sq.Duration AS DECIMAL(38,0)) / CAST(a.Estimate AS DECIMAL(38,0)) >= @alertEstimate
 ";
 							t.Parameters.AddWithNullableValue("@alertEstimate", App.Config.AlertEstimate);
+
+							sda.Fill(dt);
+
+							foreach (DataRow dr in dt.Rows)
+								tasksBreaching.Add(dr.GetValue<Guid>(0));
 						}
 					});
 				}
