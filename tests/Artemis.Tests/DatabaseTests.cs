@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data.SqlServerCe;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Threading;
@@ -123,5 +124,74 @@ public class DatabaseTests : IDisposable
 
         Database.Charge(new Rate { Charge = 500m, Fixed = true }, HourSpan.FromHours(7), result);
         Assert.Equal(500m, charge);
+    }
+
+    List<Time> TimesOf(Guid taskId)
+    {
+        return Database.TimeInterlocker.Retrieve("i.TaskId = @id", new Dictionary<string, object> { { "@id", taskId } }).ToList();
+    }
+
+    [Fact]
+    public void TasksAndTimesWithoutARateAreChargedAtTheDefaultRate()
+    {
+        var rate = new Rate { Name = "Standard", Charge = 60m, Blocks = 4, Culture = new CultureInfo("fr-FR") };
+        Database.RateInterlocker.Insert(new[] { rate });
+        var task = new Task { Name = "Billable" };
+        Database.TaskInterlocker.Insert(new[] { task });
+        WaitFor(() => TaskById(task.Id), 1);
+        Database.TimeInterlocker.Insert(new[] { new Time { TaskId = task.Id, Start = new DateTime(2026, 12, 1, 9, 0, 0), End = new DateTime(2026, 12, 1, 9, 20, 0) } });
+        WaitFor(() => TimesOf(task.Id), 1);
+
+        // Opened again, the rate comes back from the file.
+        Database.Close();
+        Database.Open(connectionString);
+        Database.DefaultRateId = rate.Id;
+        Assert.Equal("fr-FR", Database.RateInterlocker.RetrieveFromCache().Single().Culture.Name);
+
+        var read = TaskById(task.Id).Single();
+        Assert.Equal("Standard", read.RateName);
+        Assert.Equal(30m, read.TotalCharge);
+        Assert.Equal(HourSpan.FromMinutes(30), read.TotalChargeDuration);
+        Assert.Equal(30m, TimesOf(task.Id).Single().Charge);
+    }
+
+    [Fact]
+    public void ConditionsTheJobsPassFindTheirRows()
+    {
+        var yesterday = new Task { Name = "Yesterday" };
+        var today = new Task { Name = "Today", TaskForceIgnoreUnsubmitted = true };
+        Database.TaskInterlocker.Insert(new[] { yesterday, today });
+        WaitFor(() => Database.TaskInterlocker.Retrieve().ToList(), 2);
+        Database.TimeInterlocker.Insert(new[]
+        {
+            new Time { TaskId = yesterday.Id, Start = new DateTime(2026, 12, 1, 23, 0, 0), End = new DateTime(2026, 12, 2, 1, 0, 0) },
+            new Time { TaskId = today.Id, Start = new DateTime(2026, 12, 3, 9, 0, 0), End = new DateTime(2026, 12, 3, 10, 0, 0) },
+        });
+        WaitFor(() => Database.TimeInterlocker.Retrieve().ToList(), 2);
+
+        // A day's entries, as the stopwatch counts them: any entry that overlaps the day.
+        var day = Database.TimeInterlocker.Retrieve("i.[End] > @from AND i.[Start] < @to",
+            new Dictionary<string, object> { { "@from", new DateTime(2026, 12, 2) }, { "@to", new DateTime(2026, 12, 3) } });
+        Assert.Equal("Yesterday", day.Single().TaskName);
+        // Tasks by a list of ids written into the condition, as the alerts look them up.
+        Assert.Equal("Today", Database.TaskInterlocker.Retrieve(string.Format("a.Id IN ('{0}')", today.Id), null).Single().Name);
+        // Tasks not yet sent to the team and not ignored, as team sync lists them.
+        Assert.Equal("Yesterday", Database.TaskInterlocker.Retrieve("a.Id NOT IN (SELECT Id FROM TaskForceTasks) AND a.TaskForceIgnoreUnsubmitted = 0", null).Single().Name);
+    }
+
+    [Fact]
+    public void DeletingCustomFieldDropsTheValuesTasksHold()
+    {
+        var field = new CustomField { Name = "Client" };
+        Database.CustomFieldInterlocker.Insert(new[] { field });
+        var task = new Task { Name = "Call" };
+        task.CustomValues.Add(field.Id, "Acme");
+        Database.TaskInterlocker.Insert(new[] { task });
+        WaitFor(() => TaskById(task.Id).Where(t => t.CustomValues.Count == 1).ToList(), 1);
+
+        Database.CustomFieldInterlocker.Delete(new[] { field.Id });
+
+        Assert.Single(WaitFor(() => TaskById(task.Id).Where(t => t.CustomValues.Count == 0).ToList(), 1));
+        Assert.Empty(Database.CustomFieldInterlocker.RetrieveFromCache());
     }
 }
