@@ -54,6 +54,7 @@ public class DatabaseTests : IDisposable
     {
         var field = new CustomField { Name = "Client" };
         Database.CustomFieldInterlocker.Insert(new[] { field });
+        WaitFor(() => Database.CustomFieldInterlocker.Retrieve().ToList(), 1);
         var task = new Task { Name = "Write report", Notes = "weekly", Estimate = HourSpan.FromHours(2), Due = new DateTime(2026, 12, 24, 17, 0, 0) };
         task.CustomValues.Add(field.Id, "Acme");
         Database.TaskInterlocker.Insert(new[] { task });
@@ -136,6 +137,7 @@ public class DatabaseTests : IDisposable
     {
         var rate = new Rate { Name = "Standard", Charge = 60m, Blocks = 4, Culture = new CultureInfo("fr-FR") };
         Database.RateInterlocker.Insert(new[] { rate });
+        WaitFor(() => Database.RateInterlocker.Retrieve().ToList(), 1);
         var task = new Task { Name = "Billable" };
         Database.TaskInterlocker.Insert(new[] { task });
         WaitFor(() => TaskById(task.Id), 1);
@@ -184,6 +186,7 @@ public class DatabaseTests : IDisposable
     {
         var field = new CustomField { Name = "Client" };
         Database.CustomFieldInterlocker.Insert(new[] { field });
+        WaitFor(() => Database.CustomFieldInterlocker.Retrieve().ToList(), 1);
         var task = new Task { Name = "Call" };
         task.CustomValues.Add(field.Id, "Acme");
         Database.TaskInterlocker.Insert(new[] { task });
