@@ -42,7 +42,7 @@ public class HourSpanTests
 
         Assert.Equal("30.15.00", converter.ConvertToString(new HourSpan(30, 15, 0)));
         Assert.Equal("(1.30.00)", converter.ConvertToString(HourSpan.FromMinutes(-90)));
-        // What is written is read back.
+        // A span written so is read back.
         Assert.Equal(new HourSpan(30, 15, 0), converter.ConvertFromString("30.15.00"));
     }
 
