@@ -80,6 +80,9 @@ namespace Artemis
         var culture = SelectCultureDialog.Present();
         Config.UICulture = culture == null ? null : culture.Name;
       }
+      // The options dialog shows the format culture by name.
+      if (string.IsNullOrWhiteSpace(Config.FormatCulture))
+        Config.FormatCulture = StartupCulture.Name;
       ApplyConfig(true, true, false);
 
       var startup = StartupDialog.Produce(Strings.Startup_LoadingConfiguration);
@@ -119,6 +122,7 @@ namespace Artemis
         ShowSingleWindow<Stopwatch>();
       startup.ChangeStatus(Strings.Startup_Complete);
       startup.Dispel();
+      Achievement.Award(Achievements.FirstLaunch);
       // From now on, closing the main window (not merely hiding it) ends the program.
       WPF.Join(() =>
       {

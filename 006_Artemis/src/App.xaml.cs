@@ -153,6 +153,8 @@ namespace Artemis
 
       CancelCloses = Config.ShowNotificationAreaIcon;
       ApplyNotifyIcon();
+      // The jobs read their settings anew (team sync's frequency).
+      Background.ResumeAll();
 
       if (refreshLocale)
         WPF.Join(() => Current.Windows.OfType<ILocalized>().ToArray().Each(w => w.RefreshLocale()));

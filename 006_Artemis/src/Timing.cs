@@ -23,7 +23,11 @@ namespace Artemis
       {
         if (App.Config.StopTimingWhenTimedTaskMarkedComplete && tasks.Any(t => t.Id == ActiveTaskId && t.Complete.HasValue))
           Stop();
-      });
+      }, onDelete: ids => { if (ids.Any(id => id == ActiveTaskId)) LetGo(); });
+      // The running entry follows what others store of it (notes, start, a move to another
+      // task), and timing ends when the entry is deleted.
+      App.TimeInterlocker.RegisterParticipant(onUpdate: times => Follow(times.FirstOrDefault(t => t.Id == ActiveTimeId)),
+        onDelete: ids => { if (ids.Any(id => id == ActiveTimeId)) LetGo(); });
     }
 
     public event PropertyChangedEventHandler PropertyChanged;
@@ -94,9 +98,11 @@ namespace Artemis
     {
       Time time;
       Task task;
+      bool switched;
       lock (Lock)
       {
         IsActive = true;
+        switched = ActiveTime != null;
         EndActiveTime(quiet);
 
         task = App.TaskInterlocker.Retrieve("a.Id = @id", new Dictionary<string, object> { { "@id", taskId } }).First();
@@ -125,6 +131,9 @@ namespace Artemis
         ActiveTaskId = taskId;
         ActiveTimeId = time.Id;
       }
+      Achievement.Award(switched ? Achievements.TimingSwitch : Achievements.FirstTimingStart);
+      if (App.Config.ShowStopwatchWhileTiming)
+        App.ShowSingleWindow<Stopwatch>();
       // Timing a complete task makes it incomplete again, when the options say so.
       if (App.Config.MarkTimedTaskIncompleteWhenTimingStarts && task.Complete.HasValue)
       {
@@ -164,6 +173,36 @@ namespace Artemis
       ActiveTaskId = null;
       if (!quiet && (App.Config.TimeNotePrompt == TimeNotePrompt.StopTiming || App.Config.TimeNotePrompt == TimeNotePrompt.StartOrStopTiming))
         Garsalin.Threading.Split(() => TimeNotesPrompt.Present(null, time, false));
+    }
+
+    /// <summary>
+    /// Takes on a stored copy of the running entry, so the next tick keeps what was changed.
+    /// </summary>
+    private void Follow(Time time)
+    {
+      lock (Lock)
+      {
+        if (time == null || time == ActiveTime || time.Id != ActiveTimeId)
+          return;
+        if (time.TaskId != ActiveTaskId)
+          ActiveRate = App.TaskInterlocker.Retrieve("a.Id = @id", new Dictionary<string, object> { { "@id", time.TaskId } }).First().Rate;
+        ActiveTime = time;
+        ActiveTaskId = time.TaskId;
+      }
+    }
+
+    /// <summary>
+    /// Ends timing without storing the entry, which is gone.
+    /// </summary>
+    private void LetGo()
+    {
+      lock (Lock)
+      {
+        IsActive = false;
+        ActiveTime = null;
+        ActiveTimeId = null;
+        ActiveTaskId = null;
+      }
     }
 
     /// <summary>
