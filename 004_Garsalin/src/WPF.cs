@@ -11,9 +11,18 @@ namespace Garsalin {
 
     public static partial class WPF {
 
-        /// <summary>Runs the action off the calling thread (see Threading.Split).</summary>
+        /// <summary>
+        /// Runs the action off the UI thread: from a thread with a dispatcher it goes to the pool
+        /// (see Threading.Split); on any other thread it runs at once, so background work that
+        /// calls it keeps its order and the interlocker locks it holds.
+        /// </summary>
         public static void Disjoin(Action action) {
-            Threading.Split(action);
+            if (Dispatcher.FromThread(System.Threading.Thread.CurrentThread) != null) {
+                Threading.Split(action);
+            }
+            else {
+                action();
+            }
         }
 
         public static void Disjoin(this DispatcherObject dispatcherObject, Action action) {
