@@ -106,8 +106,16 @@ namespace System.Data.SqlServerCe
             if (transaction != null)
                 command.Transaction = transaction.Inner;
             foreach (SqlCeParameter parameter in this.parameters)
-                command.Parameters.AddWithValue(parameter.ParameterName, ToSqlite(parameter.Value));
+                command.Parameters.AddWithValue(NameInText(command.CommandText, parameter.ParameterName), ToSqlite(parameter.Value));
             return command;
+        }
+
+        // SQL Server Compact matches a parameter to its name in the text whatever the case; SQLite
+        // only by the same text.
+        static string NameInText(string sql, string name)
+        {
+            var match = string.IsNullOrEmpty(name) ? Match.Empty : Regex.Match(sql, Regex.Escape(name) + @"(?!\w)", RegexOptions.IgnoreCase);
+            return match.Success ? match.Value : name;
         }
 
         // The SQL Server Compact dialect that SQLite reads otherwise: SELECT TOP n becomes LIMIT n,
