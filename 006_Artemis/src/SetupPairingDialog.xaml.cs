@@ -472,7 +472,9 @@ namespace Artemis
 						App.TimeInterlocker.Insert(times, false);
 
 						// Only a completed refresh promotes the status from Intermittent to
-						// Connected and enables unpair and refresh again.
+						// Connected and enables unpair and refresh again. A completed pairing
+						// has the task list offer the local items for submission.
+						TriggerSubmit |= merge;
 						WPF.Join(() => {
 							status.Content = Strings.SetupPairingDialog_Connected;
 							unpair.Foreground = (Brush) FindResource("AccentBrush");
