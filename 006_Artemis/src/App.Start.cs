@@ -33,6 +33,62 @@ namespace Artemis
       });
     }
 
+    #region Global hot key
+
+    [System.Runtime.InteropServices.DllImport("user32.dll")]
+    static extern bool RegisterHotKey(IntPtr hWnd, int id, uint fsModifiers, uint vk);
+    [System.Runtime.InteropServices.DllImport("user32.dll")]
+    static extern bool UnregisterHotKey(IntPtr hWnd, int id);
+
+    static System.Windows.Interop.HwndSource HotKeyWindow;
+
+    /// <summary>
+    /// Registers the global hot key the configuration names in place of the one before: the key
+    /// with the modifiers packed beside it, or with the Windows key when none are.
+    /// </summary>
+    static void ApplyGlobalHotKey()
+    {
+      WPF.Join(() =>
+      {
+        if (HotKeyWindow == null)
+        {
+          // A message-only window (parent HWND_MESSAGE) receives WM_HOTKEY.
+          HotKeyWindow = new System.Windows.Interop.HwndSource(new System.Windows.Interop.HwndSourceParameters("Artemis") { ParentWindow = new IntPtr(-3) });
+          HotKeyWindow.AddHook(HotKeyHook);
+        }
+        UnregisterHotKey(HotKeyWindow.Handle, 1);
+        var keys = Config.GlobalHotKey;
+        if ((keys & System.Windows.Forms.Keys.KeyCode) == System.Windows.Forms.Keys.None)
+          return;
+        var modifiers = ((keys & System.Windows.Forms.Keys.Alt) != 0 ? 1u : 0u) | ((keys & System.Windows.Forms.Keys.Control) != 0 ? 2u : 0u) | ((keys & System.Windows.Forms.Keys.Shift) != 0 ? 4u : 0u);
+        if (!RegisterHotKey(HotKeyWindow.Handle, 1, modifiers == 0 ? 8u : modifiers, (uint)(keys & System.Windows.Forms.Keys.KeyCode)))
+          NotificationDialog.Produce(Strings.GlobalHotKey_Failed, Strings.GlobalHotKey_FailedMessage, NotificationDialog.Kind.Warning, null,
+            Strings.GlobalHotKey_FailedAction, () => OptionsDialog.Present(null, "globalHotKey"));
+      });
+    }
+
+    /// <summary>
+    /// The hot key stops timing and shows the stopwatch or the task list, as the options say.
+    /// </summary>
+    static IntPtr HotKeyHook(IntPtr hwnd, int msg, IntPtr wParam, IntPtr lParam, ref bool handled)
+    {
+      const int WM_HOTKEY = 0x0312;
+      if (msg != WM_HOTKEY || !Database.IsOpen)
+        return IntPtr.Zero;
+      handled = true;
+      var timing = Background.GetInstance<Timing>();
+      var taskId = timing.ActiveTaskId;
+      timing.Stop();
+      if (Config.GlobalHotKeyAction == GlobalHotKeyAction.ShowStopwatch)
+        ShowSingleWindow<Stopwatch>().HotKeyFocus();
+      else
+        ShowSingleWindow<TaskList>().HotKeyFocus(taskId);
+      Achievement.Award(Achievements.UseGlobalHotKey);
+      return IntPtr.Zero;
+    }
+
+    #endregion
+
     #region Start-up and exit
 
     protected override void OnStartup(StartupEventArgs e)

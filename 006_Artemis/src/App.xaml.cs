@@ -123,8 +123,8 @@ namespace Artemis
 
     /// <summary>
     /// Puts the configuration into effect: languages loaded from the localization folder
-    /// (reloadLocalization), the language and formats, the theme and the notification area icon;
-    /// then the open windows' texts (refreshLocale) and the saved file (save).
+    /// (reloadLocalization), the language and formats, the theme, the notification area icon and
+    /// the global hot key; then the open windows' texts (refreshLocale) and the saved file (save).
     /// </summary>
     public static void ApplyConfig(bool save, bool reloadLocalization, bool refreshLocale)
     {
@@ -153,6 +153,7 @@ namespace Artemis
 
       CancelCloses = Config.ShowNotificationAreaIcon;
       ApplyNotifyIcon();
+      ApplyGlobalHotKey();
       // The jobs read their settings anew (team sync's frequency).
       Background.ResumeAll();
 
@@ -326,6 +327,10 @@ namespace Artemis
       set
       {
         _PresentationMode = value;
+        // Notices and achievements wait while the program is shown to others.
+        NotificationDialog.Squelched = AchievementDialog.Squelched = value;
+        if (value)
+          Achievement.Award(Achievements.PresentationMode);
         if (PropertyChanged != null)
           PropertyChanged(this, new PropertyChangedEventArgs("PresentationMode"));
       }
