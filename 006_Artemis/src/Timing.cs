@@ -23,11 +23,16 @@ namespace Artemis
       {
         if (App.Config.StopTimingWhenTimedTaskMarkedComplete && tasks.Any(t => t.Id == ActiveTaskId && t.Complete.HasValue))
           Stop();
-      }, onDelete: ids => { if (ids.Any(id => id == ActiveTaskId)) LetGo(); });
+      }, onDelete: ids => LetGo(ids.Contains(ActiveTaskId ?? Guid.Empty)));
       // The running entry follows what others store of it (notes, start, a move to another
-      // task), and timing ends when the entry is deleted.
-      App.TimeInterlocker.RegisterParticipant(onUpdate: times => Follow(times.FirstOrDefault(t => t.Id == ActiveTimeId)),
-        onDelete: ids => { if (ids.Any(id => id == ActiveTimeId)) LetGo(); });
+      // task), and timing ends when the entry is deleted. Both run after the interlocker lets go,
+      // as timing takes its lock before the interlocker's.
+      App.TimeInterlocker.RegisterParticipant(onDelete: ids => LetGo(ids.Contains(ActiveTimeId ?? Guid.Empty)), onUpdate: times =>
+      {
+        var time = times.FirstOrDefault(t => t.Id == ActiveTimeId && t != ActiveTime);
+        if (time != null)
+          Garsalin.Threading.Split(() => Follow(time));
+      });
     }
 
     public event PropertyChangedEventHandler PropertyChanged;
@@ -182,7 +187,7 @@ namespace Artemis
     {
       lock (Lock)
       {
-        if (time == null || time == ActiveTime || time.Id != ActiveTimeId)
+        if (time.Id != ActiveTimeId)
           return;
         if (time.TaskId != ActiveTaskId)
           ActiveRate = App.TaskInterlocker.Retrieve("a.Id = @id", new Dictionary<string, object> { { "@id", time.TaskId } }).First().Rate;
@@ -192,17 +197,24 @@ namespace Artemis
     }
 
     /// <summary>
-    /// Ends timing without storing the entry, which is gone.
+    /// Ends timing without storing the entry, which is gone (when gone is set).
     /// </summary>
-    private void LetGo()
+    private void LetGo(bool gone)
     {
-      lock (Lock)
-      {
-        IsActive = false;
-        ActiveTime = null;
-        ActiveTimeId = null;
-        ActiveTaskId = null;
-      }
+      var timeId = ActiveTimeId;
+      if (gone)
+        Garsalin.Threading.Split(() =>
+        {
+          lock (Lock)
+          {
+            if (ActiveTimeId != timeId)
+              return;
+            IsActive = false;
+            ActiveTime = null;
+            ActiveTimeId = null;
+            ActiveTaskId = null;
+          }
+        });
     }
 
     /// <summary>
@@ -210,18 +222,22 @@ namespace Artemis
     /// </summary>
     protected override void Tick()
     {
+      Time time;
       lock (Lock)
       {
-        if (ActiveTime == null)
+        time = ActiveTime;
+        if (time == null)
           return;
         var now = DateTime.Now.ApplyGranularity(TemporalGranularity.Second);
-        if (ActiveTime.End == now)
+        if (time.End == now)
           return;
-        ActiveTime.End = now;
-        Charge(ActiveTime);
-        ActiveTime.StopwatchDuration = StopwatchAmount(ActiveTime);
-        App.TimeInterlocker.Update(new[] { ActiveTime });
+        time.End = now;
+        Charge(time);
       }
+      // Outside the lock: the stored entry's listeners wait on the UI thread, which may be
+      // waiting on this lock to start or stop.
+      time.StopwatchDuration = StopwatchAmount(time);
+      App.TimeInterlocker.Update(new[] { time });
     }
 
     /// <summary>
