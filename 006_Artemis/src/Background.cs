@@ -126,8 +126,13 @@ namespace Artemis
           return;
         if (UseSystemCulture)
           Thread.CurrentThread.CurrentCulture = Thread.CurrentThread.CurrentUICulture = App.StartupCulture;
-        else if (Strings.Culture != null)
-          Thread.CurrentThread.CurrentUICulture = Strings.Culture;
+        else
+        {
+          // Pool threads are shared: a job before may have left the start-up culture here.
+          Thread.CurrentThread.CurrentCulture = System.Globalization.CultureInfo.DefaultThreadCurrentCulture ?? App.StartupCulture;
+          if (Strings.Culture != null)
+            Thread.CurrentThread.CurrentUICulture = Strings.Culture;
+        }
         Tick();
       }
       catch (Exception e)
