@@ -96,7 +96,35 @@ namespace Telerik.Windows.Controls
 		}
 	}
 
-	public class RadComboBox : ComboBox { }
+	/// <summary>
+	/// An item selected before the list holds it is kept and selected once it arrives (dialogs
+	/// pick their culture before the list of cultures is filled on load).
+	/// </summary>
+	public class RadComboBox : ComboBox
+	{
+		object pendingSelection;
+
+		public new object SelectedItem
+		{
+			get { return base.SelectedItem; }
+			set
+			{
+				pendingSelection = value != null && !Items.Contains(value) ? value : null;
+				base.SelectedItem = value;
+			}
+		}
+
+		protected override void OnItemsChanged(System.Collections.Specialized.NotifyCollectionChangedEventArgs e)
+		{
+			base.OnItemsChanged(e);
+			if (pendingSelection != null && Items.Contains(pendingSelection))
+			{
+				var item = pendingSelection;
+				pendingSelection = null;
+				base.SelectedItem = item;
+			}
+		}
+	}
 
 	public class RadComboBoxItem : ComboBoxItem { }
 
