@@ -150,6 +150,8 @@ namespace Artemis
       });
 
       SetTheme(Config.ThemeDark, Color.FromArgb(0xFF, Config.ThemeAccentR, Config.ThemeAccentG, Config.ThemeAccentB));
+      System.Windows.Media.RenderOptions.ProcessRenderMode = Config.PreferredRenderMode;
+      System.Net.WebRequest.DefaultWebProxy = ConfiguredProxy();
 
       CancelCloses = Config.ShowNotificationAreaIcon;
       ApplyNotifyIcon();
@@ -168,6 +170,31 @@ namespace Artemis
     /// Shows or hides the notification area icon as the configuration says.
     /// </summary>
     static partial void ApplyNotifyIcon();
+
+    /// <summary>
+    /// The proxy the options name for the program's web requests (team sync, updates): the
+    /// system's (also while no server is given), none, or the given server with the Windows or the
+    /// given credentials.
+    /// </summary>
+    static System.Net.IWebProxy ConfiguredProxy()
+    {
+      switch (Config.ProxyServerMode)
+      {
+        case ProxyServerMode.None:
+          return null;
+        case ProxyServerMode.Specific when !string.IsNullOrWhiteSpace(Config.ProxyServerAddress):
+          var proxy = new System.Net.WebProxy(Config.ProxyServerAddress, Config.ProxyServerPort);
+          if (Config.ProxyServerCredentialSource == ProxyServerCredentialSource.Default)
+            proxy.UseDefaultCredentials = true;
+          else if (Config.ProxyServerCredentialSource == ProxyServerCredentialSource.Specific)
+            proxy.Credentials = new System.Net.NetworkCredential(Config.ProxyServerUsername, Config.ProxyServerPassword);
+          return proxy;
+        default:
+          var system = System.Net.WebRequest.GetSystemWebProxy();
+          system.Credentials = System.Net.CredentialCache.DefaultCredentials;
+          return system;
+      }
+    }
 
     #endregion
 
