@@ -311,6 +311,8 @@ namespace Artemis
       var opened = TryOpenDatabase(owner, ref databasePath, password);
       if (opened)
       {
+        // The timed entry stays in the database left; its last tick has stored it.
+        Background.GetInstance<Timing>().Stop(true);
         Config.DatabasePath = databasePath;
         SaveConfig();
         ReopenWindows();
