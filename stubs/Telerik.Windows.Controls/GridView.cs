@@ -318,6 +318,13 @@ namespace Telerik.Windows.Controls
 			FilterDescriptors.CollectionChanged += (s, e) => ApplyFilter();
 			SortDescriptors.CollectionChanged += (s, e) => ApplySort();
 			GroupDescriptors.CollectionChanged += (s, e) => ApplyGroups();
+			// A column's aggregates are worked out again when its functions change.
+			Columns.CollectionChanged += (s, e) =>
+			{
+				if (e.NewItems != null)
+					foreach (var column in e.NewItems.OfType<GridViewColumn>())
+						column.AggregateFunctions.CollectionChanged += (s2, e2) => CalculateAggregates();
+			};
 			AddHandler(System.Windows.Controls.Primitives.Thumb.DragCompletedEvent, new System.Windows.Controls.Primitives.DragCompletedEventHandler(Gripper_DragCompleted));
 			// Rows are added by the program, not through an empty row at the end.
 			CanUserAddRows = false;
@@ -428,7 +435,11 @@ namespace Telerik.Windows.Controls
 			var shown = base.Items.Cast<object>().Where(i => i != CollectionView.NewItemPlaceholder).ToList();
 			var type = ItemType;
 			foreach (var column in Columns.OfType<GridViewColumn>())
-				column.AggregateResults = type == null ? new List<string>() : column.AggregateFunctions.Select(f => f.Calculate(shown, type, column.MemberPath)).ToList();
+			{
+				// A function that has no value for these items (an average of none) shows nothing.
+				Func<AggregateFunction, string> result = f => { try { return f.Calculate(shown, type, column.MemberPath); } catch (InvalidOperationException) { return null; } };
+				column.AggregateResults = type == null ? new List<string>() : column.AggregateFunctions.Select(result).Where(r => r != null).ToList();
+			}
 		}
 
 		internal void OnColumnFilterCreated(ColumnFilterDescriptor descriptor)
@@ -470,6 +481,8 @@ namespace Telerik.Windows.Controls
 				var test = Expression.Lambda<Func<object, bool>>(Expression.OrElse(Expression.Not(Expression.TypeIs(item, type)), body), item).Compile();
 				base.Items.Filter = i => test(i);
 			}
+			// The aggregates sum up the items that pass the filters.
+			CalculateAggregates();
 			var h = Filtered;
 			if (h != null && report) h(this, new GridViewFilteredEventArgs());
 		}
