@@ -179,11 +179,12 @@ namespace Artemis
       startup.ChangeStatus(Strings.Startup_Complete);
       startup.Dispel();
       Achievement.Award(Achievements.FirstLaunch);
-      // From now on, closing the main window (not merely hiding it) ends the program.
+      // From now on, closing the last window (not merely hiding it) ends the program: the task
+      // list may close while the stopwatch times on (start timing and hide).
       WPF.Join(() =>
       {
         Current.MainWindow = (Window)GetWindow<TaskList>() ?? GetWindow<Stopwatch>();
-        Current.ShutdownMode = ShutdownMode.OnMainWindowClose;
+        Current.ShutdownMode = ShutdownMode.OnLastWindowClose;
       });
     }
 
