@@ -52,7 +52,7 @@ namespace Artemis
     };
 
     static readonly object ConnectionLock = new object();
-    static SqlCeConnection Connection;
+    static string ConnectionString;
 
     public static readonly Interlocker<Guid, Task> TaskInterlocker = new Interlocker<Guid, Task>(RetrieveTasks, DeleteTasks, InsertTasks, UpdateTasks);
     public static readonly Interlocker<Guid, Time> TimeInterlocker = new Interlocker<Guid, Time>(RetrieveTimes, DeleteTimes, InsertTimes, UpdateTimes);
@@ -78,30 +78,21 @@ namespace Artemis
       return builder.ConnectionString;
     }
 
-    public static bool IsOpen { get { return Connection != null; } }
+    public static bool IsOpen { get { return ConnectionString != null; } }
 
     /// <summary>
     /// Opens the database the connection string names, brings its schema up to date and fills the
-    /// caches. The database open before is closed once the new one is open.
+    /// caches. Operations run on it from then on, in place of the database open before.
     /// </summary>
     public static void Open(string connectionString, IThreadSafeProgressDialog progress = null, IThreadSafeStatusDialog status = null)
     {
-      var connection = new SqlCeConnection(connectionString);
-      connection.Open();
-      try
+      using (var connection = new SqlCeConnection(connectionString))
       {
+        connection.Open();
         UpdateSchema(connection, progress, status);
       }
-      catch
-      {
-        connection.Dispose();
-        throw;
-      }
       lock (ConnectionLock)
-      {
-        Close();
-        Connection = connection;
-      }
+        ConnectionString = connectionString;
       Execute(db =>
       {
         using (var cmd = db.CreateCommand())
@@ -118,26 +109,25 @@ namespace Artemis
     public static void Close()
     {
       lock (ConnectionLock)
-      {
-        if (Connection != null)
-        {
-          Connection.Dispose();
-          Connection = null;
-        }
-      }
+        ConnectionString = null;
     }
 
     /// <summary>
-    /// Runs the operation on the open connection. Operations run one at a time; one may call
-    /// another on the same thread.
+    /// Runs the operation on a connection of its own to the open database, so operations on other
+    /// threads, and the interlocker writes an operation makes (which take the interlockers' locks
+    /// and wait on the UI thread for their listeners), are not held up behind it.
     /// </summary>
     public static void Execute(Action<SqlCeConnection> operation)
     {
+      string connectionString;
       lock (ConnectionLock)
+        connectionString = ConnectionString;
+      if (connectionString == null)
+        throw new InvalidOperationException("No database is open.");
+      using (var connection = new SqlCeConnection(connectionString))
       {
-        if (Connection == null)
-          throw new InvalidOperationException("No database is open.");
-        operation(Connection);
+        connection.Open();
+        operation(connection);
       }
     }
 
