@@ -181,7 +181,7 @@ namespace Artemis
     }
 
     /// <summary>
-    /// Takes on a stored copy of the running entry, so the next tick keeps what was changed.
+    /// Takes on what a stored copy of the running entry holds, so the next tick keeps it.
     /// </summary>
     private void Follow(Time time)
     {
@@ -191,7 +191,7 @@ namespace Artemis
           return;
         if (time.TaskId != ActiveTaskId)
           ActiveRate = App.TaskInterlocker.Retrieve("a.Id = @id", new Dictionary<string, object> { { "@id", time.TaskId } }).First().Rate;
-        ActiveTime = time;
+        ActiveTime.Emulate(time);
         ActiveTaskId = time.TaskId;
       }
     }
