@@ -34,7 +34,7 @@ public class DatabaseTests : IDisposable
 
     static List<T> WaitFor<T>(Func<List<T>> retrieve, int count)
     {
-        // The interlocker writes on a pool thread.
+        // From a UI thread the interlocker writes on a pool thread; from here it writes at once.
         var result = retrieve();
         for (var i = 0; i < 200 && result.Count != count; i++)
         {
