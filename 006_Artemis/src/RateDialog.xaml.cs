@@ -55,6 +55,7 @@ namespace Artemis
 							Name = dlg.name.Text,
 							Notes = dlg.notes.Text
 						};
+						Achievement.Award (Artemis.DataStore.Achievements.CreateRate);
 					}
 				});
 
