@@ -438,9 +438,12 @@ namespace Artemis
       return true;
     }
 
+    /// <summary>
+    /// Off the UI thread, as a tick under way (which activation waits for) may wait on it.
+    /// </summary>
     public static void ResumeBackgroundOperations()
     {
-      Background.ResumeAll();
+      WPF.Disjoin(Background.ResumeAll);
     }
 
     #endregion

@@ -157,7 +157,7 @@ namespace Artemis
       ApplyNotifyIcon();
       ApplyGlobalHotKey();
       // The jobs read their settings anew (team sync's frequency).
-      Background.ResumeAll();
+      ResumeBackgroundOperations();
 
       if (refreshLocale)
         WPF.Join(() => Current.Windows.OfType<ILocalized>().ToArray().Each(w => w.RefreshLocale()));
