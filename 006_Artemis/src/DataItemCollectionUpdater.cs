@@ -59,7 +59,8 @@ namespace Artemis
 					{
 						lock(ItemsToUpdateLock)
 						{
-							foreach(object dataItem in ItemsToUpdate)
+							// An item the collection no longer holds (dropped by a Reset) is not the grid's.
+							foreach(object dataItem in ItemsToUpdate.Where(i => ObservableCollection != null && ObservableCollection.Contains((T) i)))
 							{
 								// Edit followed by commit makes the grid re-sort, re-filter and
 								// redraw the row.
@@ -89,6 +90,16 @@ namespace Artemis
 
 		private void ObservableCollection_CollectionChanged(object sender, NotifyCollectionChangedEventArgs e)
 		{
+			// A Reset (ObservableRangeCollection's AddRange and Replace) names no items: the items
+			// the collection now holds are followed, each once.
+			if(e.Action == NotifyCollectionChangedAction.Reset)
+				lock(ItemsToUpdateLock)
+					foreach(INotifyPropertyChanged item in ObservableCollection.Cast<INotifyPropertyChanged>())
+					{
+						item.PropertyChanged -= new PropertyChangedEventHandler(dataItem_PropertyChanged);
+						item.PropertyChanged += new PropertyChangedEventHandler(dataItem_PropertyChanged);
+					}
+
 			// A change may carry items directly or a single enumerable of items as its first
 			// element; both forms are handled.
 			if(e.OldItems != null && e.OldItems.Count > 0)
