@@ -893,9 +893,9 @@ namespace Artemis {
 																		if( column.DataType == typeof( String ) )
 																			column.ColumnFilterDescriptor.DistinctFilter.AddDistinctValue( filterValue );
 																		else if( column.DataType.IsGenericType && column.DataType.GetGenericTypeDefinition() == typeof( Nullable<> ) )
-																			column.ColumnFilterDescriptor.DistinctFilter.AddDistinctValue( column.DataType.GetGenericArguments()[0].GetMethod( "Parse", BindingFlags.Static | BindingFlags.Public ).Invoke( null, new[] { filterValue } ) );
+																			column.ColumnFilterDescriptor.DistinctFilter.AddDistinctValue( column.DataType.GetGenericArguments()[0].GetMethod( "Parse", BindingFlags.Static | BindingFlags.Public, null, new[] { typeof( String ) }, null ).Invoke( null, new[] { filterValue } ) );
 																		else
-																			column.ColumnFilterDescriptor.DistinctFilter.AddDistinctValue( column.DataType.GetMethod( "Parse", BindingFlags.Static | BindingFlags.Public ).Invoke( null, new[] { filterValue } ) );
+																			column.ColumnFilterDescriptor.DistinctFilter.AddDistinctValue( column.DataType.GetMethod( "Parse", BindingFlags.Static | BindingFlags.Public, null, new[] { typeof( String ) }, null ).Invoke( null, new[] { filterValue } ) );
 																	} catch { }
 																}
 															}
@@ -1119,9 +1119,9 @@ namespace Artemis {
 																	if( column.DataType == typeof( String ) )
 																		column.ColumnFilterDescriptor.DistinctFilter.AddDistinctValue( filterValue );
 																	else if( column.DataType.IsGenericType && column.DataType.GetGenericTypeDefinition() == typeof( Nullable<> ) )
-																		column.ColumnFilterDescriptor.DistinctFilter.AddDistinctValue( column.DataType.GetGenericArguments()[0].GetMethod( "Parse", BindingFlags.Static | BindingFlags.Public ).Invoke( null, new[] { filterValue } ) );
+																		column.ColumnFilterDescriptor.DistinctFilter.AddDistinctValue( column.DataType.GetGenericArguments()[0].GetMethod( "Parse", BindingFlags.Static | BindingFlags.Public, null, new[] { typeof( String ) }, null ).Invoke( null, new[] { filterValue } ) );
 																	else
-																		column.ColumnFilterDescriptor.DistinctFilter.AddDistinctValue( column.DataType.GetMethod( "Parse", BindingFlags.Static | BindingFlags.Public ).Invoke( null, new[] { filterValue } ) );
+																		column.ColumnFilterDescriptor.DistinctFilter.AddDistinctValue( column.DataType.GetMethod( "Parse", BindingFlags.Static | BindingFlags.Public, null, new[] { typeof( String ) }, null ).Invoke( null, new[] { filterValue } ) );
 																} catch { }
 															}
 														}
@@ -1136,9 +1136,9 @@ namespace Artemis {
 																else if( column.DataType == typeof( String ) )
 																	fvdf.Filter1.Value = filter.Item2;
 																else if( column.DataType.IsGenericType && column.DataType.GetGenericTypeDefinition() == typeof( Nullable<> ) )
-																	fvdf.Filter1.Value = column.DataType.GetGenericArguments()[0].GetMethod( "Parse", BindingFlags.Static | BindingFlags.Public ).Invoke( null, new[] { filter.Item2 } );
+																	fvdf.Filter1.Value = column.DataType.GetGenericArguments()[0].GetMethod( "Parse", BindingFlags.Static | BindingFlags.Public, null, new[] { typeof( String ) }, null ).Invoke( null, new[] { filter.Item2 } );
 																else
-																	fvdf.Filter1.Value = column.DataType.GetMethod( "Parse", BindingFlags.Static | BindingFlags.Public ).Invoke( null, new[] { filter.Item2 } );
+																	fvdf.Filter1.Value = column.DataType.GetMethod( "Parse", BindingFlags.Static | BindingFlags.Public, null, new[] { typeof( String ) }, null ).Invoke( null, new[] { filter.Item2 } );
 															} catch { }
 															if( viewTimeColumn.FieldFilters.Count() > 1 ) {
 																column.ColumnFilterDescriptor.FieldFilter.LogicalOperator = viewTimeColumn.FieldFilterOperatorAnd ? FilterCompositionLogicalOperator.And : FilterCompositionLogicalOperator.Or;
@@ -1151,9 +1151,9 @@ namespace Artemis {
 																	else if( column.DataType == typeof( String ) )
 																		fvdf.Filter2.Value = filter.Item2;
 																	else if( column.DataType.IsGenericType && column.DataType.GetGenericTypeDefinition() == typeof( Nullable<> ) )
-																		fvdf.Filter2.Value = column.DataType.GetGenericArguments()[0].GetMethod( "Parse", BindingFlags.Static | BindingFlags.Public ).Invoke( null, new[] { filter.Item2 } );
+																		fvdf.Filter2.Value = column.DataType.GetGenericArguments()[0].GetMethod( "Parse", BindingFlags.Static | BindingFlags.Public, null, new[] { typeof( String ) }, null ).Invoke( null, new[] { filter.Item2 } );
 																	else
-																		fvdf.Filter2.Value = column.DataType.GetMethod( "Parse", BindingFlags.Static | BindingFlags.Public ).Invoke( null, new[] { filter.Item2 } );
+																		fvdf.Filter2.Value = column.DataType.GetMethod( "Parse", BindingFlags.Static | BindingFlags.Public, null, new[] { typeof( String ) }, null ).Invoke( null, new[] { filter.Item2 } );
 																} catch { }
 															}
 														}
