@@ -55,17 +55,7 @@ namespace Artemis
 				row++;
 			}
 
-			var ok = new Button { Content = Creating ? Strings.Button_Create : Strings.Button_Modify, MinWidth = 75, Margin = new Thickness(0, 0, 6, 0), IsDefault = true };
-			var cancel = new Button { Content = Strings.Button_Cancel, MinWidth = 75, IsCancel = true };
-			ok.Click += ok_Click;
-			var buttons = new StackPanel { Orientation = Orientation.Horizontal, HorizontalAlignment = HorizontalAlignment.Right, Margin = new Thickness(10, 0, 10, 10) };
-			buttons.Children.Add(ok);
-			buttons.Children.Add(cancel);
-			var panel = new DockPanel();
-			DockPanel.SetDock(buttons, Dock.Bottom);
-			panel.Children.Add(buttons);
-			panel.Children.Add(fields);
-			Content = panel;
+			Content = TaskDialog.OkCancelPanel(fields, Creating, ok_Click);
 		}
 
 		void ok_Click(object sender, RoutedEventArgs e)
