@@ -197,4 +197,29 @@ public class DatabaseTests : IDisposable
         Assert.Single(WaitFor(() => TaskById(task.Id).Where(t => t.CustomValues.Count == 0).ToList(), 1));
         Assert.Empty(Database.CustomFieldInterlocker.RetrieveFromCache());
     }
+
+    [Fact]
+    public void NewRateIsInTheCacheOnceStored()
+    {
+        // CalculateRateDialog's OK stores the rate off the UI thread and at once gives it to the
+        // task, whose rate is looked up in the rate cache.
+        var rate = new Rate { Name = "Consulting", Charge = 120m };
+        Database.RateInterlocker.Insert(new[] { rate });
+
+        Assert.Same(rate, Database.RateInterlocker.RetrieveFromCache(r => r.Id == rate.Id).Single());
+        Assert.Equal("Consulting", Database.RateInterlocker.Retrieve().Single().Name);
+    }
+
+    [Fact]
+    public void AnOperationDoesNotHoldUpReadsOnOtherThreads()
+    {
+        // Team sync stores items through the interlockers inside an operation; their listeners
+        // wait on the UI thread, which may be reading the database meanwhile.
+        Database.Execute(db =>
+        {
+            var reader = new Thread(() => Database.CustomFieldInterlocker.Retrieve().ToList());
+            reader.Start();
+            Assert.True(reader.Join(5000));
+        });
+    }
 }
