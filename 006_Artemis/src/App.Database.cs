@@ -383,12 +383,29 @@ namespace Artemis
     {
       Write(times, (db, t) => NonQuery(db, "INSERT INTO Times (Id, TaskId, [End], Notes, [Start]) VALUES (@id, @taskId, @end, @notes, @start)",
         "@id", t.Id, "@taskId", t.TaskId, "@end", t.End, "@notes", t.Notes, "@start", t.Start));
+      ReadBack(times);
     }
 
     static void UpdateTimes(IEnumerable<Time> times)
     {
       Write(times, (db, t) => NonQuery(db, "UPDATE Times SET TaskId = @taskId, [End] = @end, Notes = @notes, [Start] = @start WHERE Id = @id",
         "@id", t.Id, "@taskId", t.TaskId, "@end", t.End, "@notes", t.Notes, "@start", t.Start));
+      ReadBack(times);
+    }
+
+    /// <summary>
+    /// The listeners show stored entries as they are given: each takes on its task's name and its
+    /// charge as a read gives them.
+    /// </summary>
+    static void ReadBack(IEnumerable<Time> times)
+    {
+      foreach (var t in times)
+        foreach (var stored in RetrieveTimes("i.Id = @id", new Dictionary<string, object> { { "@id", t.Id } }))
+        {
+          t.TaskName = stored.TaskName;
+          t.Charge = stored.Charge;
+          t.ChargeDuration = stored.ChargeDuration;
+        }
     }
 
     static void DeleteTimes(IEnumerable<Guid> ids)

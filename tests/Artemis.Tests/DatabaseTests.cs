@@ -59,8 +59,11 @@ public class DatabaseTests : IDisposable
         task.CustomValues.Add(field.Id, "Acme");
         Database.TaskInterlocker.Insert(new[] { task });
         WaitFor(() => TaskById(task.Id), 1);
-        Database.TimeInterlocker.Insert(new[] { new Time { TaskId = task.Id, Start = new DateTime(2026, 12, 1, 9, 0, 0), End = new DateTime(2026, 12, 1, 10, 30, 0) } });
+        var time = new Time { TaskId = task.Id, Start = new DateTime(2026, 12, 1, 9, 0, 0), End = new DateTime(2026, 12, 1, 10, 30, 0) };
+        Database.TimeInterlocker.Insert(new[] { time });
         WaitFor(() => Database.TimeInterlocker.Retrieve("i.TaskId = @id", new Dictionary<string, object> { { "@id", task.Id } }).ToList(), 1);
+        // The time pane shows the inserted entry itself, named after its task.
+        Assert.Equal("Write report", time.TaskName);
 
         // Opened again: the schema is kept and the rows come from the file.
         Database.Close();
