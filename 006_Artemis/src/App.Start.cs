@@ -94,8 +94,9 @@ namespace Artemis
     protected override void OnStartup(StartupEventArgs e)
     {
       base.OnStartup(e);
-      // A second start hands over to the program already running, which shows its task list.
-      if (!SingleInstance.Manage("Artemis", args => ShowSingleWindow<TaskList>()))
+      // A second start hands over to the program already running, which shows its task list
+      // once its database is open.
+      if (!SingleInstance.Manage("Artemis", args => { if (Database.IsOpen) ShowSingleWindow<TaskList>(); }))
       {
         Shutdown();
         return;
@@ -199,7 +200,8 @@ namespace Artemis
     protected override void OnExit(ExitEventArgs e)
     {
       SingleInstance.Close();
-      Background.SuspendAll();
+      // A tick under way may wait on this thread, which goes on serving it.
+      SuspendBackgroundOperations(null);
       if (Config != null)
         SaveConfig();
       Database.Close();

@@ -375,7 +375,7 @@ namespace Artemis
 											// A task newly marked as ignored for unsubmitted time silences the warning
 											if (!paneTask.TaskForceIgnoreUnsubmitted && t.TaskForceIgnoreUnsubmitted)
 											{
-												UnsubmittedTime = false;
+												WPF.Join(() => UnsubmittedTime = false);
 											}
 
 											paneTask.Emulate(t);
