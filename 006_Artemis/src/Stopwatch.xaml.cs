@@ -294,12 +294,18 @@ namespace Artemis
 					var windowHandle = new WindowInteropHelper(this);
 					var focused = this.IsActive && windowHandle.Handle == Windows.ForegroundWindowHandle;
 
-					Close();
 					// A new stopwatch window replaces this one only while timing stays active.
-					// Otherwise the window just closes.
-					if(timing.IsActive)
+					// Otherwise the window just closes. While it is replaced, closing the last
+					// window does not end the program.
+					var reopen = timing.IsActive;
+					var shutdownMode = Application.Current.ShutdownMode;
+					if(reopen)
+						Application.Current.ShutdownMode = ShutdownMode.OnExplicitShutdown;
+					Close();
+					if(reopen)
 						{
 						var sw = App.ShowSingleWindow<Stopwatch>();
+						Application.Current.ShutdownMode = shutdownMode;
 						if (focused)
 							{
 							sw.Activate();
