@@ -109,7 +109,16 @@ namespace Artemis
         ReportError(args.Exception);
         args.Handled = true;
       };
-      WPF.Disjoin(Start);
+      // A start that fails on the way ends the program, so no half-started instance holds on.
+      WPF.Disjoin(() =>
+      {
+        try { Start(); }
+        catch (Exception ex)
+        {
+          FatalErrorDialog.Present(ex);
+          WPF.Join(() => Current.Shutdown());
+        }
+      });
     }
 
     static void ReportError(Exception e)
