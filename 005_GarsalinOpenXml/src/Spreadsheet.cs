@@ -81,9 +81,10 @@ namespace Garsalin.OpenXml
             TransformData(new DataSet() { Tables = { dataTable } }, fileName, includeHeaders);
         }
         /// <summary>
-        /// Writes the table as one worksheet named after it: a header row of column names when
-        /// includeHeaders is set, then a row per data row. Numbers become number cells, other values
-        /// shared strings, and null or DBNull an empty cell.
+        /// Writes the table as one worksheet named after it: a header row of column captions (a
+        /// column's name unless a caption is set) when includeHeaders is set, then a row per data
+        /// row. Numbers become number cells, other values shared strings, and null or DBNull an
+        /// empty cell.
         /// </summary>
         private static void TransformDataTable(DataTable dataTable, WorkbookPart workbookPart, SharedStringTable sharedStringTable, Sheets sheets, bool includeHeaders)
         {
@@ -96,7 +97,7 @@ namespace Garsalin.OpenXml
 
             var rowIndex = 0;
             if (includeHeaders)
-                sheetData.Append(BuildRow(++rowIndex, dataTable.Columns.Cast<DataColumn>().Select(c => (object) c.ColumnName), sharedStringTable));
+                sheetData.Append(BuildRow(++rowIndex, dataTable.Columns.Cast<DataColumn>().Select(c => (object) c.Caption), sharedStringTable));
             foreach (DataRow dataRow in dataTable.Rows)
                 sheetData.Append(BuildRow(++rowIndex, dataRow.ItemArray, sharedStringTable));
             worksheetPart.Worksheet.Save();

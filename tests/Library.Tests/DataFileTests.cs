@@ -16,7 +16,7 @@ public class DataFileTests
     {
         var table = new DataTable("Hours");
         table.Columns.Add("Task", typeof(string));
-        table.Columns.Add("Hours", typeof(double));
+        table.Columns.Add("c1", typeof(double)).Caption = "Hours";
         table.Rows.Add("Design", 1.5);
         table.Rows.Add("Design", DBNull.Value);
         var path = Path.GetTempFileName();
