@@ -54,7 +54,21 @@ namespace Artemis
 						{
 							RefreshTasks(false, () =>
 							{
-								ApplyView(null, true, ViewGroupStateApplication.Exclusive, null);
+								ApplyView(null, true, ViewGroupStateApplication.Exclusive, () =>
+								{
+									// Select-on-refresh, once the tasks are in
+									if (SelectTaskOnRefresh != null)
+									{
+										Task t = TaskPaneTasks.FirstOrDefault(t2 => t2.Id == SelectTaskOnRefresh);
+										if (t != null)
+										{
+											taskGridView.Select(new[] { t });
+										}
+										// The pending selection is consumed even if the task is not in the list,
+										// so it is tried once only.
+										SelectTaskOnRefresh = null;
+									}
+								});
 
 							});
 						});
@@ -91,19 +105,6 @@ namespace Artemis
 				WPF.Join(() =>
 				{
 					viewDropdown.ItemsSource = viewNames;
-
-					// Select-on-refresh
-					if (SelectTaskOnRefresh != null)
-					{
-						Task t = TaskPaneTasks.FirstOrDefault(t2 => t2.Id == SelectTaskOnRefresh);
-						if (t != null)
-						{
-							taskGridView.Select(new[] { t });
-						}
-						// The pending selection is consumed even if the task is not in the list,
-						// so it is tried once only.
-						SelectTaskOnRefresh = null;
-					}
 				});
 
 				// Called from the background context after the UI update has been queued.

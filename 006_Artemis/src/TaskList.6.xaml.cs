@@ -451,6 +451,18 @@ namespace Artemis
 		//	Select a task.
 		public void SelectTask(Guid id)
 		{
+			// A task list still loading selects the task once its tasks are in.
+			Task task = TaskPaneTasks.FirstOrDefault(delegate(Task t) { return t.Id == id; });
+
+			if (task == null)
+			{
+				SelectTaskOnRefresh = id;
+				return;
+			}
+
+			taskGridView.SelectedItems.Clear();
+
+			taskGridView.Select(new[] { task });
 		}
 
 
