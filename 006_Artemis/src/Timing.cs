@@ -45,6 +45,10 @@ namespace Artemis
     private readonly object Lock = new object();
     private Time ActiveTime = null;
     private Rate ActiveRate = null;
+    /// <summary>
+    /// The day the date range was last set on.
+    /// </summary>
+    private DateTime RangeDay = DateTime.Today;
 
     private Guid? _ActiveTaskId = null;
     /// <summary>
@@ -222,6 +226,13 @@ namespace Artemis
     /// </summary>
     protected override void Tick()
     {
+      // The default date range moves on at the change of day, when the options say so.
+      if (DateTime.Today != RangeDay)
+      {
+        RangeDay = DateTime.Today;
+        if (App.Config.DefaultDateSelectionAutoRefresh)
+          ResetDateRange();
+      }
       Time time;
       lock (Lock)
       {
@@ -297,6 +308,7 @@ namespace Artemis
     public void ResetDateRange()
     {
       var today = DateTime.Today;
+      RangeDay = today;
       var back = App.Config.DefaultDateSelectionBeginBackValue;
       DateTime start;
       switch (App.Config.DefaultDateSelectionBeginBackUnit)
