@@ -94,9 +94,18 @@ namespace Artemis
     protected override void OnStartup(StartupEventArgs e)
     {
       base.OnStartup(e);
-      // A second start hands over to the program already running, which shows its task list
-      // once its database is open.
-      if (!SingleInstance.Manage("Artemis", args => { if (Database.IsOpen) ShowSingleWindow<TaskList>(); }))
+      // A second start hands over to the program already running, which, once its database is
+      // open, switches to the database file the start was given, else shows its task list.
+      if (!SingleInstance.Manage("Artemis", args =>
+      {
+        if (!Database.IsOpen)
+          return;
+        var path = DatabaseArgument(args);
+        if (path != null)
+          SelectDatabase(GetWindow<TaskList>(), path);
+        else
+          ShowSingleWindow<TaskList>();
+      }))
       {
         Shutdown();
         return;
@@ -119,6 +128,14 @@ namespace Artemis
           WPF.Join(() => Current.Shutdown());
         }
       });
+    }
+
+    /// <summary>
+    /// The database file a start is given, as the shell passes a double-clicked one; else null.
+    /// </summary>
+    static string DatabaseArgument(string[] args)
+    {
+      return args.FirstOrDefault(a => a.EndsWith(".gsdb", StringComparison.OrdinalIgnoreCase));
     }
 
     static void ReportError(Exception e)
@@ -159,7 +176,8 @@ namespace Artemis
       }
 
       startup.ChangeStatus(Strings.Startup_LoadingDatabase);
-      string path = Config.DatabasePath, password = null;
+      // A database file the start is given opens in place of the configured one.
+      string path = DatabaseArgument(SingleInstance.CommandLineArguments) ?? Config.DatabasePath, password = null;
       if (string.IsNullOrWhiteSpace(path))
       {
         var setup = SetupDatabaseDialog.Present(startup, true);
