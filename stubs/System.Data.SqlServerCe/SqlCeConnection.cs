@@ -1,7 +1,7 @@
 // Stand-in for System.Data.SqlServerCe.SqlCeConnection (SQL Server Compact's ADO.NET provider).
 // The database is a SQLite file (through Microsoft.Data.Sqlite) at the path the connection string's
-// Data Source names. SQLite has no password: a Password in the connection string is kept as given
-// but neither checked nor used to encrypt the file.
+// Data Source names. A Password in the connection string is the key of an encrypted file: a
+// missing or wrong one fails at Open (see SqlCeEngine.OpenSqlite).
 using System.Data.Common;
 using System.Globalization;
 using Microsoft.Data.Sqlite;

@@ -22,7 +22,9 @@ namespace System.Data.SqlServerCe
 
         public SqlCeErrorCollection Errors { get { return this.errors; } }
 
-        internal static T Wrap<T>(Func<T> action)
+        // path names the database file while it is opened: there, a file that is no database to
+        // SQLite but is encrypted has a missing or wrong password.
+        internal static T Wrap<T>(Func<T> action, string path = null)
         {
             try
             {
@@ -30,12 +32,14 @@ namespace System.Data.SqlServerCe
             }
             catch (SqliteException e)
             {
-                throw new SqlCeException(NativeErrorOf(e), e.Message, e);
+                throw new SqlCeException(NativeErrorOf(e, path), e.Message, e);
             }
         }
 
-        static int NativeErrorOf(SqliteException e)
+        static int NativeErrorOf(SqliteException e, string path)
         {
+            if (e.SqliteErrorCode == 26 && path != null && SqlCeEngine.IsEncrypted(path))
+                return 25028;                       // SSCE_M_INVALIDPASSWORD
             switch (e.SqliteExtendedErrorCode)
             {
                 case 1555: case 2067: return 25016; // primary key or unique: SSCE_M_KEYDUPLICATE

@@ -214,6 +214,35 @@ public class DatabaseTests : IDisposable
     }
 
     [Fact]
+    public void PasswordTheProgramSetsIsNeededToOpenTheDatabase()
+    {
+        var task = new Task { Name = "Secret" };
+        Database.TaskInterlocker.Insert(new[] { task });
+        WaitFor(() => TaskById(task.Id), 1);
+        // App.ChangeDatabasePassword closes the database and compacts it with the new password.
+        Database.Close();
+        var withPassword = Database.GenerateConnectionString(path, "s3cret");
+        using (var engine = new SqlCeEngine(connectionString))
+            engine.Compact(withPassword);
+
+        // The start asks for the password again on this native error.
+        foreach (var password in new[] { null, "wrong" })
+        {
+            var e = Assert.Throws<SqlCeException>(() => Database.Open(Database.GenerateConnectionString(path, password)));
+            Assert.Equal(SqlCeNativeError.SSCE_M_INVALIDPASSWORD, (SqlCeNativeError)e.NativeError);
+        }
+        Database.Open(withPassword);
+        Assert.Equal("Secret", TaskById(task.Id).Single().Name);
+
+        // A blank new password removes it.
+        Database.Close();
+        using (var engine = new SqlCeEngine(withPassword))
+            engine.Compact(connectionString);
+        Database.Open(connectionString);
+        Assert.Single(TaskById(task.Id));
+    }
+
+    [Fact]
     public void AnOperationDoesNotHoldUpReadsOnOtherThreads()
     {
         // Team sync stores items through the interlockers inside an operation; their listeners
