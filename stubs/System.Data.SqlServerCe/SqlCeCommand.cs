@@ -21,12 +21,6 @@ namespace System.Data.SqlServerCe
 
         public SqlCeCommand() { }
 
-        public SqlCeCommand(string commandText, SqlCeConnection connection)
-        {
-            this.CommandText = commandText;
-            this.Connection = connection;
-        }
-
         public override string CommandText { get; set; }
 
         public override int CommandTimeout { get; set; }
@@ -75,15 +69,12 @@ namespace System.Data.SqlServerCe
                 return reader.Read() ? reader.GetValue(0) : null;
         }
 
-        public new SqlCeDataReader ExecuteReader() { return this.ExecuteReader(CommandBehavior.Default); }
-
-        public new SqlCeDataReader ExecuteReader(CommandBehavior behavior)
+        public new SqlCeDataReader ExecuteReader()
         {
             var command = this.CreateSqliteCommand();
             try
             {
-                return new SqlCeDataReader(command, SqlCeException.Wrap(command.ExecuteReader),
-                    (behavior & CommandBehavior.CloseConnection) != 0 ? this.Connection : null);
+                return new SqlCeDataReader(command, SqlCeException.Wrap(command.ExecuteReader));
             }
             catch
             {
@@ -92,7 +83,8 @@ namespace System.Data.SqlServerCe
             }
         }
 
-        protected override DbDataReader ExecuteDbDataReader(CommandBehavior behavior) { return this.ExecuteReader(behavior); }
+        // A data adapter's Fill reads through here, on a connection it opens and closes itself.
+        protected override DbDataReader ExecuteDbDataReader(CommandBehavior behavior) { return this.ExecuteReader(); }
 
         SqliteCommand CreateSqliteCommand()
         {

@@ -13,8 +13,6 @@ namespace System.Data.SqlServerCe
         SqliteConnection inner;
         string connectionString = string.Empty;
 
-        public SqlCeConnection() { }
-
         public SqlCeConnection(string connectionString) { this.connectionString = connectionString; }
 
         internal SqliteConnection Inner { get { return this.inner; } }

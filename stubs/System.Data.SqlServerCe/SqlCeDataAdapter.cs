@@ -5,8 +5,6 @@ namespace System.Data.SqlServerCe
 {
     public sealed class SqlCeDataAdapter : DbDataAdapter
     {
-        public SqlCeDataAdapter() { }
-
         public SqlCeDataAdapter(SqlCeCommand selectCommand) { this.SelectCommand = selectCommand; }
 
         public new SqlCeCommand SelectCommand

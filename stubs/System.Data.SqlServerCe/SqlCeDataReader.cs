@@ -13,13 +13,11 @@ namespace System.Data.SqlServerCe
     {
         readonly SqliteCommand command;
         readonly SqliteDataReader inner;
-        readonly SqlCeConnection closeWith;
 
-        internal SqlCeDataReader(SqliteCommand command, SqliteDataReader inner, SqlCeConnection closeWith)
+        internal SqlCeDataReader(SqliteCommand command, SqliteDataReader inner)
         {
             this.command = command;
             this.inner = inner;
-            this.closeWith = closeWith;
         }
 
         static Type DeclaredType(string name)
@@ -158,8 +156,6 @@ namespace System.Data.SqlServerCe
         {
             this.inner.Close();
             this.command.Dispose();
-            if (this.closeWith != null)
-                this.closeWith.Close();
         }
 
         protected override void Dispose(bool disposing)

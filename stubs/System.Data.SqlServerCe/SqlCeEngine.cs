@@ -9,11 +9,9 @@ namespace System.Data.SqlServerCe
 {
     public sealed class SqlCeEngine : IDisposable
     {
-        public SqlCeEngine() { }
-
         public SqlCeEngine(string connectionString) { this.LocalConnectionString = connectionString; }
 
-        public string LocalConnectionString { get; set; }
+        public string LocalConnectionString { get; }
 
         public void CreateDatabase()
         {
