@@ -1,5 +1,8 @@
 using System;
+using System.Collections.Generic;
 using System.ComponentModel;
+using System.Linq;
+using System.Linq.Expressions;
 
 namespace Artemis
 {
@@ -167,6 +170,43 @@ namespace Artemis
       Notes = t.Notes;
       Charge = t.Charge;
       ChargeDuration = t.ChargeDuration;
+    }
+
+    /// <summary>
+    /// The gap detector's rule: the stretches that no entry of times covers, as new entries, on
+    /// each day from from until to whose flag days holds. A given startHour and endHour (hours of
+    /// the day) bound the day's first and last gap, e.g. 9 to 17 with one entry 10:00-12:00 leaves
+    /// 9:00-10:00 and 12:00-17:00; without them the gaps lie between the day's entries. Only the
+    /// gaps whose Start, End and Duration pass filter are returned.
+    /// </summary>
+    public static List<Time> FindGaps(IEnumerable<Time> times, DateTime from, DateTime to, Artemis.DataStore.DayOfWeek days, double? startHour, double? endHour, Telerik.Windows.Data.IFilterDescriptor filter)
+    {
+      var gap = Expression.Parameter(typeof(Time));
+      var passes = Expression.Lambda<Func<Time, bool>>(filter.CreateFilterExpression(gap), gap).Compile();
+      var gaps = new List<Time>();
+      for (var day = from.Date; day < to; day = day.AddDays(1))
+      {
+        // The flags go from Sunday, 1, as System.DayOfWeek counts from Sunday, 0.
+        if ((days & (Artemis.DataStore.DayOfWeek)(1 << (int)day.DayOfWeek)) == 0)
+          continue;
+        var windowStart = day.AddHours(startHour ?? 0);
+        var windowEnd = endHour.HasValue ? day.AddHours(endHour.Value) : day.AddDays(1);
+        if (windowStart < from)
+          windowStart = from;
+        if (windowEnd > to)
+          windowEnd = to;
+        DateTime? reached = startHour.HasValue ? windowStart : (DateTime?)null;
+        foreach (var t in times.Where(t => t.Start < windowEnd && t.End > windowStart).OrderBy(t => t.Start))
+        {
+          if (reached.HasValue && t.Start.Value > reached.Value)
+            gaps.Add(new Time { Start = reached, End = t.Start });
+          if (!reached.HasValue || t.End.Value > reached.Value)
+            reached = t.End.Value;
+        }
+        if (endHour.HasValue && reached < windowEnd)
+          gaps.Add(new Time { Start = reached, End = windowEnd });
+      }
+      return gaps.Where(passes).ToList();
     }
   }
 }
