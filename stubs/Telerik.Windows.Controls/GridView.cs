@@ -447,8 +447,8 @@ namespace Telerik.Windows.Controls
 			var args = new FilterOperatorsLoadingEventArgs(descriptor.Column);
 			var h = FilterOperatorsLoading;
 			if (h != null) h(this, args);
-			descriptor.FieldFilter.Filter1.Operator = args.DefaultOperator1;
-			descriptor.FieldFilter.Filter2.Operator = args.DefaultOperator2;
+			descriptor.DefaultOperator1 = descriptor.FieldFilter.Filter1.Operator = args.DefaultOperator1;
+			descriptor.DefaultOperator2 = descriptor.FieldFilter.Filter2.Operator = args.DefaultOperator2;
 		}
 
 		/// <summary>An active column filter joins <see cref="FilterDescriptors"/>, an inactive one leaves it.</summary>

@@ -189,10 +189,16 @@ namespace Telerik.Windows.Controls.GridView
 		public FieldFilter FieldFilter { get; private set; }
 		public bool IsActive { get { return DistinctFilter.IsActive || FieldFilter.IsActive; } }
 
+		/// <summary>The operators the column's field filters start with, as the grid's FilterOperatorsLoading chose them.</summary>
+		internal FilterOperator DefaultOperator1 = FilterOperator.IsEqualTo, DefaultOperator2 = FilterOperator.IsEqualTo;
+
+		/// <summary>Deactivates the filter: the operators go back to the column's defaults, as one such as IsNull is active without a value.</summary>
 		public void Clear()
 		{
 			SuspendNotifications();
 			DistinctFilter.Clear();
+			FieldFilter.Filter1.Operator = DefaultOperator1;
+			FieldFilter.Filter2.Operator = DefaultOperator2;
 			FieldFilter.Filter1.Value = OperatorValueFilterDescriptorBase.UnsetValue;
 			FieldFilter.Filter2.Value = OperatorValueFilterDescriptorBase.UnsetValue;
 			FieldFilter.LogicalOperator = FilterCompositionLogicalOperator.And;
