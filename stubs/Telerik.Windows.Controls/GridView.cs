@@ -309,6 +309,10 @@ namespace Telerik.Windows.Controls
 		DataItemCollection items;
 		SelectedItemCollection selectedItems;
 		readonly HashSet<IGroup> collapsedGroups = new HashSet<IGroup>();
+		readonly DataTemplate filterHeaderTemplate = FilterHeaderTemplate();
+		GroupPanel groupPanel;
+		DataGridColumn headerDragged;
+		GridViewColumn groupedByDrop;
 
 		public RadGridView()
 		{
@@ -318,12 +322,16 @@ namespace Telerik.Windows.Controls
 			FilterDescriptors.CollectionChanged += (s, e) => ApplyFilter();
 			SortDescriptors.CollectionChanged += (s, e) => ApplySort();
 			GroupDescriptors.CollectionChanged += (s, e) => ApplyGroups();
-			// A column's aggregates are worked out again when its functions change.
+			// A column's aggregates are worked out again when its functions change; a column with a member shows a filter button.
 			Columns.CollectionChanged += (s, e) =>
 			{
 				if (e.NewItems != null)
 					foreach (var column in e.NewItems.OfType<GridViewColumn>())
+					{
 						column.AggregateFunctions.CollectionChanged += (s2, e2) => CalculateAggregates();
+						if (column.HeaderTemplate == null && !string.IsNullOrEmpty(column.MemberPath))
+							column.HeaderTemplate = filterHeaderTemplate;
+					}
 			};
 			AddHandler(System.Windows.Controls.Primitives.Thumb.DragCompletedEvent, new System.Windows.Controls.Primitives.DragCompletedEventHandler(Gripper_DragCompleted));
 			// Rows are added by the program, not through an empty row at the end.
@@ -510,6 +518,8 @@ namespace Telerik.Windows.Controls
 			foreach (var column in GroupDescriptors.OfType<ColumnGroupDescriptor>().Select(d => d.Column).Where(c => c != null))
 				base.Items.GroupDescriptions.Add(new PropertyGroupDescription(column.MemberPath));
 			RebuildSortDescriptions();
+			if (groupPanel != null)
+				groupPanel.Update();
 
 			var now = GroupDescriptors.ToList();
 			var h = Grouped;
@@ -609,7 +619,24 @@ namespace Telerik.Windows.Controls
 		{
 			base.OnColumnReordering(e);
 			if (!e.Cancel)
+			{
 				reorderFrom[e.Column] = e.Column.DisplayIndex;
+				headerDragged = e.Column;
+			}
+		}
+
+		/// <summary>A column header let go on the group panel groups by its column, where the header has content and the column a member (as for a filter button); the DataGrid's move of that column, which follows, is undone.</summary>
+		protected override void OnColumnHeaderDragCompleted(System.Windows.Controls.Primitives.DragCompletedEventArgs e)
+		{
+			base.OnColumnHeaderDragCompleted(e);
+			var column = headerDragged as GridViewColumn;
+			headerDragged = null;
+			groupedByDrop = null;
+			if (e.Canceled || column == null || groupPanel == null || !groupPanel.IsPointerOver || column.Header == null || string.IsNullOrEmpty(column.MemberPath)
+				|| GroupDescriptors.OfType<ColumnGroupDescriptor>().Any(d => d.Column == column))
+				return;
+			groupedByDrop = column;
+			GroupDescriptors.Add(new ColumnGroupDescriptor { Column = column, SortDirection = ListSortDirection.Ascending });
 		}
 
 		/// <summary>The DataGrid tells the new place only after the move, so a cancelled move is put back.</summary>
@@ -621,6 +648,12 @@ namespace Telerik.Windows.Controls
 			if (column == null || !reorderFrom.TryGetValue(e.Column, out from))
 				return;
 			reorderFrom.Remove(e.Column);
+			if (column == groupedByDrop)
+			{
+				groupedByDrop = null;
+				column.DisplayIndex = from;
+				return;
+			}
 			var reordering = new ColumnReorderingEventArgs(column, column.DisplayIndex);
 			var h = ColumnReordering;
 			if (h != null) h(this, reordering);
@@ -641,6 +674,51 @@ namespace Telerik.Windows.Controls
 			var column = header == null ? null : header.Column as GridViewColumn;
 			var h = ColumnWidthChanged;
 			if (h != null && column != null) h(this, new ColumnWidthChangedEventArgs(column));
+		}
+
+		/// <summary>Puts the group panel above the template's scroll viewer, which holds the column headers and the rows.</summary>
+		public override void OnApplyTemplate()
+		{
+			base.OnApplyTemplate();
+			var rows = GetTemplateChild("DG_ScrollViewer") as ScrollViewer;
+			var border = rows == null ? null : VisualTreeHelper.GetParent(rows) as Decorator;
+			if (border == null)
+				return;
+			groupPanel = new GroupPanel(this);
+			DockPanel.SetDock(groupPanel, Dock.Top);
+			border.Child = null;
+			border.Child = new DockPanel { Children = { groupPanel, rows } };
+		}
+
+		/// <summary>A column header: its content, and a button that opens the column's filter, left out while the header is empty.</summary>
+		static DataTemplate FilterHeaderTemplate()
+		{
+			var button = new FrameworkElementFactory(typeof(Button), "filterButton");
+			button.SetValue(ContentControl.ContentProperty, "▾");
+			button.SetValue(DockPanel.DockProperty, Dock.Right);
+			button.SetValue(FrameworkElement.MarginProperty, new Thickness(4, 0, 0, 0));
+			button.AddHandler(System.Windows.Controls.Primitives.ButtonBase.ClickEvent, new RoutedEventHandler(FilterButton_Click));
+			var content = new FrameworkElementFactory(typeof(ContentPresenter));
+			content.SetBinding(ContentPresenter.ContentProperty, new Binding());
+			var panel = new FrameworkElementFactory(typeof(DockPanel));
+			panel.AppendChild(button);
+			panel.AppendChild(content);
+			var template = new DataTemplate { VisualTree = panel };
+			template.Triggers.Add(new DataTrigger { Binding = new Binding(), Value = null, Setters = { new Setter(VisibilityProperty, Visibility.Collapsed, "filterButton") } });
+			return template;
+		}
+
+		/// <summary>Opens the filter of the button's column; the button takes the mouse press, so the header neither sorts nor starts a drag.</summary>
+		static void FilterButton_Click(object sender, RoutedEventArgs e)
+		{
+			e.Handled = true;
+			DependencyObject element = (DependencyObject)sender;
+			while (element != null && !(element is System.Windows.Controls.Primitives.DataGridColumnHeader))
+				element = VisualTreeHelper.GetParent(element);
+			var header = element as System.Windows.Controls.Primitives.DataGridColumnHeader;
+			var column = header == null ? null : header.Column as GridViewColumn;
+			if (column != null && column.DataGridOwner != null)
+				FilterPopup.Show(column, (UIElement)sender);
 		}
 
 		internal void OnGroupRowIsExpandedChanged(GroupHeaderRow row)
