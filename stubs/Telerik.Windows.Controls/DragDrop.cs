@@ -62,14 +62,10 @@ namespace Telerik.Windows.Controls.DragDrop
 		}
 
 		public static void SetAllowDrag(DependencyObject element, bool value) { element.SetValue(AllowDragProperty, value); }
-		public static bool GetAllowDrag(DependencyObject element) { return (bool)element.GetValue(AllowDragProperty); }
 		public static void SetAllowDrop(DependencyObject element, bool value) { element.SetValue(AllowDropProperty, value); }
-		public static bool GetAllowDrop(DependencyObject element) { return (bool)element.GetValue(AllowDropProperty); }
 
 		public static void AddDragQueryHandler(DependencyObject element, EventHandler<DragDropQueryEventArgs> handler) { ((UIElement)element).AddHandler(DragQueryEvent, handler); }
-		public static void RemoveDragQueryHandler(DependencyObject element, EventHandler<DragDropQueryEventArgs> handler) { ((UIElement)element).RemoveHandler(DragQueryEvent, handler); }
 		public static void AddDragInfoHandler(DependencyObject element, EventHandler<DragDropEventArgs> handler) { ((UIElement)element).AddHandler(DragInfoEvent, handler); }
-		public static void RemoveDragInfoHandler(DependencyObject element, EventHandler<DragDropEventArgs> handler) { ((UIElement)element).RemoveHandler(DragInfoEvent, handler); }
 		public static void AddDropQueryHandler(DependencyObject element, EventHandler<DragDropQueryEventArgs> handler) { ((UIElement)element).AddHandler(DropQueryEvent, handler); }
 		public static void RemoveDropQueryHandler(DependencyObject element, EventHandler<DragDropQueryEventArgs> handler) { ((UIElement)element).RemoveHandler(DropQueryEvent, handler); }
 		public static void AddDropInfoHandler(DependencyObject element, EventHandler<DragDropEventArgs> handler) { ((UIElement)element).AddHandler(DropInfoEvent, handler); }

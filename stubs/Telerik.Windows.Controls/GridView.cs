@@ -17,7 +17,7 @@ using Telerik.Windows.Data;
 
 namespace Telerik.Windows.Controls
 {
-	public enum GridViewLengthUnitType { Auto, Pixel, SizeToCells, SizeToHeader, Star }
+	public enum GridViewLengthUnitType { Auto, Pixel, Star }
 
 	/// <summary>A column width; it converts to the DataGrid's own length.</summary>
 	public struct GridViewLength
@@ -763,7 +763,10 @@ namespace Telerik.Windows.Controls
 
 namespace Telerik.Windows.Data
 {
-	/// <summary>The grid's items as its collection view holds them: filtered, sorted and grouped.</summary>
+	/// <summary>
+	/// The grid's items as its collection view holds them: filtered, sorted and grouped. The program takes
+	/// it as an IEditableCollectionView; the members it does not call are left to that interface.
+	/// </summary>
 	public class DataItemCollection : IEnumerable, IEditableCollectionView
 	{
 		static readonly ConditionalWeakTable<CollectionViewGroup, Group> groups = new ConditionalWeakTable<CollectionViewGroup, Group>();
@@ -804,19 +807,19 @@ namespace Telerik.Windows.Data
 
 		public void EditItem(object item) { Editable.EditItem(item); }
 		public void CommitEdit() { Editable.CommitEdit(); }
-		public void CancelEdit() { Editable.CancelEdit(); }
-		public object AddNew() { return Editable.AddNew(); }
-		public void CommitNew() { Editable.CommitNew(); }
-		public void CancelNew() { Editable.CancelNew(); }
-		public void Remove(object item) { Editable.Remove(item); }
-		public void RemoveAt(int index) { Editable.RemoveAt(index); }
-		public NewItemPlaceholderPosition NewItemPlaceholderPosition { get { return Editable.NewItemPlaceholderPosition; } set { Editable.NewItemPlaceholderPosition = value; } }
-		public bool CanAddNew { get { return Editable.CanAddNew; } }
-		public bool IsAddingNew { get { return Editable.IsAddingNew; } }
-		public object CurrentAddItem { get { return Editable.CurrentAddItem; } }
-		public bool CanRemove { get { return Editable.CanRemove; } }
-		public bool CanCancelEdit { get { return Editable.CanCancelEdit; } }
-		public bool IsEditingItem { get { return Editable.IsEditingItem; } }
-		public object CurrentEditItem { get { return Editable.CurrentEditItem; } }
+		void IEditableCollectionView.CancelEdit() { Editable.CancelEdit(); }
+		object IEditableCollectionView.AddNew() { return Editable.AddNew(); }
+		void IEditableCollectionView.CommitNew() { Editable.CommitNew(); }
+		void IEditableCollectionView.CancelNew() { Editable.CancelNew(); }
+		void IEditableCollectionView.Remove(object item) { Editable.Remove(item); }
+		void IEditableCollectionView.RemoveAt(int index) { Editable.RemoveAt(index); }
+		NewItemPlaceholderPosition IEditableCollectionView.NewItemPlaceholderPosition { get { return Editable.NewItemPlaceholderPosition; } set { Editable.NewItemPlaceholderPosition = value; } }
+		bool IEditableCollectionView.CanAddNew { get { return Editable.CanAddNew; } }
+		bool IEditableCollectionView.IsAddingNew { get { return Editable.IsAddingNew; } }
+		object IEditableCollectionView.CurrentAddItem { get { return Editable.CurrentAddItem; } }
+		bool IEditableCollectionView.CanRemove { get { return Editable.CanRemove; } }
+		bool IEditableCollectionView.CanCancelEdit { get { return Editable.CanCancelEdit; } }
+		bool IEditableCollectionView.IsEditingItem { get { return Editable.IsEditingItem; } }
+		object IEditableCollectionView.CurrentEditItem { get { return Editable.CurrentEditItem; } }
 	}
 }
