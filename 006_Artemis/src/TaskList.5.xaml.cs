@@ -252,6 +252,7 @@ namespace Artemis
 
 		private void timeGridView_Filtered(object sender, GridViewFilteredEventArgs e)
 		{
+			CompiledTimeColumnFilters.Clear();
 			UpdateFilteringState();
 			UnsetView();
 			SaveView(null);
