@@ -176,8 +176,9 @@ namespace Artemis
       }
 
       startup.ChangeStatus(Strings.Startup_LoadingDatabase);
-      // A database file the start is given opens in place of the configured one.
-      string path = DatabaseArgument(SingleInstance.CommandLineArguments) ?? Config.DatabasePath, password = null;
+      // A database file the start is given opens in place of the configured one, kept by its full
+      // path so that a start from another folder finds it.
+      string given = DatabaseArgument(SingleInstance.CommandLineArguments), path = given != null ? Path.GetFullPath(given) : Config.DatabasePath, password = null;
       if (string.IsNullOrWhiteSpace(path))
       {
         var setup = SetupDatabaseDialog.Present(startup, true);
