@@ -90,13 +90,13 @@ namespace Garsalin
                         {
                             Value = v;
 
-                            // The dictionary is enumerated lazily while callbacks run. A callback
-                            // that registers or unregisters during a broadcast changes the
-                            // dictionary mid-enumeration, and the enumerator then throws
-                            // InvalidOperationException.
+                            // The matching callbacks are copied to a list before any of them runs,
+                            // so a callback that registers or unregisters during a broadcast does
+                            // not change the collection being enumerated.
                             Registrants
                                 .Where(r => r.Key != id)
                                 .Select(r => r.Value)
+                                .ToList()
                                 .Each(a =>
                                 {
                                     // If a callback throws, the exception reaches the caller and
@@ -153,6 +153,7 @@ namespace Garsalin
 
                 Registrants
 					.Where(r => r.Key != regId)
+					.ToList()
 					.Each(r => 
 					{
 						// When no sender id is given, regId is Guid.Empty. No registrant is
