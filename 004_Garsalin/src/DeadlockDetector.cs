@@ -61,6 +61,9 @@ namespace Garsalin
                         var deadlockParticipants = DeadlockScan(lockOn, thisLockSeeker.Item1);
                         if (deadlockParticipants != null)
                         {
+                            lockSeekersList.Remove(thisLockSeeker);
+                            if (lockSeekersList.Count == 0)
+                                LockSeekers.Remove(lockOn);
                             throw new DeadlockException(string.Format("A deadlock has just been detected with the following participants: {0}", string.Join(", ", deadlockParticipants.Select(p => string.Format("{0} ({1})", p.Item2, p.Item1)))));
                         }
                     }
