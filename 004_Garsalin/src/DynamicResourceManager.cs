@@ -57,6 +57,11 @@ namespace Garsalin
         /// <returns>The resource in the selected culture</returns>
         public override string GetString(string name, CultureInfo culture)
         {
+            if (culture == null)
+            {
+                culture = CultureInfo.CurrentUICulture;
+            }
+
             ResourceSet rs = null;
 
             // Keys match on CultureInfo equality, so "fr-FR" does not fall back to a "fr" set.
