@@ -79,9 +79,9 @@ namespace Garsalin {
                 throw new Exception("This interlocker does not currently have object caching enabled");
             }
             lock (CacheLock) {
-                // The lock covers only building the result; the caller enumerates the live list or
-                // a lazy Where over it after CacheLock is released.
-                return retrievalPredicate == null ? Cache : Cache.Where(retrievalPredicate);
+                // The result is copied while CacheLock is held, so the caller enumerates a snapshot
+                // that later writes do not change.
+                return retrievalPredicate == null ? Cache.ToList() : Cache.Where(retrievalPredicate).ToList();
             }
         }
 
@@ -102,10 +102,9 @@ namespace Garsalin {
                                 DeleteMethod(keysArray);
                                 if (Cache != null) {
                                     lock (CacheLock) {
-                                        // Matches against the caller's original sequence, not
-                                        // keysArray, so that sequence is enumerated again for each
-                                        // cached object.
-                                        Cache.RemoveAll(o => CacheKeyInSet(keys, o));
+                                        // Matches against the same key snapshot that was
+                                        // deleted from the store.
+                                        Cache.RemoveAll(o => CacheKeyInSet(keysArray, o));
                                     }
                                 }
                                 if (!silent) {
@@ -143,9 +142,8 @@ namespace Garsalin {
                                 InsertMethod(objectArray);
                                 if (Cache != null) {
                                     lock (CacheLock) {
-                                        // Adds the caller's original sequence, not objectArray, so
-                                        // a lazy sequence is enumerated again here.
-                                        Cache.AddRange(objects);
+                                        // Adds the same snapshot that was written to the store.
+                                        Cache.AddRange(objectArray);
                                     }
                                 }
                                 if (!silent) {
@@ -197,7 +195,7 @@ namespace Garsalin {
                                 UpdateMethod(objectArray);
                                 if (Cache != null) {
                                     lock (CacheLock) {
-                                        objects.Each(o => {
+                                        objectArray.Each(o => {
                                             // Only the first cached object judged equivalent is
                                             // replaced; objects with no cached match are not added
                                             // to the cache.
