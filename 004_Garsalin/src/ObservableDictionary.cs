@@ -57,9 +57,8 @@ namespace Garsalin
         {
             // A duplicate key throws here, before any event is raised.
             InternalDictionary.Add(key, value);
-            // The event item here is the value alone. The pair overload and the indexer report a
-            // KeyValuePair.
-            OnCollectionChanged(new NotifyCollectionChangedEventArgs(NotifyCollectionChangedAction.Add, value));
+            // The event item here is a KeyValuePair, as in the pair overload and the indexer.
+            OnCollectionChanged(new NotifyCollectionChangedEventArgs(NotifyCollectionChangedAction.Add, new KeyValuePair<TKey, TValue>(key, value)));
         }
 
         public void Add(KeyValuePair<TKey, TValue> item)
