@@ -4,6 +4,7 @@ namespace Garsalin
     using System.Collections.Generic;
     using System.Collections.ObjectModel;
     using System.Collections.Specialized;
+    using System.ComponentModel;
     using System.Linq;
     public class ObservableRangeCollection<T> : ObservableCollection<T>, IRangeCollection<T>
     {
@@ -15,6 +16,8 @@ namespace Garsalin
             // Writes through Items to skip per-item events, then raises a single Reset, even for
             // empty input.
             collection.Each(i => Items.Add(i));
+            OnPropertyChanged(new PropertyChangedEventArgs("Count"));
+            OnPropertyChanged(new PropertyChangedEventArgs("Item[]"));
             OnCollectionChanged(new NotifyCollectionChangedEventArgs(NotifyCollectionChangedAction.Reset));
         }
 
@@ -25,6 +28,8 @@ namespace Garsalin
             if (collection.Count() > 0)
             {
                 collection.Each(i => Items.Remove(i));
+                OnPropertyChanged(new PropertyChangedEventArgs("Count"));
+                OnPropertyChanged(new PropertyChangedEventArgs("Item[]"));
                 OnCollectionChanged(new NotifyCollectionChangedEventArgs(NotifyCollectionChangedAction.Reset));
             }
         }
@@ -44,7 +49,7 @@ namespace Garsalin
 
         public void NotifyItemChanged(T item)
         {
-            OnCollectionChanged(new NotifyCollectionChangedEventArgs(NotifyCollectionChangedAction.Add, item));
+            OnCollectionChanged(new NotifyCollectionChangedEventArgs(NotifyCollectionChangedAction.Replace, item, item, IndexOf(item)));
         }
     }
 }
