@@ -77,8 +77,8 @@ namespace Garsalin.OpenXml
 
         public static void TransformData(DataTable dataTable, string fileName, bool includeHeaders = true)
         {
-            // A DataTable already inside another DataSet cannot be added to this new one.
-            TransformData(new DataSet() { Tables = { dataTable } }, fileName, includeHeaders);
+            // A copy is added so the caller's table keeps its current DataSet, or none.
+            TransformData(new DataSet() { Tables = { dataTable.Copy() } }, fileName, includeHeaders);
         }
         /// <summary>
         /// Writes the table as one worksheet named after it: a header row of column captions (a
