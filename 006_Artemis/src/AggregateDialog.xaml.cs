@@ -119,7 +119,7 @@ namespace Artemis
 
 			// Numeric and nullable numeric types, including bool, get every function; DateTime
 			// drops Average and Sum; HourSpan uses its own Average, Max, Min and Sum; other types
-			// leave the list unchanged.
+			// clear the list.
 			if (new[]{typeof(bool), typeof(byte), typeof(short), typeof(ushort), typeof(int), typeof(uint), typeof(long), typeof(ulong), typeof(float), typeof(double), typeof(decimal),
 				typeof(bool?), typeof(byte?), typeof(short?), typeof(ushort?), typeof(int?), typeof(uint?), typeof(long?), typeof(ulong?), typeof(float?), typeof(double?), typeof(decimal?)}.Contains(selColumn.DataType))
 			{
@@ -140,6 +140,11 @@ namespace Artemis
 			{
 				operation.ItemsSource = new[] { typeof(AverageNumbersFunction), typeof(CountFunction), typeof(CountDistinctValuesFunction), typeof(CountValuesFunction), typeof(FirstMemberFunction), typeof(LastMemberFunction),
 					typeof(MaxNumberFunction), typeof(MinNumberFunction), typeof(SumNumbersFunction) };
+			}
+			else
+			{
+				operation.ItemsSource = null;
+				ok.IsEnabled = false;
 			}
 
 			// Preselect the first function so OK has a selection.
