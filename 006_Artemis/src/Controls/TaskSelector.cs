@@ -237,6 +237,9 @@ namespace Artemis.Controls {
 		/// </summary>
 		private void RefreshTasks(bool setBusy = true, Action onFinished = null) {
 			Garsalin.WPF.Join(() => {
+				if (setBusy) {
+					this.taskGridView.IsBusy = true;
+				} // if
 				this.taskGridView.SelectedItems.Clear();
 				// While quick search text is present, a fixed early date is passed instead of
 				// CompleteSinceWhen, so searching is not limited by the selected range.
@@ -267,6 +270,9 @@ namespace Artemis.Controls {
 						this.AfterNextTasksChange(() => {
 							if (scrollToTask != null) {
 								this.taskGridView.ScrollIntoView(scrollToTask);
+							} // if
+							if (setBusy) {
+								this.taskGridView.IsBusy = false;
 							} // if
 							this.RefreshTaskTemporalFields();
 							if (onFinished != null) {
@@ -875,7 +881,8 @@ namespace Artemis.Controls {
 			}
 			// Debounce: each keystroke discards the pending timer, so the search runs once, 250 ms
 			// after typing stops.
-			this.QuickSearchRefresh = new System.Threading.Timer((state) => {
+			System.Threading.Timer timer = null;
+			this.QuickSearchRefresh = timer = new System.Threading.Timer((state) => {
 				Garsalin.WPF.Join(() => {
 					this.NextFilterIsQuickSearch = true;
 					// Notifications are suspended so that removing the old search and adding the
@@ -906,10 +913,10 @@ namespace Artemis.Controls {
 					} // if
 					this.UpdateFilteringState();
 				});
-				this.QuickSearchRefresh.Dispose();
-				this.QuickSearchRefresh = null;
+				timer.Dispose();
+				System.Threading.Interlocked.CompareExchange(ref this.QuickSearchRefresh, null, timer);
 			});
-			this.QuickSearchRefresh.Change(250, -1);
+			timer.Change(250, -1);
 		} // quickSearch_TextChanged
 
 		public void ClearSearch() {
