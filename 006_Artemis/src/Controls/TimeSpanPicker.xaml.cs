@@ -9,6 +9,8 @@ namespace Artemis.Controls
 {
 	public partial class TimeSpanPicker : UserControl
 	{
+		private bool updatingSpinners;
+
 		public TimeSpanPicker()
 		{
 			this.InitializeComponent();
@@ -35,16 +37,22 @@ namespace Artemis.Controls
 		/// </summary>
 		void hours_ValueChanged(object sender, RadRangeBaseValueChangedEventArgs e)
 		{
+			if (this.updatingSpinners)
+				return;
 			this.SetValue(TimeSpanPicker.ValueProperty, this.Value);
 		}
 
 		void minutes_ValueChanged(object sender, RadRangeBaseValueChangedEventArgs e)
 		{
+			if (this.updatingSpinners)
+				return;
 			this.SetValue(TimeSpanPicker.ValueProperty, this.Value);
 		}
 
 		void seconds_ValueChanged(object sender, RadRangeBaseValueChangedEventArgs e)
 		{
+			if (this.updatingSpinners)
+				return;
 			this.SetValue(TimeSpanPicker.ValueProperty, this.Value);
 		}
 
@@ -106,9 +114,17 @@ namespace Artemis.Controls
                     {
                         // Days are folded into hours, so 1.02:03:04 shows 26, 3 and 4.
                         // Milliseconds are dropped.
-                        target.hours.Value = (newValue.Days * 24) + newValue.Hours;
-                        target.minutes.Value = newValue.Minutes;
-                        target.seconds.Value = newValue.Seconds;
+                        target.updatingSpinners = true;
+                        try
+                        {
+                            target.hours.Value = (newValue.Days * 24) + newValue.Hours;
+                            target.minutes.Value = newValue.Minutes;
+                            target.seconds.Value = newValue.Seconds;
+                        }
+                        finally
+                        {
+                            target.updatingSpinners = false;
+                        }
                     }
 
                     // Raised on every property change, including ones that came from the spinners.
