@@ -40,6 +40,7 @@ namespace Artemis
 		/// </summary>
 		private List<object> ItemsToUpdate = new List<object>();
 		private object ItemsToUpdateLock = new object();
+		private List<INotifyPropertyChanged> SubscribedItems = new List<INotifyPropertyChanged>();
 
 		public DataItemCollectionUpdater(ObservableCollection<T> observableCollection, DataItemCollection dataItemCollection, Action itemsUpdated = null)
 		{
@@ -47,7 +48,10 @@ namespace Artemis
 
 			lock(ItemsToUpdateLock)
 				foreach(INotifyPropertyChanged dataItem in ObservableCollection.Cast<INotifyPropertyChanged>())
+				{
 					dataItem.PropertyChanged += new PropertyChangedEventHandler(dataItem_PropertyChanged);
+					SubscribedItems.Add(dataItem);
+				}
 			ObservableCollection.CollectionChanged += new NotifyCollectionChangedEventHandler(ObservableCollection_CollectionChanged);
 
 			UpdateTimer = new Timer(delegate(object state)
@@ -90,25 +94,36 @@ namespace Artemis
 
 		private void ObservableCollection_CollectionChanged(object sender, NotifyCollectionChangedEventArgs e)
 		{
-			// A Reset (ObservableRangeCollection's AddRange and Replace) names no items: the items
-			// the collection now holds are followed, each once.
+			// A Reset (ObservableRangeCollection's AddRange and Replace) names no items: every item
+			// followed so far is let go, and the items the collection now holds are followed, each once.
 			if(e.Action == NotifyCollectionChangedAction.Reset)
 				lock(ItemsToUpdateLock)
+				{
+					foreach(INotifyPropertyChanged item in SubscribedItems)
+						item.PropertyChanged -= new PropertyChangedEventHandler(dataItem_PropertyChanged);
+					SubscribedItems.Clear();
 					foreach(INotifyPropertyChanged item in ObservableCollection.Cast<INotifyPropertyChanged>())
 					{
-						item.PropertyChanged -= new PropertyChangedEventHandler(dataItem_PropertyChanged);
 						item.PropertyChanged += new PropertyChangedEventHandler(dataItem_PropertyChanged);
+						SubscribedItems.Add(item);
 					}
+				}
 
 			// A change may carry items directly or a single enumerable of items as its first
 			// element; both forms are handled.
 			if(e.OldItems != null && e.OldItems.Count > 0)
 				foreach(INotifyPropertyChanged item in (e.OldItems[0] is T ? e.OldItems.OfType<T>() : (IEnumerable<T>) e.OldItems[0]).Cast<INotifyPropertyChanged>())
+				{
 					item.PropertyChanged -= new PropertyChangedEventHandler(dataItem_PropertyChanged);
+					SubscribedItems.Remove(item);
+				}
 			
 			if(e.NewItems != null && e.NewItems.Count > 0)
 				foreach(INotifyPropertyChanged item in (e.NewItems[0] is T ? e.NewItems.OfType<T>() : (IEnumerable<T>) e.NewItems[0]).Cast<INotifyPropertyChanged>())
+				{
 					item.PropertyChanged += new PropertyChangedEventHandler(dataItem_PropertyChanged);
+					SubscribedItems.Add(item);
+				}
 		}
 
 		~DataItemCollectionUpdater()
@@ -130,7 +145,7 @@ namespace Artemis
 
 				ObservableCollection.CollectionChanged -= new NotifyCollectionChangedEventHandler(ObservableCollection_CollectionChanged);
 				lock(ItemsToUpdateLock)
-					foreach(INotifyPropertyChanged dataItem in ObservableCollection.Cast<INotifyPropertyChanged>())
+					foreach(INotifyPropertyChanged dataItem in SubscribedItems)
 						dataItem.PropertyChanged -= new PropertyChangedEventHandler(dataItem_PropertyChanged);
 				ObservableCollection = null;
 
