@@ -10,12 +10,13 @@ namespace Artemis {
    public static class Extensions {
 
       /// <summary>
-      /// True as soon as any single filter descriptor disagrees with the item's current presence in
+      /// True when the combined (ANDed) result of all filter descriptors disagrees with the item's current presence in
       /// Items, so the item would appear or disappear after re-filtering. With no descriptors it is
       /// always false.
       /// </summary>
       public static bool IsFilterStatusChanged<T>( this RadGridView gridView, T item ) {
          var wasShown = gridView.Items.Contains( item );
+         var passes = true;
 
          for ( int i = 0; i < gridView.FilterDescriptors.Count; i++ ) {
             var param = Expression.Parameter( typeof(T) );
@@ -23,11 +24,13 @@ namespace Artemis {
             // large grid costs one compile per descriptor per row.
             var cling = (Expression<Func<T, bool>>)Expression.Lambda( gridView.FilterDescriptors[i].CreateFilterExpression( param ), param );
             var check = cling.Compile();
-            if ( wasShown != check( item ) )
-               return true;
+            if ( !check( item ) ) {
+               passes = false;
+               break;
+            }
          }
 
-         return false;
+         return gridView.FilterDescriptors.Count > 0 && wasShown != passes;
       }
 
       public static void AddWithNullableValue<T>( this SqlCeParameterCollection parameters, string parameterName, Nullable<T> value ) where T : struct {
