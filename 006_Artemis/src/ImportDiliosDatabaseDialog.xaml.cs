@@ -220,6 +220,11 @@ namespace Artemis
 								rates.Add(r.Name.ToLower().Trim(), id);
 							});
 
+							if(defaultRateId == null && p.Rate != null && rates.ContainsKey(p.Rate.Trim().ToLower()))
+							{
+								defaultRateId = rates[p.Rate.Trim().ToLower()];
+							}
+
 							// Store all tasks
 							p.Tasks.Each(delegate(Artemis.Dilios.Objects.Task task)
 							{
@@ -434,9 +439,9 @@ namespace Artemis
 								cmd.Parameters.AddWithNullableValue("@estimate", (String.IsNullOrEmpty(task.Estimate)) ? DBNull.Value : (object)(Int64)(TimeSpan.Parse(task.Estimate).TotalSeconds));
 								cmd.Parameters.AddWithNullableValue("@name", task.Name);
 								cmd.Parameters.AddWithNullableValue("@notes", task.Notes);
-								// Without a task rate, RateId is NULL here. In this mode the
+								// Without a known task rate, RateId is NULL here. In this mode the
 								// profile's main rate is set in Settings instead of per task.
-								cmd.Parameters.AddWithNullableValue("@rateId", String.IsNullOrEmpty(task.Rate) ? DBNull.Value : (object)rates[task.Rate.Trim().ToLower()]);
+								cmd.Parameters.AddWithNullableValue("@rateId", (String.IsNullOrEmpty(task.Rate) || !rates.ContainsKey(task.Rate.Trim().ToLower())) ? DBNull.Value : (object)rates[task.Rate.Trim().ToLower()]);
 
 								cmd.ExecuteNonQuery();
 							}
