@@ -47,9 +47,9 @@ namespace Artemis
                     WindowStartupLocation = owner == null ? WindowStartupLocation.CenterScreen : WindowStartupLocation.CenterOwner
                 };
 
-                if(wnd.ShowDialog() ?? false)
+                if((wnd.ShowDialog() ?? false) && wnd.taskSelector.TaskGridView.SelectedItem != null)
                 {
-                    // OK is only meaningful with a selected task; a null SelectedItem here throws.
+                    // OK is only meaningful with a selected task; without one nothing is moved.
                     var taskId = ((Task)wnd.taskSelector.TaskGridView.SelectedItem).Id;
 
                     // perform the move
