@@ -16,7 +16,9 @@ namespace Artemis {
 
         private void Window_Loaded(object sender, RoutedEventArgs e) {
             Garsalin.Extensions.InstallZoom(this);
-            culture.ItemsSource = App.GetSupportedCultures();
+            if (culture.ItemsSource == null) {
+                culture.ItemsSource = App.GetSupportedCultures();
+            }
         }
 
         public static CultureInfo Present() {
@@ -48,6 +50,7 @@ namespace Artemis {
                 var neut = def.Name.Contains('-') ? new CultureInfo(def.Name.Substring(0, def.Name.IndexOf('-'))) : def;
                 var enusa = new CultureInfo("en");
                 var supportedCultures = App.GetSupportedCultures().ToArray();
+                select.culture.ItemsSource = supportedCultures;
                 if (supportedCultures.Contains(def)) {
                     select.culture.SelectedItem = def;
                 } else if (supportedCultures.Contains(neut)) {
