@@ -98,6 +98,19 @@ namespace Artemis
 						var package = client.Invoke(svc => svc.FullRefresh(App.ClientAccessKey.Value));
 						if (package == null)
 						{
+							App.ClientAccessKey = null;
+							App.TaskForceUrl = null;
+							WPF.Disjoin(() => {
+								App.ExecuteDataStoreOperation(db => {
+									using (var cmd = db.CreateCommand())
+									{
+										cmd.CommandText = "UPDATE Settings SET ClientAccessKey = @clientAccessKey, TaskForceUrl = @taskForceUrl";
+										cmd.Parameters.AddWithNullableValue("@clientAccessKey", App.ClientAccessKey);
+										cmd.Parameters.AddWithNullableValue("@taskForceUrl", App.TaskForceUrl);
+										cmd.ExecuteNonQuery();
+									}
+								});
+							});
 							process.Dispel();
 							WPF.ForegroundWindow = this;
 							ErrorDialog.Present(this, Strings.TaskForce_Failed, Strings.TaskForce_PackageFailureMessage);
@@ -154,8 +167,8 @@ namespace Artemis
 								WPF.Join(() => {
 									// The Intermittent status marks a pairing that has not
 									// finished its first refresh. The catch blocks and the
-									// null-package branch test for this exact string to decide
-									// whether to undo the pairing.
+									// null-package branch in FullRefresh test for this exact
+									// string to decide whether to undo the pairing.
 									status.Content = Strings.SetupPairingDialog_Intermittent;
 									pair.Foreground = SystemColors.GrayTextBrush;
 									pair.IsEnabled = false;
@@ -177,10 +190,9 @@ namespace Artemis
 					catch (Exception x)
 					{
 						WPF.Join(() => {
-							// The pairing is rolled back only if the failure happened during the
-							// first refresh after pairing. A failure on a later refresh leaves the
-							// status Connected, so the pairing is kept.
-							if ((string)status.Content == Strings.SetupPairingDialog_Intermittent)
+							// The pairing is rolled back unless it already completed. A completed
+							// pairing leaves the status Connected, so the pairing is kept.
+							if ((string)status.Content != Strings.SetupPairingDialog_Connected)
 							{
 								App.ClientAccessKey = null;
 								App.TaskForceUrl = null;
@@ -234,6 +246,8 @@ namespace Artemis
 					}
 					if (package != null)
 					{
+						if (package.Times.Any(t => package.Tasks.Any(k => k.Id == t.TaskId) && (!TimeTranslation.GetDateTime(t.Start).HasValue || !TimeTranslation.GetDateTime(t.End).HasValue)) || package.Tasks.Any(k => k.CustomValues.Any(v => !package.CustomFields.Any(f => f.Id == v.CustomFieldId))))
+							throw new InvalidOperationException(Strings.TaskForce_PackageFailureMessage);
 						process.ChangeStatus(Strings.TaskForce_ConfiguringDatabase);
 						var customFieldIds = new List<Guid>();
 						var taskIds = new List<Guid>();
