@@ -510,10 +510,15 @@ namespace Artemis
                         RefreshTime();
                     }
                 });
-                // This runs on the timer thread after the dispatched work. If a new keystroke has
-                // already replaced the timer, the newer timer is the one disposed here.
-                QuickSearchRefresh.Dispose();
-                QuickSearchRefresh = null;
+                // This runs on the timer thread after the dispatched work. Only this callback's own
+                // timer is disposed, and the field is cleared only if a new keystroke has not
+                // already replaced it.
+                ((System.Threading.Timer)state).Dispose();
+                WPF.Join(() =>
+                {
+                    if (ReferenceEquals(QuickSearchRefresh, state))
+                        QuickSearchRefresh = null;
+                });
             });
             // The due time is 250 ms and the period is -1, so the timer fires once and does not
             // repeat.
