@@ -44,10 +44,16 @@ namespace Artemis
                     if ((UpdateStatus == UpdateStatusType.Idle) && ad.CheckForUpdate())
                     {
                         UpdateStatus = UpdateStatusType.Downloading;
-                        ad.UpdateCompleted += (_, e) =>
+                        System.ComponentModel.AsyncCompletedEventHandler completed = null;
+                        completed = (_, e) =>
                         {
+                            // Removed once run, so the next check after a failure adds the only handler.
+                            ad.UpdateCompleted -= completed;
                             if (e.Error != null)
+                            {
+                                UpdateStatus = UpdateStatusType.Idle;
                                 NotificationDialog.Produce(Strings.UpdateFailed_Caption, string.Format(Strings.UpdateFailed_Message, e.Error.Message));
+                            }
                             else
                                 Threading.Split(() =>
                                 {
@@ -59,6 +65,7 @@ namespace Artemis
                                     });
                                 });
                         };
+                        ad.UpdateCompleted += completed;
                         try { ad.UpdateAsync(); }
                         catch (Exception ex) { NotificationDialog.Produce(Strings.UpdateFailed_Caption, string.Format(Strings.UpdateFailed_Message, ex.Message)); }
                     }
