@@ -19,6 +19,7 @@ public class DataFileTests
         table.Columns.Add("c1", typeof(double)).Caption = "Hours";
         table.Rows.Add("Design", 1.5);
         table.Rows.Add("Design", DBNull.Value);
+        new DataSet().Tables.Add(table);
         var path = Path.GetTempFileName();
         table.SaveOpenXml(path);
 

@@ -29,6 +29,13 @@ public class GarsalinTests
 
         Assert.Equal(new[] { 3, 4 }, first);
         Assert.Equal(new[] { 2, 3 }, second);
+
+        // A callback that registers another during a broadcast does not cut the broadcast short.
+        broadcaster.Register(v => broadcaster.Register(_ => { }));
+        var last = new List<int>();
+        broadcaster.Register(last.Add);
+        firstRegistration.SetValue(5);
+        Assert.Equal(new[] { 5 }, last);
     }
 
     [Fact]
@@ -42,6 +49,7 @@ public class GarsalinTests
         dictionary.Remove("a");
         dictionary.Clear();
         Assert.Equal(new[] { NotifyCollectionChangedAction.Add, NotifyCollectionChangedAction.Replace, NotifyCollectionChangedAction.Remove, NotifyCollectionChangedAction.Reset }, events.Select(e => e.Action).ToArray());
+        Assert.Equal(new KeyValuePair<string, int>("a", 1), events[0].NewItems[0]);
         Assert.Equal(new KeyValuePair<string, int>("a", 1), events[1].OldItems[0]);
 
         events.Clear();
@@ -52,6 +60,11 @@ public class GarsalinTests
         collection.RemoveRange(new int[0]);
         Assert.Equal(new[] { NotifyCollectionChangedAction.Reset, NotifyCollectionChangedAction.Reset }, events.Select(e => e.Action).ToArray());
         Assert.Equal(new[] { 1, 3 }, collection);
+
+        // A changed item is announced in its place, not added again.
+        collection.NotifyItemChanged(3);
+        Assert.Equal(NotifyCollectionChangedAction.Replace, events.Last().Action);
+        Assert.Equal(1, events.Last().NewStartingIndex);
     }
 
     [Fact]
@@ -113,9 +126,10 @@ public class GarsalinTests
     {
         object a = new object(), b = new object();
         var bHeld = new ManualResetEventSlim();
+        Thread other;
         using (DeadlockDetector.Lock(a))
         {
-            var other = new Thread(() =>
+            other = new Thread(() =>
             {
                 using (DeadlockDetector.Lock(b))
                 {
@@ -128,6 +142,24 @@ public class GarsalinTests
             SpinWait.SpinUntil(() => (other.ThreadState & ThreadState.WaitSleepJoin) != 0);
             Assert.Throws<DeadlockException>(() => DeadlockDetector.Lock(b));
         }
+        other.Join();
+
+        // The thread that was refused waits for nothing: another thread that waits for a lock it
+        // holds is not taken for a deadlock.
+        Exception seen = null;
+        var third = new Thread(() =>
+        {
+            using (DeadlockDetector.Lock(b))
+                try { using (DeadlockDetector.Lock(a)) { } }
+                catch (Exception x) { seen = x; }
+        });
+        using (DeadlockDetector.Lock(a))
+        {
+            third.Start();
+            SpinWait.SpinUntil(() => !third.IsAlive || (third.ThreadState & ThreadState.WaitSleepJoin) != 0);
+        }
+        third.Join();
+        Assert.Null(seen);
     }
 
     [Fact]
