@@ -362,14 +362,14 @@ namespace Artemis
     {
       WPF.Join(() =>
       {
-        var stopwatch = GetWindow<Stopwatch>() != null;
+        var stopwatchWasOpen = GetWindow<Stopwatch>() != null;
         var shutdownMode = Current.ShutdownMode;
         Current.ShutdownMode = ShutdownMode.OnExplicitShutdown;
         CancelCloses = false;
         Current.Windows.OfType<Window>().ToArray().Each(w => w.Close());
         CancelCloses = Config.ShowNotificationAreaIcon;
         ShowSingleWindow<TaskList>();
-        if (stopwatch)
+        if (stopwatchWasOpen)
           ShowSingleWindow<Stopwatch>();
         Current.ShutdownMode = shutdownMode;
       });

@@ -197,12 +197,12 @@ timeConsideredRange.IsChecked ?? false
             // culture; a neutral culture is replaced by a specific one, and en-US is the last
             // resort.
             var rs = App.RateInterlocker.RetrieveFromCache().ToList();
-            var cxPref =
+            var preferredCulture =
                 rs.Count > 0
                 ? rs.GroupBy(r => r.Culture).OrderByDescending(c => c.Count()).Select(c => c.Key).First()
                 : System.Threading.Thread.CurrentThread.CurrentUICulture;
-            if(cxPref.IsNeutralCulture) {
-                cxPref =
+            if(preferredCulture.IsNeutralCulture) {
+                preferredCulture =
                     System.Globalization.CultureInfo.CurrentCulture.IsNeutralCulture
                     ? new System.Globalization.CultureInfo("en-US")
                     : System.Globalization.CultureInfo.CurrentCulture;
@@ -214,7 +214,7 @@ timeConsideredRange.IsChecked ?? false
                     App.RateInterlocker.RetrieveFromCache(r =>
                         r.Name.Trim().ToLower() == n.Trim().ToLower()
                     ).Any()
-                , defaultCulture: cxPref
+                , defaultCulture: preferredCulture
                 , defaultCharge: Decimal.Parse((string)rate.Content)
             );
 

@@ -64,22 +64,22 @@ namespace Artemis
 
         void ok_Click(object sender, RoutedEventArgs e)
         {
-            var currentCustomFields = CustomFields.Select(cf => cf.Id).ToArray();
+            var currentCustomFieldIds = CustomFields.Select(cf => cf.Id).ToArray();
             var customFieldsDeleted = false;
 
             App.ExecuteDataStoreOperation(db =>
             {
                 using (var cmd = db.CreateCommand())
                 {
-                    if (currentCustomFields.Length > 0)
+                    if (currentCustomFieldIds.Length > 0)
                     {
                         // One numbered parameter per kept Id; for example, three fields give "NOT
                         // IN (@id0, @id1, @id2)". An empty list takes the branch below, because
                         // "IN ()" is not valid SQL, so every stored row counts as about to be
                         // deleted.
-                        cmd.CommandText = string.Format("SELECT COUNT(*) FROM CustomFields WHERE Id NOT IN ({0})", string.Join(", ", currentCustomFields.Select((cf, i) => "@id" + i)));
-                        for (var i = 0; i < currentCustomFields.Length; i++)
-                            cmd.Parameters.AddWithValue("@id" + i, currentCustomFields[i]);
+                        cmd.CommandText = string.Format("SELECT COUNT(*) FROM CustomFields WHERE Id NOT IN ({0})", string.Join(", ", currentCustomFieldIds.Select((cf, i) => "@id" + i)));
+                        for (var i = 0; i < currentCustomFieldIds.Length; i++)
+                            cmd.Parameters.AddWithValue("@id" + i, currentCustomFieldIds[i]);
                     }
                     else
                         cmd.CommandText = "SELECT COUNT(*) FROM CustomFields";

@@ -22,8 +22,8 @@ namespace Artemis {
             var param = Expression.Parameter( typeof(T) );
             // Each descriptor's filter is compiled on every call, so calling this per row in a
             // large grid costs one compile per descriptor per row.
-            var cling = (Expression<Func<T, bool>>)Expression.Lambda( gridView.FilterDescriptors[i].CreateFilterExpression( param ), param );
-            var check = cling.Compile();
+            var filterExpression = (Expression<Func<T, bool>>)Expression.Lambda( gridView.FilterDescriptors[i].CreateFilterExpression( param ), param );
+            var check = filterExpression.Compile();
             if ( !check( item ) ) {
                passes = false;
                break;

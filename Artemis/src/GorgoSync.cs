@@ -37,7 +37,7 @@ namespace Artemis
         /// back to null. While it is non-null, a tick invokes it again and then stops after the
         /// step that produced it.
         /// </summary>
-        private Action LastNote = null;
+        private Action DismissLastNotice = null;
 
         private object Lock = new object();
 
@@ -83,10 +83,10 @@ namespace Artemis
                 if (App.ClientAccessKey.HasValue && App.TaskForceUrl != null)
                 {
                     // A notification still pending from an earlier tick is invoked again here.
-                    // Because LastNote stays set until the user closes it, the checks after each
+                    // Because DismissLastNotice stays set until the user closes it, the checks after each
                     // step return early, so nothing is synchronized until it is dismissed.
-                    if (this.LastNote != null)
-                        this.LastNote();
+                    if (this.DismissLastNotice != null)
+                        this.DismissLastNotice();
                     try
                     {
                         this.GetUpdates();
@@ -96,25 +96,25 @@ namespace Artemis
                         // The security exception is raised when the server returns null for a
                         // request. That case gets a warning with a button that opens the server in
                         // the browser, and it does not count as a connectivity issue.
-                        this.LastNote = NotificationDialog.Produce(
+                        this.DismissLastNotice = NotificationDialog.Produce(
                             Strings.TaskForceSync_GetUpdatesDenied,
                             Strings.TaskForceSync_GetUpdatesDeniedMessage,
-                            NotificationDialog.Kind.Warning, () => this.LastNote = null,
+                            NotificationDialog.Kind.Warning, () => this.DismissLastNotice = null,
                             Strings.TaskForceSync_OpenTaskForce,
                             () => App.TaskForceUrl.ShellExecuteOpen());
                     }
                     catch (Exception e)
                     {
-                        this.LastNote = NotificationDialog.Produce(
+                        this.DismissLastNotice = NotificationDialog.Produce(
                             Strings.TaskForceSync_GetUpdatesFailed,
                             String.Format(Strings.TaskForceSync_GetUpdatesFailedMessage, e.GetFullDetails(App.BuildPathRegex)),
-                            NotificationDialog.Kind.Error, () => this.LastNote = null);
+                            NotificationDialog.Kind.Error, () => this.DismissLastNotice = null);
                         this.ConnectivityIssue = true;
                     }
 
                     // Each step runs only if the previous one left no notification. A failed pull
                     // therefore means nothing is pushed against stale local data.
-                    if (this.LastNote != null)
+                    if (this.DismissLastNotice != null)
                         return;
 
                     try
@@ -124,32 +124,32 @@ namespace Artemis
                         // warning, and the remaining steps wait for the next tick.
                         if (!this.SendCustomFieldChanges())
                         {
-                            this.LastNote = NotificationDialog.Produce(
+                            this.DismissLastNotice = NotificationDialog.Produce(
                                 Strings.TaskForceSync_SendSomeCustomFieldsDenied,
                                 Strings.TaskForceSync_SendSomeCustomFieldsDeniedMessage,
-                                NotificationDialog.Kind.Warning, () => this.LastNote = null);
+                                NotificationDialog.Kind.Warning, () => this.DismissLastNotice = null);
                             return;
                         }
                     }
                     catch (GorgoSecurityException gse)
                     {
-                        this.LastNote = NotificationDialog.Produce(
+                        this.DismissLastNotice = NotificationDialog.Produce(
                             Strings.TaskForceSync_SendCustomFieldsDenied,
                             Strings.TaskForceSync_SendCustomFieldsDeniedMessage,
-                            NotificationDialog.Kind.Warning, () => this.LastNote = null,
+                            NotificationDialog.Kind.Warning, () => this.DismissLastNotice = null,
                             Strings.TaskForceSync_OpenTaskForce,
                             () => App.TaskForceUrl.ShellExecuteOpen());
                     }
                     catch (Exception e)
                     {
-                        this.LastNote = NotificationDialog.Produce(
+                        this.DismissLastNotice = NotificationDialog.Produce(
                             Strings.TaskForceSync_SendCustomFieldsFailed,
                             String.Format(Strings.TaskForceSync_SendCustomFieldsFailedMessage, e.GetFullDetails(App.BuildPathRegex)),
-                            NotificationDialog.Kind.Error, () => this.LastNote = null);
+                            NotificationDialog.Kind.Error, () => this.DismissLastNotice = null);
                         this.ConnectivityIssue = true;
                     }
 
-                    if (this.LastNote != null)
+                    if (this.DismissLastNotice != null)
                         return;
 
                     try
@@ -157,33 +157,33 @@ namespace Artemis
                         if (!this.SendTaskChanges())
                         {
                             {
-                                this.LastNote = NotificationDialog.Produce(
+                                this.DismissLastNotice = NotificationDialog.Produce(
                                     Strings.TaskForceSync_SendSomeTasksDenied,
                                     Strings.TaskForceSync_SendSomeTasksDeniedMessage,
-                                    NotificationDialog.Kind.Warning, () => this.LastNote = null);
+                                    NotificationDialog.Kind.Warning, () => this.DismissLastNotice = null);
                                 return;
                             }
                         }
                     }
                     catch (GorgoSecurityException gse)
                     {
-                        this.LastNote = NotificationDialog.Produce(
+                        this.DismissLastNotice = NotificationDialog.Produce(
                             Strings.TaskForceSync_SendTasksDenied,
                             Strings.TaskForceSync_SendTasksDeniedMessage,
-                            NotificationDialog.Kind.Warning, () => this.LastNote = null,
+                            NotificationDialog.Kind.Warning, () => this.DismissLastNotice = null,
                             Strings.TaskForceSync_OpenTaskForce,
                             () => App.TaskForceUrl.ShellExecuteOpen());
                     }
                     catch (Exception e)
                     {
-                        this.LastNote = NotificationDialog.Produce(
+                        this.DismissLastNotice = NotificationDialog.Produce(
                             Strings.TaskForceSync_SendTasksFailed,
                             String.Format(Strings.TaskForceSync_SendTasksFailedMessage, e.GetFullDetails(App.BuildPathRegex)),
-                            NotificationDialog.Kind.Error, () => this.LastNote = null);
+                            NotificationDialog.Kind.Error, () => this.DismissLastNotice = null);
                         this.ConnectivityIssue = true;
                     }
 
-                    if (this.LastNote != null)
+                    if (this.DismissLastNotice != null)
                         return;
 
                     try
@@ -191,49 +191,49 @@ namespace Artemis
                         if (!this.SendTimeChanges())
                         {
                             {
-                                this.LastNote = NotificationDialog.Produce(
+                                this.DismissLastNotice = NotificationDialog.Produce(
                                     Strings.TaskForceSync_SendSomeTimesDenied,
                                     Strings.TaskForceSync_SendSomeTimesDeniedMessage,
-                                    NotificationDialog.Kind.Warning, () => this.LastNote = null);
+                                    NotificationDialog.Kind.Warning, () => this.DismissLastNotice = null);
                                 return;
                             }
                         }
                     }
                     catch (GorgoSecurityException gse)
                     {
-                        this.LastNote = NotificationDialog.Produce(
+                        this.DismissLastNotice = NotificationDialog.Produce(
                             Strings.TaskForceSync_SendTimesDenied,
                             Strings.TaskForceSync_SendTimesDeniedMessage,
-                            NotificationDialog.Kind.Warning, () => this.LastNote = null,
+                            NotificationDialog.Kind.Warning, () => this.DismissLastNotice = null,
                             Strings.TaskForceSync_OpenTaskForce,
                             () => App.TaskForceUrl.ShellExecuteOpen());
                     }
                     catch (Exception e)
                     {
-                        this.LastNote = NotificationDialog.Produce(
+                        this.DismissLastNotice = NotificationDialog.Produce(
                             Strings.TaskForceSync_SendTimesFailed,
                             String.Format(Strings.TaskForceSync_SendTimesFailedMessage, e.GetFullDetails(App.BuildPathRegex)),
-                            NotificationDialog.Kind.Error, () => this.LastNote = null);
+                            NotificationDialog.Kind.Error, () => this.DismissLastNotice = null);
                         this.ConnectivityIssue = true;
                     }
 
-                    if (this.LastNote != null)
+                    if (this.DismissLastNotice != null)
                         return;
 
                     // Reached only when all four steps completed without any notification.
                     if (this.ConnectivityIssue)
                     {
                         this.ConnectivityIssue = false;
-                        var syncRestored = NotificationDialog.Produce(
+                        var dismissRestoredNotice = NotificationDialog.Produce(
                             Strings.TaskForceSync_Restored,
                             Strings.TaskForceSync_RestoredMessage,
                             NotificationDialog.Kind.Info);
-                        // The "restored" notice is shown from another thread after 10 seconds, so
+                        // The "restored" notice is dismissed from another thread after 10 seconds, so
                         // this tick does not wait for it and the lock is released straight away.
                         Garsalin.Threading.Split(() =>
                             {
                                 Thread.Sleep(10000);
-                                syncRestored();
+                                dismissRestoredNotice();
                             });
                     }
                 }

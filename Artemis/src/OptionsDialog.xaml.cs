@@ -619,14 +619,14 @@ namespace Artemis
 			// Clearing Items resets the selection, so the index is saved first and restored
 			// afterwards. Items are added from the lowest enum value to the highest, because on
 			// save the index is cast straight back to the enum.
-			int colorIndex = defaultDateSelectionBeginBackUnit.SelectedIndex;
+			int selectedIndex = defaultDateSelectionBeginBackUnit.SelectedIndex;
 			// The loop assumes the enum values are consecutive, since every number between the
 			// minimum and the maximum gets a resource lookup.
 			var values = typeof(DateUnitType).GetEnumValues().Cast<int>();
 			defaultDateSelectionBeginBackUnit.Items.Clear();
 			for (int unit = values.Min(); unit <= values.Max(); unit++)
 				defaultDateSelectionBeginBackUnit.Items.Add(Garsalin.StringTableBase.ResourceManager.GetString(string.Format("DateUnitType_{0}", unit)));
-			defaultDateSelectionBeginBackUnit.SelectedIndex = colorIndex;
+			defaultDateSelectionBeginBackUnit.SelectedIndex = selectedIndex;
 			defaultDateSelectionAutoRefresh.Content = Strings.OptionsDialog_DefaultDateSelection_AutoRefresh;
 
 			groupUserInterfaceLanguage.Header = Strings.OptionsDialog_Group_UserInterfaceLanguage;
@@ -656,12 +656,12 @@ namespace Artemis
 			timingFlashTimedSegment.Content = Strings.OptionsDialog_TimingIndicators_HighlightTimedSegment;
 
 			groupPromptMeToEnterNotes.Header = Strings.OptionsDialog_Group_PromptMeToEnterNotes;
-			colorIndex = timeNotePrompt.SelectedIndex;
+			selectedIndex = timeNotePrompt.SelectedIndex;
 			values = typeof(TimeNotePrompt).GetEnumValues().Cast<int>();
 			timeNotePrompt.Items.Clear();
 			for (int unit = values.Min(); unit <= values.Max(); unit++)
 				timeNotePrompt.Items.Add(Garsalin.StringTableBase.ResourceManager.GetString(string.Format("TimeNotePrompt_{0}", unit)));
-			timeNotePrompt.SelectedIndex = colorIndex;
+			timeNotePrompt.SelectedIndex = selectedIndex;
 
 			// reminders
 			groupBreakTime.Header = Strings.OptionsDialog_Group_BreakTime;
@@ -676,14 +676,14 @@ namespace Artemis
 			productivityTrigger.Content = Strings.OptionsDialog_ProductivityProdding_RemindMe;
 			productivityWorkingDaysLabel.Content = Strings.Label_WorkingDays;
 			// DayNames starts at Sunday, which matches the order of the checkboxes.
-			var dayNames = System.Globalization.CultureInfo.CurrentUICulture.DateTimeFormat;
-			productivitySunday.Content = dayNames.DayNames[0];
-			productivityMonday.Content = dayNames.DayNames[1];
-			productivityTuesday.Content = dayNames.DayNames[2];
-			productivityWednesday.Content = dayNames.DayNames[3];
-			productivityThursday.Content = dayNames.DayNames[4];
-			productivityFriday.Content = dayNames.DayNames[5];
-			productivitySaturday.Content = dayNames.DayNames[6];
+			var dateFormat = System.Globalization.CultureInfo.CurrentUICulture.DateTimeFormat;
+			productivitySunday.Content = dateFormat.DayNames[0];
+			productivityMonday.Content = dateFormat.DayNames[1];
+			productivityTuesday.Content = dateFormat.DayNames[2];
+			productivityWednesday.Content = dateFormat.DayNames[3];
+			productivityThursday.Content = dateFormat.DayNames[4];
+			productivityFriday.Content = dateFormat.DayNames[5];
+			productivitySaturday.Content = dateFormat.DayNames[6];
 			productivityTriggerValueLabel.Content = Strings.Label_ReminderFrequency;
 			productivityStartOfDayLabel.Content = Strings.Label_StartOfDay;
 			productivityEndOfDayLabel.Content = Strings.Label_EndOfDay;
@@ -726,28 +726,28 @@ namespace Artemis
 			// grid
 			var timeValueDisplays = typeof(TimeValueDisplay).GetEnumValues().Cast<int>();
 			groupGrid.Header = Strings.OptionsDialog_Tree_Grid;
-			colorIndex = gridTimeValueDisplay.SelectedIndex;
+			selectedIndex = gridTimeValueDisplay.SelectedIndex;
 			gridTimeValueDisplay.Items.Clear();
 			for (int unit = timeValueDisplays.Min(); unit <= timeValueDisplays.Max(); unit++)
 				gridTimeValueDisplay.Items.Add(Garsalin.StringTableBase.ResourceManager.GetString(string.Format("TimeValueDisplay_{0:00}", unit)));
-			gridTimeValueDisplay.SelectedIndex = colorIndex;
+			gridTimeValueDisplay.SelectedIndex = selectedIndex;
 
 			// stopwatch
 			var stopwatchDisplays = typeof(StopwatchDisplay).GetEnumValues().Cast<int>();
 			groupStopwatch.Header = Strings.OptionsDialog_Tree_Stopwatch;
-			colorIndex = stopwatchDisplay.SelectedIndex;
+			selectedIndex = stopwatchDisplay.SelectedIndex;
 			stopwatchDisplay.Items.Clear();
 			for (int unit = stopwatchDisplays.Min(); unit <= stopwatchDisplays.Max(); unit++)
 				stopwatchDisplay.Items.Add(Garsalin.StringTableBase.ResourceManager.GetString(string.Format("StopwatchDisplay_{0}", unit)));
-			stopwatchDisplay.SelectedIndex = colorIndex;
+			stopwatchDisplay.SelectedIndex = selectedIndex;
 
 			// summary
 			groupSummary.Header = Strings.OptionsDialog_Tree_Summary;
-			colorIndex = summaryTimeValueDisplay.SelectedIndex;
+			selectedIndex = summaryTimeValueDisplay.SelectedIndex;
 			summaryTimeValueDisplay.Items.Clear();
 			for (int unit = timeValueDisplays.Min(); unit <= timeValueDisplays.Max(); unit++)
 				summaryTimeValueDisplay.Items.Add(Garsalin.StringTableBase.ResourceManager.GetString(string.Format("TimeValueDisplay_{0:00}", unit)));
-			summaryTimeValueDisplay.SelectedIndex = colorIndex;
+			summaryTimeValueDisplay.SelectedIndex = selectedIndex;
 
 			// task editor
 			groupTaskEditor.Header = Strings.OptionsDialog_Tree_TaskEditor;
@@ -755,11 +755,11 @@ namespace Artemis
 
 			// timesheet
 			groupTimesheet.Header = Strings.OptionsDialog_Tree_Timesheet;
-			colorIndex = timesheetTimeValueDisplay.SelectedIndex;
+			selectedIndex = timesheetTimeValueDisplay.SelectedIndex;
 			timesheetTimeValueDisplay.Items.Clear();
 			for (int unit = timeValueDisplays.Min(); unit <= timeValueDisplays.Max(); unit++)
 				timesheetTimeValueDisplay.Items.Add(Garsalin.StringTableBase.ResourceManager.GetString(string.Format("TimeValueDisplay_{0:00}", unit)));
-			timesheetTimeValueDisplay.SelectedIndex = colorIndex;
+			timesheetTimeValueDisplay.SelectedIndex = selectedIndex;
 
 			// egg timer presets
 			groupEggTimerPresets.Header = Strings.OptionsDialog_Tree_EggTimerPresets;

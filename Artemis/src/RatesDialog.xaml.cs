@@ -198,7 +198,7 @@ namespace Artemis
 
 		void ok_Click (object sender, RoutedEventArgs e)
 			{
-			var currentRates = Rates.Select (r => r.Id).ToArray();
+			var currentRateIds = Rates.Select (r => r.Id).ToArray();
 			var ratesDeleted = false;
 
 			App.ExecuteDataStoreOperation
@@ -207,14 +207,14 @@ namespace Artemis
 					{
 					using (var dbc = db.CreateCommand())
 						{
-						if (currentRates.Length > 0)
+						if (currentRateIds.Length > 0)
 							{
 							// One parameter is added per ID, so two rates give "NOT IN (@id0,
 							// @id1)". An empty IN list is not valid SQL, so the empty case counts
 							// every row instead.
-							dbc.CommandText = string.Format ("SELECT COUNT(*) FROM Rates WHERE Id NOT IN ({0})", string.Join (", ", currentRates.Select ((id, i) => "@id" + i)));
-							for (var i = 0; i < currentRates.Length; i++)
-								dbc.Parameters.AddWithValue ("@id" + i, currentRates [i]);
+							dbc.CommandText = string.Format ("SELECT COUNT(*) FROM Rates WHERE Id NOT IN ({0})", string.Join (", ", currentRateIds.Select ((id, i) => "@id" + i)));
+							for (var i = 0; i < currentRateIds.Length; i++)
+								dbc.Parameters.AddWithValue ("@id" + i, currentRateIds [i]);
 							}
 						else
 							dbc.CommandText = "SELECT COUNT(*) FROM Rates";

@@ -92,7 +92,7 @@ namespace Artemis {
             // A disabled account box sends an empty account.
             var accountText = account.IsEnabled ? account.Text : string.Empty;
             var userText = user.Text;
-            var passwordPassword = password.Password;
+            var passwordText = password.Password;
             var nicknameText = nickname.Text;
             // Control values are copied to locals here so the Disjoin block below uses only these.
             var locationUrl = location.Text;
@@ -105,7 +105,7 @@ namespace Artemis {
             } else if (userText.Trim() == string.Empty) {
                 ErrorDialog.Present(this, Strings.RequestTaskForceAccessDialog_UserRequired, Strings.RequestTaskForceAccessDialog_UserRequiredMessage);
                 return;
-            } else if (passwordPassword.Trim() == string.Empty) {
+            } else if (passwordText.Trim() == string.Empty) {
                 ErrorDialog.Present(this, Strings.RequestTaskForceAccessDialog_PasswordRequired, Strings.RequestTaskForceAccessDialog_PasswordRequiredMessage);
                 return;
             } else if (nicknameText == null || nicknameText.Trim() == string.Empty) {
@@ -123,7 +123,7 @@ namespace Artemis {
                 try {
                     // Fields are trimmed before sending; the location is kept as typed for
                     // TaskForceUrl.
-                    var requestResult = svc.Invoke(s => s.RequestClientAccess(accountText.Trim(), userText.Trim(), passwordPassword.Trim(), client, nicknameText.Trim()));
+                    var requestResult = svc.Invoke(s => s.RequestClientAccess(accountText.Trim(), userText.Trim(), passwordText.Trim(), client, nicknameText.Trim()));
 
                     // A null result means the service refused; a thrown exception means the call
                     // failed.

@@ -47,16 +47,16 @@ namespace Artemis {
                 var def = defaultSetting == null ? CultureInfo.CurrentCulture : defaultSetting;
                 // The neutral form is the name up to the first hyphen: "fr-CA" gives "fr",
                 // "zh-Hans-CN" gives "zh"; a name without a hyphen is kept.
-                var neut = def.Name.Contains('-') ? new CultureInfo(def.Name.Substring(0, def.Name.IndexOf('-'))) : def;
-                var enusa = new CultureInfo("en");
+                var neutralCulture = def.Name.Contains('-') ? new CultureInfo(def.Name.Substring(0, def.Name.IndexOf('-'))) : def;
+                var english = new CultureInfo("en");
                 var supportedCultures = App.GetSupportedCultures().ToArray();
                 select.culture.ItemsSource = supportedCultures;
                 if (supportedCultures.Contains(def)) {
                     select.culture.SelectedItem = def;
-                } else if (supportedCultures.Contains(neut)) {
-                    select.culture.SelectedItem = neut;
+                } else if (supportedCultures.Contains(neutralCulture)) {
+                    select.culture.SelectedItem = neutralCulture;
                 } else {
-                    select.culture.SelectedItem = enusa;
+                    select.culture.SelectedItem = english;
                 }
 
                 select.ShowDialog();

@@ -41,11 +41,11 @@ namespace Artemis {
                 };
                 // A null default leaves nothing selected.
                 select.taskSelector.TaskGridView.SelectedItem = defaultSelection;
-                var datePicked = select.ShowDialog();
+                var accepted = select.ShowDialog();
 
                 // Cancel or closing yields null; only OK or a double-click return the selected
                 // task.
-                if (datePicked != null && datePicked.Value) {
+                if (accepted != null && accepted.Value) {
                     result = (Task)select.taskSelector.TaskGridView.SelectedItem;
                 }
             });

@@ -192,11 +192,11 @@ namespace Artemis
 				var timing = Artemis.Background.GetInstance<Timing>();
 				this.Disjoin(() =>
 						{
-						var prestige = timing.ActiveTimeId;
-						var taskid = timing.ActiveTaskId;
+						var activeTimeId = timing.ActiveTimeId;
+						var activeTaskId = timing.ActiveTaskId;
 						// Nothing is queried unless both a task and a time entry are active and a
 						// display mode is chosen.
-						if (taskid != null && prestige != null && App.Config.StopwatchDisplay != Artemis.DataStore.StopwatchDisplay.NoDisplay)
+						if (activeTaskId != null && activeTimeId != null && App.Config.StopwatchDisplay != Artemis.DataStore.StopwatchDisplay.NoDisplay)
 							{
 							var sqlQuery = default(String);
 							// A fixed culture keeps the dates written into the SQL text in one
@@ -209,20 +209,20 @@ namespace Artemis
 									// Int64, which the cast below needs. COALESCE turns a NULL
 									// result into 0.
 									sqlQuery = String.Format(culture, "SELECT COALESCE(CAST(DATEDIFF(s, i.[Start], i.[End]) AS BIGINT), 0) Item1 FROM Times i WHERE i.Id = '{0}'",
-										prestige);
+										activeTimeId);
 									break;
 								case Artemis.DataStore.StopwatchDisplay.CurrentTaskToday:
 									// Each entry is clipped to today's bounds before summing, so
 									// only today's part counts. For example, an entry from 23:00
 									// yesterday to 01:00 today adds 3600 s.
 									sqlQuery = String.Format(culture, "SELECT COALESCE(SUM(CAST(DATEDIFF(s, CASE WHEN i.[Start] > '{1}' THEN i.[Start] ELSE '{1}' END, CASE WHEN i.[End] < '{2}' THEN i.[End] ELSE '{2}' END) AS BIGINT)), 0) Item1 FROM Times i WHERE i.TaskId = '{0}' AND i.[End] > '{1}' AND i.[Start] < '{2}'"
-										, taskid,
+										, activeTaskId,
 										DateTime.Now.Date,
 										DateTime.Now.Date.AddDays(1));
 									break;
 								case Artemis.DataStore.StopwatchDisplay.CurrentTaskTotal:
 									sqlQuery = String.Format(culture, "SELECT COALESCE(SUM(CAST(DATEDIFF(s, i.[Start], i.[End]) AS BIGINT)), 0) Item1 FROM Times i WHERE i.TaskId = '{0}'",
-										taskid);
+										activeTaskId);
 									break;
 								case Artemis.DataStore.StopwatchDisplay.AllTasksToday:
 									sqlQuery = String.Format(culture, "SELECT COALESCE(SUM(CAST(DATEDIFF(s, CASE WHEN i.[Start] > '{0}' THEN i.[Start] ELSE '{0}' END, CASE WHEN i.[End] < '{1}' THEN i.[End] ELSE '{1}' END) AS BIGINT)), 0) Item1 FROM Times i WHERE i.[End] > '{0}' AND i.[Start] < '{1}'"
@@ -234,7 +234,7 @@ namespace Artemis
 									// example, an estimate of 7200 s with 5400 s spent shows 1800
 									// s, and overrun shows as negative.
 									sqlQuery = String.Format(culture, "SELECT (COALESCE(SUM(CAST(DATEDIFF(s, i.[Start], i.[End]) AS BIGINT)), 0) - COALESCE(a.Estimate, 0)) * -1 Item1 FROM Times i JOIN Tasks a ON a.Id = i.TaskId WHERE i.TaskId = '{0}' GROUP BY a.Estimate",
-										taskid);
+										activeTaskId);
 									break;
 								case Artemis.DataStore.StopwatchDisplay.WorkaholicDeterrentRemaining:
 									sqlQuery = String.Format(culture, "SELECT COALESCE(SUM(CAST(DATEDIFF(s, CASE WHEN i.[Start] > '{0}' THEN i.[Start] ELSE '{0}' END, CASE WHEN i.[End] < '{1}' THEN i.[End] ELSE '{1}' END) AS BIGINT)), 0) Item1 FROM Times i WHERE i.[End] > '{0}' AND i.[Start] < '{1}'"

@@ -48,11 +48,11 @@ namespace Artemis {
                 // Artemis.Localization.Strings property rather than this one. Inside namespace
                 // Artemis a bare Strings.RateDialog_Modified binds to this getter, and the getter
                 // would call itself until the stack overflows.
-                var cacheResult = Artemis.Localization.Strings.RateDialog_Modified;
+                var builtInText = Artemis.Localization.Strings.RateDialog_Modified;
                 // The built-in value gets the same blank test as the pack value. An entry that
                 // exists but holds only whitespace is skipped in favour of the default language.
-                if (cacheResult != null && !string.IsNullOrEmpty(cacheResult.Trim())) {
-                    return cacheResult;
+                if (builtInText != null && !string.IsNullOrEmpty(builtInText.Trim())) {
+                    return builtInText;
                 }
                 // This last step reads with InvariantCulture, so it always returns the neutral
                 // default-language entry, whatever Culture is. Its result is not checked:
@@ -79,9 +79,9 @@ namespace Artemis {
                     catch {
                     }
                 }
-                var cacheResult = Artemis.Localization.Strings.RateDialog_ModifiedMessage;
-                if (cacheResult != null && !string.IsNullOrEmpty(cacheResult.Trim())) {
-                    return cacheResult;
+                var builtInText = Artemis.Localization.Strings.RateDialog_ModifiedMessage;
+                if (builtInText != null && !string.IsNullOrEmpty(builtInText.Trim())) {
+                    return builtInText;
                 }
                 return Artemis.Localization.Strings.ResourceManager.GetString("RateDialog_ModifiedMessage", CultureInfo.InvariantCulture);
             }
@@ -103,9 +103,9 @@ namespace Artemis {
                     catch {
                     }
                 }
-                var cacheResult = Artemis.Localization.Strings.RateDialog_ModifyCaption;
-                if (cacheResult != null && !string.IsNullOrEmpty(cacheResult.Trim())) {
-                    return cacheResult;
+                var builtInText = Artemis.Localization.Strings.RateDialog_ModifyCaption;
+                if (builtInText != null && !string.IsNullOrEmpty(builtInText.Trim())) {
+                    return builtInText;
                 }
                 return Artemis.Localization.Strings.ResourceManager.GetString("RateDialog_ModifyCaption", CultureInfo.InvariantCulture);
             }
@@ -127,9 +127,9 @@ namespace Artemis {
                     catch {
                     }
                 }
-                var cacheResult = Artemis.Localization.Strings.RateDialog_NameInUse;
-                if (cacheResult != null && !string.IsNullOrEmpty(cacheResult.Trim())) {
-                    return cacheResult;
+                var builtInText = Artemis.Localization.Strings.RateDialog_NameInUse;
+                if (builtInText != null && !string.IsNullOrEmpty(builtInText.Trim())) {
+                    return builtInText;
                 }
                 return Artemis.Localization.Strings.ResourceManager.GetString("RateDialog_NameInUse", CultureInfo.InvariantCulture);
             }
@@ -147,9 +147,9 @@ namespace Artemis {
                     catch {
                     }
                 }
-                var cacheResult = Artemis.Localization.Strings.RateDialog_NameInUseMessage;
-                if (cacheResult != null && !string.IsNullOrEmpty(cacheResult.Trim())) {
-                    return cacheResult;
+                var builtInText = Artemis.Localization.Strings.RateDialog_NameInUseMessage;
+                if (builtInText != null && !string.IsNullOrEmpty(builtInText.Trim())) {
+                    return builtInText;
                 }
                 return Artemis.Localization.Strings.ResourceManager.GetString("RateDialog_NameInUseMessage", CultureInfo.InvariantCulture);
             }
@@ -167,9 +167,9 @@ namespace Artemis {
                     catch {
                     }
                 }
-                var cacheResult = Artemis.Localization.Strings.RateDialog_NameRequired;
-                if (cacheResult != null && !string.IsNullOrEmpty(cacheResult.Trim())) {
-                    return cacheResult;
+                var builtInText = Artemis.Localization.Strings.RateDialog_NameRequired;
+                if (builtInText != null && !string.IsNullOrEmpty(builtInText.Trim())) {
+                    return builtInText;
                 }
                 return Artemis.Localization.Strings.ResourceManager.GetString("RateDialog_NameRequired", CultureInfo.InvariantCulture);
             }
@@ -187,9 +187,9 @@ namespace Artemis {
                     catch {
                     }
                 }
-                var cacheResult = Artemis.Localization.Strings.RateDialog_NameRequiredMessage;
-                if (cacheResult != null && !string.IsNullOrEmpty(cacheResult.Trim())) {
-                    return cacheResult;
+                var builtInText = Artemis.Localization.Strings.RateDialog_NameRequiredMessage;
+                if (builtInText != null && !string.IsNullOrEmpty(builtInText.Trim())) {
+                    return builtInText;
                 }
                 return Artemis.Localization.Strings.ResourceManager.GetString("RateDialog_NameRequiredMessage", CultureInfo.InvariantCulture);
             }
@@ -211,9 +211,9 @@ namespace Artemis {
                     catch {
                     }
                 }
-                var cacheResult = Artemis.Localization.Strings.RatesDialog_Caption;
-                if (cacheResult != null && !string.IsNullOrEmpty(cacheResult.Trim())) {
-                    return cacheResult;
+                var builtInText = Artemis.Localization.Strings.RatesDialog_Caption;
+                if (builtInText != null && !string.IsNullOrEmpty(builtInText.Trim())) {
+                    return builtInText;
                 }
                 return Artemis.Localization.Strings.ResourceManager.GetString("RatesDialog_Caption", CultureInfo.InvariantCulture);
             }
@@ -231,9 +231,9 @@ namespace Artemis {
                     catch {
                     }
                 }
-                var cacheResult = Artemis.Localization.Strings.RatesDialog_ClearDefaultRateTip;
-                if (cacheResult != null && !string.IsNullOrEmpty(cacheResult.Trim())) {
-                    return cacheResult;
+                var builtInText = Artemis.Localization.Strings.RatesDialog_ClearDefaultRateTip;
+                if (builtInText != null && !string.IsNullOrEmpty(builtInText.Trim())) {
+                    return builtInText;
                 }
                 return Artemis.Localization.Strings.ResourceManager.GetString("RatesDialog_ClearDefaultRateTip", CultureInfo.InvariantCulture);
             }
@@ -255,9 +255,9 @@ namespace Artemis {
                     catch {
                     }
                 }
-                var cacheResult = Artemis.Localization.Strings.RatesDialog_DeleteConfirm_Caption;
-                if (cacheResult != null && !string.IsNullOrEmpty(cacheResult.Trim())) {
-                    return cacheResult;
+                var builtInText = Artemis.Localization.Strings.RatesDialog_DeleteConfirm_Caption;
+                if (builtInText != null && !string.IsNullOrEmpty(builtInText.Trim())) {
+                    return builtInText;
                 }
                 return Artemis.Localization.Strings.ResourceManager.GetString("RatesDialog_DeleteConfirm_Caption", CultureInfo.InvariantCulture);
             }
@@ -275,9 +275,9 @@ namespace Artemis {
                     catch {
                     }
                 }
-                var cacheResult = Artemis.Localization.Strings.RatesDialog_DeleteConfirm_Message;
-                if (cacheResult != null && !string.IsNullOrEmpty(cacheResult.Trim())) {
-                    return cacheResult;
+                var builtInText = Artemis.Localization.Strings.RatesDialog_DeleteConfirm_Message;
+                if (builtInText != null && !string.IsNullOrEmpty(builtInText.Trim())) {
+                    return builtInText;
                 }
                 return Artemis.Localization.Strings.ResourceManager.GetString("RatesDialog_DeleteConfirm_Message", CultureInfo.InvariantCulture);
             }
@@ -299,9 +299,9 @@ namespace Artemis {
                     catch {
                     }
                 }
-                var cacheResult = Artemis.Localization.Strings.ReapplyAdvancedDataEntry_Instructions;
-                if (cacheResult != null && !string.IsNullOrEmpty(cacheResult.Trim())) {
-                    return cacheResult;
+                var builtInText = Artemis.Localization.Strings.ReapplyAdvancedDataEntry_Instructions;
+                if (builtInText != null && !string.IsNullOrEmpty(builtInText.Trim())) {
+                    return builtInText;
                 }
                 return Artemis.Localization.Strings.ResourceManager.GetString("ReapplyAdvancedDataEntry_Instructions", CultureInfo.InvariantCulture);
             }
@@ -319,9 +319,9 @@ namespace Artemis {
                     catch {
                     }
                 }
-                var cacheResult = Artemis.Localization.Strings.ReapplyAdvancedDataEntry_Title;
-                if (cacheResult != null && !string.IsNullOrEmpty(cacheResult.Trim())) {
-                    return cacheResult;
+                var builtInText = Artemis.Localization.Strings.ReapplyAdvancedDataEntry_Title;
+                if (builtInText != null && !string.IsNullOrEmpty(builtInText.Trim())) {
+                    return builtInText;
                 }
                 return Artemis.Localization.Strings.ResourceManager.GetString("ReapplyAdvancedDataEntry_Title", CultureInfo.InvariantCulture);
             }
@@ -343,9 +343,9 @@ namespace Artemis {
                     catch {
                     }
                 }
-                var cacheResult = Artemis.Localization.Strings.Report_Refreshing;
-                if (cacheResult != null && !string.IsNullOrEmpty(cacheResult.Trim())) {
-                    return cacheResult;
+                var builtInText = Artemis.Localization.Strings.Report_Refreshing;
+                if (builtInText != null && !string.IsNullOrEmpty(builtInText.Trim())) {
+                    return builtInText;
                 }
                 return Artemis.Localization.Strings.ResourceManager.GetString("Report_Refreshing", CultureInfo.InvariantCulture);
             }
@@ -368,9 +368,9 @@ namespace Artemis {
                     catch {
                     }
                 }
-                var cacheResult = Artemis.Localization.Strings.RequestTaskForceAccessDialog_AccountRequired;
-                if (cacheResult != null && !string.IsNullOrEmpty(cacheResult.Trim())) {
-                    return cacheResult;
+                var builtInText = Artemis.Localization.Strings.RequestTaskForceAccessDialog_AccountRequired;
+                if (builtInText != null && !string.IsNullOrEmpty(builtInText.Trim())) {
+                    return builtInText;
                 }
                 return Artemis.Localization.Strings.ResourceManager.GetString("RequestTaskForceAccessDialog_AccountRequired", CultureInfo.InvariantCulture);
             }
@@ -388,9 +388,9 @@ namespace Artemis {
                     catch {
                     }
                 }
-                var cacheResult = Artemis.Localization.Strings.RequestTaskForceAccessDialog_AccountRequiredMessage;
-                if (cacheResult != null && !string.IsNullOrEmpty(cacheResult.Trim())) {
-                    return cacheResult;
+                var builtInText = Artemis.Localization.Strings.RequestTaskForceAccessDialog_AccountRequiredMessage;
+                if (builtInText != null && !string.IsNullOrEmpty(builtInText.Trim())) {
+                    return builtInText;
                 }
                 return Artemis.Localization.Strings.ResourceManager.GetString("RequestTaskForceAccessDialog_AccountRequiredMessage", CultureInfo.InvariantCulture);
             }
@@ -408,9 +408,9 @@ namespace Artemis {
                     catch {
                     }
                 }
-                var cacheResult = Artemis.Localization.Strings.RequestTaskForceAccessDialog_Caption;
-                if (cacheResult != null && !string.IsNullOrEmpty(cacheResult.Trim())) {
-                    return cacheResult;
+                var builtInText = Artemis.Localization.Strings.RequestTaskForceAccessDialog_Caption;
+                if (builtInText != null && !string.IsNullOrEmpty(builtInText.Trim())) {
+                    return builtInText;
                 }
                 return Artemis.Localization.Strings.ResourceManager.GetString("RequestTaskForceAccessDialog_Caption", CultureInfo.InvariantCulture);
             }
@@ -428,9 +428,9 @@ namespace Artemis {
                     catch {
                     }
                 }
-                var cacheResult = Artemis.Localization.Strings.RequestTaskForceAccessDialog_LocationRequired;
-                if (cacheResult != null && !string.IsNullOrEmpty(cacheResult.Trim())) {
-                    return cacheResult;
+                var builtInText = Artemis.Localization.Strings.RequestTaskForceAccessDialog_LocationRequired;
+                if (builtInText != null && !string.IsNullOrEmpty(builtInText.Trim())) {
+                    return builtInText;
                 }
                 return Artemis.Localization.Strings.ResourceManager.GetString("RequestTaskForceAccessDialog_LocationRequired", CultureInfo.InvariantCulture);
             }
@@ -448,9 +448,9 @@ namespace Artemis {
                     catch {
                     }
                 }
-                var cacheResult = Artemis.Localization.Strings.RequestTaskForceAccessDialog_LocationRequiredMessage;
-                if (cacheResult != null && !string.IsNullOrEmpty(cacheResult.Trim())) {
-                    return cacheResult;
+                var builtInText = Artemis.Localization.Strings.RequestTaskForceAccessDialog_LocationRequiredMessage;
+                if (builtInText != null && !string.IsNullOrEmpty(builtInText.Trim())) {
+                    return builtInText;
                 }
                 return Artemis.Localization.Strings.ResourceManager.GetString("RequestTaskForceAccessDialog_LocationRequiredMessage", CultureInfo.InvariantCulture);
             }
@@ -468,9 +468,9 @@ namespace Artemis {
                     catch {
                     }
                 }
-                var cacheResult = Artemis.Localization.Strings.RequestTaskForceAccessDialog_Nickname;
-                if (cacheResult != null && !string.IsNullOrEmpty(cacheResult.Trim())) {
-                    return cacheResult;
+                var builtInText = Artemis.Localization.Strings.RequestTaskForceAccessDialog_Nickname;
+                if (builtInText != null && !string.IsNullOrEmpty(builtInText.Trim())) {
+                    return builtInText;
                 }
                 return Artemis.Localization.Strings.ResourceManager.GetString("RequestTaskForceAccessDialog_Nickname", CultureInfo.InvariantCulture);
             }
@@ -493,9 +493,9 @@ namespace Artemis {
                     catch {
                     }
                 }
-                var cacheResult = Artemis.Localization.Strings.RequestTaskForceAccessDialog_Nickname1;
-                if (cacheResult != null && !string.IsNullOrEmpty(cacheResult.Trim())) {
-                    return cacheResult;
+                var builtInText = Artemis.Localization.Strings.RequestTaskForceAccessDialog_Nickname1;
+                if (builtInText != null && !string.IsNullOrEmpty(builtInText.Trim())) {
+                    return builtInText;
                 }
                 return Artemis.Localization.Strings.ResourceManager.GetString("RequestTaskForceAccessDialog_Nickname1", CultureInfo.InvariantCulture);
             }
@@ -513,9 +513,9 @@ namespace Artemis {
                     catch {
                     }
                 }
-                var cacheResult = Artemis.Localization.Strings.RequestTaskForceAccessDialog_Nickname2;
-                if (cacheResult != null && !string.IsNullOrEmpty(cacheResult.Trim())) {
-                    return cacheResult;
+                var builtInText = Artemis.Localization.Strings.RequestTaskForceAccessDialog_Nickname2;
+                if (builtInText != null && !string.IsNullOrEmpty(builtInText.Trim())) {
+                    return builtInText;
                 }
                 return Artemis.Localization.Strings.ResourceManager.GetString("RequestTaskForceAccessDialog_Nickname2", CultureInfo.InvariantCulture);
             }
@@ -533,9 +533,9 @@ namespace Artemis {
                     catch {
                     }
                 }
-                var cacheResult = Artemis.Localization.Strings.RequestTaskForceAccessDialog_Nickname3;
-                if (cacheResult != null && !string.IsNullOrEmpty(cacheResult.Trim())) {
-                    return cacheResult;
+                var builtInText = Artemis.Localization.Strings.RequestTaskForceAccessDialog_Nickname3;
+                if (builtInText != null && !string.IsNullOrEmpty(builtInText.Trim())) {
+                    return builtInText;
                 }
                 return Artemis.Localization.Strings.ResourceManager.GetString("RequestTaskForceAccessDialog_Nickname3", CultureInfo.InvariantCulture);
             }
@@ -553,9 +553,9 @@ namespace Artemis {
                     catch {
                     }
                 }
-                var cacheResult = Artemis.Localization.Strings.RequestTaskForceAccessDialog_NicknameRequired;
-                if (cacheResult != null && !string.IsNullOrEmpty(cacheResult.Trim())) {
-                    return cacheResult;
+                var builtInText = Artemis.Localization.Strings.RequestTaskForceAccessDialog_NicknameRequired;
+                if (builtInText != null && !string.IsNullOrEmpty(builtInText.Trim())) {
+                    return builtInText;
                 }
                 return Artemis.Localization.Strings.ResourceManager.GetString("RequestTaskForceAccessDialog_NicknameRequired", CultureInfo.InvariantCulture);
             }
@@ -573,9 +573,9 @@ namespace Artemis {
                     catch {
                     }
                 }
-                var cacheResult = Artemis.Localization.Strings.RequestTaskForceAccessDialog_NicknameRequiredMessage;
-                if (cacheResult != null && !string.IsNullOrEmpty(cacheResult.Trim())) {
-                    return cacheResult;
+                var builtInText = Artemis.Localization.Strings.RequestTaskForceAccessDialog_NicknameRequiredMessage;
+                if (builtInText != null && !string.IsNullOrEmpty(builtInText.Trim())) {
+                    return builtInText;
                 }
                 return Artemis.Localization.Strings.ResourceManager.GetString("RequestTaskForceAccessDialog_NicknameRequiredMessage", CultureInfo.InvariantCulture);
             }
@@ -593,9 +593,9 @@ namespace Artemis {
                     catch {
                     }
                 }
-                var cacheResult = Artemis.Localization.Strings.RequestTaskForceAccessDialog_PasswordRequired;
-                if (cacheResult != null && !string.IsNullOrEmpty(cacheResult.Trim())) {
-                    return cacheResult;
+                var builtInText = Artemis.Localization.Strings.RequestTaskForceAccessDialog_PasswordRequired;
+                if (builtInText != null && !string.IsNullOrEmpty(builtInText.Trim())) {
+                    return builtInText;
                 }
                 return Artemis.Localization.Strings.ResourceManager.GetString("RequestTaskForceAccessDialog_PasswordRequired", CultureInfo.InvariantCulture);
             }
@@ -613,9 +613,9 @@ namespace Artemis {
                     catch {
                     }
                 }
-                var cacheResult = Artemis.Localization.Strings.RequestTaskForceAccessDialog_PasswordRequiredMessage;
-                if (cacheResult != null && !string.IsNullOrEmpty(cacheResult.Trim())) {
-                    return cacheResult;
+                var builtInText = Artemis.Localization.Strings.RequestTaskForceAccessDialog_PasswordRequiredMessage;
+                if (builtInText != null && !string.IsNullOrEmpty(builtInText.Trim())) {
+                    return builtInText;
                 }
                 return Artemis.Localization.Strings.ResourceManager.GetString("RequestTaskForceAccessDialog_PasswordRequiredMessage", CultureInfo.InvariantCulture);
             }
@@ -637,9 +637,9 @@ namespace Artemis {
                     catch {
                     }
                 }
-                var cacheResult = Artemis.Localization.Strings.RequestTaskForceAccessDialog_ServiceLocation;
-                if (cacheResult != null && !string.IsNullOrEmpty(cacheResult.Trim())) {
-                    return cacheResult;
+                var builtInText = Artemis.Localization.Strings.RequestTaskForceAccessDialog_ServiceLocation;
+                if (builtInText != null && !string.IsNullOrEmpty(builtInText.Trim())) {
+                    return builtInText;
                 }
                 return Artemis.Localization.Strings.ResourceManager.GetString("RequestTaskForceAccessDialog_ServiceLocation", CultureInfo.InvariantCulture);
             }
@@ -657,9 +657,9 @@ namespace Artemis {
                     catch {
                     }
                 }
-                var cacheResult = Artemis.Localization.Strings.RequestTaskForceAccessDialog_UserRequired;
-                if (cacheResult != null && !string.IsNullOrEmpty(cacheResult.Trim())) {
-                    return cacheResult;
+                var builtInText = Artemis.Localization.Strings.RequestTaskForceAccessDialog_UserRequired;
+                if (builtInText != null && !string.IsNullOrEmpty(builtInText.Trim())) {
+                    return builtInText;
                 }
                 return Artemis.Localization.Strings.ResourceManager.GetString("RequestTaskForceAccessDialog_UserRequired", CultureInfo.InvariantCulture);
             }
@@ -677,9 +677,9 @@ namespace Artemis {
                     catch {
                     }
                 }
-                var cacheResult = Artemis.Localization.Strings.RequestTaskForceAccessDialog_UserRequiredMessage;
-                if (cacheResult != null && !string.IsNullOrEmpty(cacheResult.Trim())) {
-                    return cacheResult;
+                var builtInText = Artemis.Localization.Strings.RequestTaskForceAccessDialog_UserRequiredMessage;
+                if (builtInText != null && !string.IsNullOrEmpty(builtInText.Trim())) {
+                    return builtInText;
                 }
                 return Artemis.Localization.Strings.ResourceManager.GetString("RequestTaskForceAccessDialog_UserRequiredMessage", CultureInfo.InvariantCulture);
             }
@@ -701,9 +701,9 @@ namespace Artemis {
                     catch {
                     }
                 }
-                var cacheResult = Artemis.Localization.Strings.RequestTaskForceAccessDialog_ValidatingCredentials;
-                if (cacheResult != null && !string.IsNullOrEmpty(cacheResult.Trim())) {
-                    return cacheResult;
+                var builtInText = Artemis.Localization.Strings.RequestTaskForceAccessDialog_ValidatingCredentials;
+                if (builtInText != null && !string.IsNullOrEmpty(builtInText.Trim())) {
+                    return builtInText;
                 }
                 return Artemis.Localization.Strings.ResourceManager.GetString("RequestTaskForceAccessDialog_ValidatingCredentials", CultureInfo.InvariantCulture);
             }
@@ -725,9 +725,9 @@ namespace Artemis {
                     catch {
                     }
                 }
-                var cacheResult = Artemis.Localization.Strings.SaveView_Instructions;
-                if (cacheResult != null && !string.IsNullOrEmpty(cacheResult.Trim())) {
-                    return cacheResult;
+                var builtInText = Artemis.Localization.Strings.SaveView_Instructions;
+                if (builtInText != null && !string.IsNullOrEmpty(builtInText.Trim())) {
+                    return builtInText;
                 }
                 return Artemis.Localization.Strings.ResourceManager.GetString("SaveView_Instructions", CultureInfo.InvariantCulture);
             }
@@ -745,9 +745,9 @@ namespace Artemis {
                     catch {
                     }
                 }
-                var cacheResult = Artemis.Localization.Strings.SaveView_Title;
-                if (cacheResult != null && !string.IsNullOrEmpty(cacheResult.Trim())) {
-                    return cacheResult;
+                var builtInText = Artemis.Localization.Strings.SaveView_Title;
+                if (builtInText != null && !string.IsNullOrEmpty(builtInText.Trim())) {
+                    return builtInText;
                 }
                 return Artemis.Localization.Strings.ResourceManager.GetString("SaveView_Title", CultureInfo.InvariantCulture);
             }
@@ -772,9 +772,9 @@ namespace Artemis {
                     catch {
                     }
                 }
-                var cacheResult = Artemis.Localization.Strings.Seperator_And;
-                if (cacheResult != null && !string.IsNullOrEmpty(cacheResult.Trim())) {
-                    return cacheResult;
+                var builtInText = Artemis.Localization.Strings.Seperator_And;
+                if (builtInText != null && !string.IsNullOrEmpty(builtInText.Trim())) {
+                    return builtInText;
                 }
                 return Artemis.Localization.Strings.ResourceManager.GetString("Seperator_And", CultureInfo.InvariantCulture);
             }
@@ -796,9 +796,9 @@ namespace Artemis {
                     catch {
                     }
                 }
-                var cacheResult = Artemis.Localization.Strings.Seperator_By;
-                if (cacheResult != null && !string.IsNullOrEmpty(cacheResult.Trim())) {
-                    return cacheResult;
+                var builtInText = Artemis.Localization.Strings.Seperator_By;
+                if (builtInText != null && !string.IsNullOrEmpty(builtInText.Trim())) {
+                    return builtInText;
                 }
                 return Artemis.Localization.Strings.ResourceManager.GetString("Seperator_By", CultureInfo.InvariantCulture);
             }
@@ -820,9 +820,9 @@ namespace Artemis {
                     catch {
                     }
                 }
-                var cacheResult = Artemis.Localization.Strings.Seperator_Or;
-                if (cacheResult != null && !string.IsNullOrEmpty(cacheResult.Trim())) {
-                    return cacheResult;
+                var builtInText = Artemis.Localization.Strings.Seperator_Or;
+                if (builtInText != null && !string.IsNullOrEmpty(builtInText.Trim())) {
+                    return builtInText;
                 }
                 return Artemis.Localization.Strings.ResourceManager.GetString("Seperator_Or", CultureInfo.InvariantCulture);
             }
@@ -844,9 +844,9 @@ namespace Artemis {
                     catch {
                     }
                 }
-                var cacheResult = Artemis.Localization.Strings.Seperator_Then;
-                if (cacheResult != null && !string.IsNullOrEmpty(cacheResult.Trim())) {
-                    return cacheResult;
+                var builtInText = Artemis.Localization.Strings.Seperator_Then;
+                if (builtInText != null && !string.IsNullOrEmpty(builtInText.Trim())) {
+                    return builtInText;
                 }
                 return Artemis.Localization.Strings.ResourceManager.GetString("Seperator_Then", CultureInfo.InvariantCulture);
             }
@@ -869,9 +869,9 @@ namespace Artemis {
                     catch {
                     }
                 }
-                var cacheResult = Artemis.Localization.Strings.SetupPairingDialog_Caption;
-                if (cacheResult != null && !string.IsNullOrEmpty(cacheResult.Trim())) {
-                    return cacheResult;
+                var builtInText = Artemis.Localization.Strings.SetupPairingDialog_Caption;
+                if (builtInText != null && !string.IsNullOrEmpty(builtInText.Trim())) {
+                    return builtInText;
                 }
                 return Artemis.Localization.Strings.ResourceManager.GetString("SetupPairingDialog_Caption", CultureInfo.InvariantCulture);
             }
@@ -889,9 +889,9 @@ namespace Artemis {
                     catch {
                     }
                 }
-                var cacheResult = Artemis.Localization.Strings.SetupPairingDialog_Connected;
-                if (cacheResult != null && !string.IsNullOrEmpty(cacheResult.Trim())) {
-                    return cacheResult;
+                var builtInText = Artemis.Localization.Strings.SetupPairingDialog_Connected;
+                if (builtInText != null && !string.IsNullOrEmpty(builtInText.Trim())) {
+                    return builtInText;
                 }
                 return Artemis.Localization.Strings.ResourceManager.GetString("SetupPairingDialog_Connected", CultureInfo.InvariantCulture);
             }
@@ -909,9 +909,9 @@ namespace Artemis {
                     catch {
                     }
                 }
-                var cacheResult = Artemis.Localization.Strings.SetupPairingDialog_Disconnected;
-                if (cacheResult != null && !string.IsNullOrEmpty(cacheResult.Trim())) {
-                    return cacheResult;
+                var builtInText = Artemis.Localization.Strings.SetupPairingDialog_Disconnected;
+                if (builtInText != null && !string.IsNullOrEmpty(builtInText.Trim())) {
+                    return builtInText;
                 }
                 return Artemis.Localization.Strings.ResourceManager.GetString("SetupPairingDialog_Disconnected", CultureInfo.InvariantCulture);
             }

@@ -468,10 +468,10 @@ namespace Artemis
             // The pattern is wrapped in a capture group with optional whitespace around it, so
             // Groups[1] holds the match without that whitespace. For example, "Fix bug #42" with
             // pattern "#\d+" gives "#42".
-            var f_match = Regex.Match(text, @"\s*(" + cf.MatchPattern + @")\s*", RegexOptions.IgnoreCase | RegexOptions.Singleline);
-            if (f_match.Success)
+            var fieldMatch = Regex.Match(text, @"\s*(" + cf.MatchPattern + @")\s*", RegexOptions.IgnoreCase | RegexOptions.Singleline);
+            if (fieldMatch.Success)
             {
-              value = (f_match.Groups[1].Value);
+              value = (fieldMatch.Groups[1].Value);
               if (cf.FormatPattern != null && cf.FormatPattern.Trim().Length > 0)
               {
                 // FormatPattern is applied to the captured text alone, using MatchPattern again,

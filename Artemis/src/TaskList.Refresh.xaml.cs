@@ -37,16 +37,16 @@ namespace Artemis
 					{
 						// Takes both the newly active task and the previously timed one, so the
 						// old row loses its highlight while the new row gains it.
-						var sortableTasks = TaskPaneTasks.Where(t => t.Id == timing.ActiveTaskId || t.Id == LastTimedTask);
+						var restyledTasks = TaskPaneTasks.Where(t => t.Id == timing.ActiveTaskId || t.Id == LastTimedTask);
 
-						if (sortableTasks.Any())
+						if (restyledTasks.Any())
 						{
 							var editable = this.taskGridView.Items;
 
 							// Each row goes through EditItem and NotifyItemChanged inside one
 							// edit, committed once afterwards, so the grid treats the rows as
 							// changed.
-							sortableTasks.Each(t =>
+							restyledTasks.Each(t =>
 							{
 								editable.EditItem(t);
 								TaskPaneTasks.NotifyItemChanged(t);
@@ -61,10 +61,10 @@ namespace Artemis
 					}
 					else if (e.PropertyName == "ActiveTimeId" && App.Config.TimingFlashTimedSegment)
 					{
-						var sortableTimes = TimePaneTimes.Where(t => t.Id == timing.ActiveTimeId || t.Id == LastTimedTime);
+						var restyledTimes = TimePaneTimes.Where(t => t.Id == timing.ActiveTimeId || t.Id == LastTimedTime);
 
-						if (sortableTimes.Any())
-							sortableTimes.Each(t => TimePaneTimes.NotifyItemChanged(t));
+						if (restyledTimes.Any())
+							restyledTimes.Each(t => TimePaneTimes.NotifyItemChanged(t));
 
 						// Same rule as for tasks: remember the segment so its highlight can be
 						// cleared on the next change.
@@ -180,9 +180,9 @@ namespace Artemis
                     // With a quick search, a fixed early date replaces CompleteSinceWhen as the
                     // reference date. This uses the same rule as RefreshTasks, and the two must
                     // agree.
-                    var fromNow = (this.quickSearch.Text.Trim() == string.Empty) ? this.CompleteSinceWhen : new DateTime(2000, 1, 1);
+                    var referenceDate = (this.quickSearch.Text.Trim() == string.Empty) ? this.CompleteSinceWhen : new DateTime(2000, 1, 1);
 
-                    TaskPaneTasks.Each(t => t.UpdateTemporalProperties(fromNow));
+                    TaskPaneTasks.Each(t => t.UpdateTemporalProperties(referenceDate));
                 }
             });
         }
@@ -308,13 +308,13 @@ namespace Artemis
 
 				this.taskGridView.SelectedItems.Clear();
 
-                var fromNow = (this.quickSearch.Text.Trim() == string.Empty) ? this.CompleteSinceWhen : new DateTime(2000, 1, 1);
+                var referenceDate = (this.quickSearch.Text.Trim() == string.Empty) ? this.CompleteSinceWhen : new DateTime(2000, 1, 1);
 
 				WPF.Disjoin(() =>
 				{
 					var tasks = App.TaskInterlocker.Retrieve();
 
-                    tasks.Each(t => t.UpdateTemporalProperties(fromNow));
+                    tasks.Each(t => t.UpdateTemporalProperties(referenceDate));
 
 					WPF.Join(() =>
 					{

@@ -119,9 +119,9 @@ namespace Artemis
             // The end is truncated to midnight, so every range is whole days. Example: a call at
             // 15:30 on a Wednesday with Days and 1 yields start and end both equal to that
             // Wednesday at 00:00.
-            DateTime? _end = end ?? DateTime.Now;
-            _end = _end.Value.Date;
-            var start = _end.Value;
+            DateTime? rangeEnd = end ?? DateTime.Now;
+            rangeEnd = rangeEnd.Value.Date;
+            var start = rangeEnd.Value;
             switch (unit)
             {
                 case Artemis.DataStore.DateUnitType.Day:
@@ -130,7 +130,7 @@ namespace Artemis
                     start = start.AddDays((amount - 1) * -1); break;
                 case Artemis.DataStore.DateUnitType.Week:
                     // Move start back to the appropriate beginning of week
-                    var weekFraction = amount;
+                    var weeksLeft = amount;
                     // The step forward offsets the first step back inside the loop, so the end day
                     // itself is tested first and a start already on the first day of the week is
                     // kept.
@@ -145,16 +145,16 @@ namespace Artemis
                         // The first day of the week follows the current culture, so the same call
                         // can give different ranges on machines with different regional settings.
                         if (start.DayOfWeek == System.Globalization.CultureInfo.CurrentCulture.DateTimeFormat.FirstDayOfWeek)
-                            weekFraction--;
+                            weeksLeft--;
                     }
-                    while (weekFraction > 0);
+                    while (weeksLeft > 0);
                     // Move the end forward to the appropriate end of week
-                    while (_end.Value.AddDays(1).DayOfWeek != System.Globalization.CultureInfo.CurrentCulture.DateTimeFormat.FirstDayOfWeek)
-                        _end = _end.Value.AddDays(1);
+                    while (rangeEnd.Value.AddDays(1).DayOfWeek != System.Globalization.CultureInfo.CurrentCulture.DateTimeFormat.FirstDayOfWeek)
+                        rangeEnd = rangeEnd.Value.AddDays(1);
                     break;
                 case Artemis.DataStore.DateUnitType.Month:
                     // Move start back to the appropriate beginning of month
-                    var monthFraction = amount;
+                    var monthsLeft = amount;
                     // As with weeks, this step forward offsets the step back below, so a start
                     // that already falls on the 1st is counted without moving back.
                     start = start.AddDays(1);
@@ -164,24 +164,24 @@ namespace Artemis
                     {
                         start = start.AddDays(-1);
                         if (start.Day == 1)
-                            monthFraction--;
+                            monthsLeft--;
                     }
-                    while (monthFraction > 0);
+                    while (monthsLeft > 0);
                     // Move the end forward to the appropriate end of month
-                    while (_end.Value.AddDays(1).Day != 1)
-                        _end = _end.Value.AddDays(1);
+                    while (rangeEnd.Value.AddDays(1).Day != 1)
+                        rangeEnd = rangeEnd.Value.AddDays(1);
                     break;
                 case Artemis.DataStore.DateUnitType.Year:
                     // Move start back to the appropriate beginning of year
                     start = new DateTime(start.Year - ((int)amount - 1), 1, 1);
                     // Move the end forward to the appropriate end of year
-                    while (_end.Value.AddDays(1).DayOfYear != 1)
-                        _end = _end.Value.AddDays(1);
+                    while (rangeEnd.Value.AddDays(1).DayOfYear != 1)
+                        rangeEnd = rangeEnd.Value.AddDays(1);
                     break;
             }
             // Start and end are both at midnight, so the end value is the start of the last day;
             // whatever receives the broadcast decides whether that day is included.
-            App.RangeSelection.UnregisteredBroadcast(dcs => new Tuple<Guid[], DateTime, DateTime>(dcs.Item1, start, _end.Value));
+            App.RangeSelection.UnregisteredBroadcast(dcs => new Tuple<Guid[], DateTime, DateTime>(dcs.Item1, start, rangeEnd.Value));
         }
 
         void toolbarShowAllTimeForToday_Click(object sender, RoutedEventArgs e) { SetDateRange(DataStore.DateUnitType.Day, 1); }
@@ -486,21 +486,21 @@ namespace Artemis
                     // Only composite descriptors are removed, so column filters stay while any
                     // earlier quick search is replaced; empty text just clears it.
                     taskGridView.FilterDescriptors.RemoveRange(taskGridView.FilterDescriptors.Where(fd => fd is CompositeFilterDescriptor));
-                    var quicklyTrimmedText = quickSearch.Text.Trim();
-                    if (quicklyTrimmedText != string.Empty)
+                    var searchText = quickSearch.Text.Trim();
+                    if (searchText != string.Empty)
                     {
-                        var csearch = new CompositeFilterDescriptor();
-                        csearch.FilterDescriptors.Add(new FilterDescriptor("Name", FilterOperator.Contains, quicklyTrimmedText));
-                        csearch.FilterDescriptors.Add(new FilterDescriptor("CustomValuesTogether", FilterOperator.Contains, quicklyTrimmedText));
-                        csearch.FilterDescriptors.Add(new FilterDescriptor("Notes", FilterOperator.Contains, quicklyTrimmedText));
+                        var quickSearchFilter = new CompositeFilterDescriptor();
+                        quickSearchFilter.FilterDescriptors.Add(new FilterDescriptor("Name", FilterOperator.Contains, searchText));
+                        quickSearchFilter.FilterDescriptors.Add(new FilterDescriptor("CustomValuesTogether", FilterOperator.Contains, searchText));
+                        quickSearchFilter.FilterDescriptors.Add(new FilterDescriptor("Notes", FilterOperator.Contains, searchText));
                         // Or means a task matches if the text appears in its name, custom values
                         // or notes.
-                        csearch.LogicalOperator = FilterCompositionLogicalOperator.Or;
-                        taskGridView.FilterDescriptors.Add(csearch);
+                        quickSearchFilter.LogicalOperator = FilterCompositionLogicalOperator.Or;
+                        taskGridView.FilterDescriptors.Add(quickSearchFilter);
                     }
                     taskGridView.FilterDescriptors.ResumeNotifications();
                     // Groups are expanded so matches are not hidden inside collapsed groups.
-                    if (quicklyTrimmedText != string.Empty)
+                    if (searchText != string.Empty)
                         taskGridView.ExpandAllGroups();
                     UpdateFilteringState();
                     if (!selection.SequenceEqual(taskGridView.SelectedItems.Count > 0

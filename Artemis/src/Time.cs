@@ -155,7 +155,7 @@ namespace Artemis
     /// <summary>
     /// Drops the fractions of a second from Start and End.
     /// </summary>
-    public void Defigit()
+    public void TruncateToSeconds()
     {
       Start = Start.ApplyGranularity(TemporalGranularity.Second);
       End = End.ApplyGranularity(TemporalGranularity.Second);

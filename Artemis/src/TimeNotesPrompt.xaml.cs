@@ -80,7 +80,7 @@ namespace Artemis
 						// set to the current time without ApplyGranularity.
 						if (!starting)
 							time.End = DateTime.Now;
-						time.Defigit ();
+						time.TruncateToSeconds ();
 						time.Notes = dlg.notes.Text;
 						commit = true;
 					}

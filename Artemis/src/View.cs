@@ -495,8 +495,8 @@ namespace Artemis {
 									}
 								}
 
-								var vdfs = column.ColumnFilterDescriptor;
-								foreach( var dv in vdfs.DistinctFilter.DistinctValues ) {
+								var filterDescriptor = column.ColumnFilterDescriptor;
+								foreach( var dv in filterDescriptor.DistinctFilter.DistinctValues ) {
 									commands.Add( new Tuple<String, Dictionary<String, Object>>( @"
 							INSERT INTO ViewTaskColumnDistinctFilters (Id, ViewTaskColumnId, Value) VALUES (@id, @viewTaskColumnId, @value)
 							", new Dictionary<String, Object> {
@@ -509,10 +509,10 @@ namespace Artemis {
 								// Only active field filters are stored, so a column has zero, one
 								// or two filter rows.
 								var filters = new List<OperatorValueFilterDescriptorBase>();
-								if( vdfs.FieldFilter.Filter1.IsActive )
-									filters.Add( vdfs.FieldFilter.Filter1 );
-								if( vdfs.FieldFilter.Filter2.IsActive )
-									filters.Add( vdfs.FieldFilter.Filter2 );
+								if( filterDescriptor.FieldFilter.Filter1.IsActive )
+									filters.Add( filterDescriptor.FieldFilter.Filter1 );
+								if( filterDescriptor.FieldFilter.Filter2.IsActive )
+									filters.Add( filterDescriptor.FieldFilter.Filter2 );
 								foreach( var ff in filters ) {
 									commands.Add( new Tuple<String, Dictionary<String, Object>>( @"
 							INSERT INTO ViewTaskColumnFieldFilters (Id, ViewTaskColumnId, Operator, Value, IsCaseSensitive) VALUES (@id, @viewTaskColumnId, @operator, @value, @isCaseSensitive)
@@ -528,7 +528,7 @@ namespace Artemis {
 
 							// The time grid saves no grouping or group state, only columns, sorts
 							// and filters.
-							var groupSortDescriptors = timeGridView.SortDescriptors.Where( sd => sd is ColumnSortDescriptor ).Cast<ColumnSortDescriptor>();
+							var timeSortDescriptors = timeGridView.SortDescriptors.Where( sd => sd is ColumnSortDescriptor ).Cast<ColumnSortDescriptor>();
 							foreach( var column in timeGridView.Columns.Cast<GridViewDataColumn>().Where( c => c.Tag != null ) ) {
 								var viewTimeColumnId = Guid.NewGuid();
 								commands.Add( new Tuple<String, Dictionary<String, Object>>( @"
@@ -544,18 +544,18 @@ namespace Artemis {
 								{ "@fieldFilterOperatorAnd", column.ColumnFilterDescriptor.FieldFilter.LogicalOperator == FilterCompositionLogicalOperator.And }
 							} ) );
 
-								if( groupSortDescriptors.Any( d => d.Column == column ) ) {
+								if( timeSortDescriptors.Any( d => d.Column == column ) ) {
 									commands.Add( new Tuple<String, Dictionary<String, Object>>( @"
 								UPDATE ViewTimeColumns SET SortIndex = @sortIndex, SortDescending = @sortDescending WHERE Id = @id
 								", new Dictionary<String, Object> {
-									{ "@sortIndex", groupSortDescriptors.IndexOf( d => d.Column == column ) },
-									{ "@sortDescending", groupSortDescriptors.First( d => d.Column == column ).SortDirection == ListSortDirection.Descending },
+									{ "@sortIndex", timeSortDescriptors.IndexOf( d => d.Column == column ) },
+									{ "@sortDescending", timeSortDescriptors.First( d => d.Column == column ).SortDirection == ListSortDirection.Descending },
 									{ "@id", viewTimeColumnId }
 								} ) );
 								}
 
-								var vdfs = column.ColumnFilterDescriptor;
-								foreach( var dv in vdfs.DistinctFilter.DistinctValues ) {
+								var filterDescriptor = column.ColumnFilterDescriptor;
+								foreach( var dv in filterDescriptor.DistinctFilter.DistinctValues ) {
 									commands.Add( new Tuple<String, Dictionary<String, Object>>( @"
 							INSERT INTO ViewTimeColumnDistinctFilters (Id, ViewTimeColumnId, Value) VALUES (@id, @viewTimeColumnId, @value)
 							", new Dictionary<String, Object> {
@@ -566,10 +566,10 @@ namespace Artemis {
 								}
 
 								var filters = new List<OperatorValueFilterDescriptorBase>();
-								if( vdfs.FieldFilter.Filter1.IsActive )
-									filters.Add( vdfs.FieldFilter.Filter1 );
-								if( vdfs.FieldFilter.Filter2.IsActive )
-									filters.Add( vdfs.FieldFilter.Filter2 );
+								if( filterDescriptor.FieldFilter.Filter1.IsActive )
+									filters.Add( filterDescriptor.FieldFilter.Filter1 );
+								if( filterDescriptor.FieldFilter.Filter2.IsActive )
+									filters.Add( filterDescriptor.FieldFilter.Filter2 );
 								foreach( var ff in filters ) {
 									commands.Add( new Tuple<String, Dictionary<String, Object>>( @"
 							INSERT INTO ViewTimeColumnFieldFilters (Id, ViewTimeColumnId, Operator, Value, IsCaseSensitive) VALUES (@id, @viewTimeColumnId, @operator, @value, @isCaseSensitive)
@@ -899,34 +899,34 @@ namespace Artemis {
 																	} catch { }
 																}
 															}
-															var fvdf = column.ColumnFilterDescriptor.FieldFilter;
+															var fieldFilter = column.ColumnFilterDescriptor.FieldFilter;
 															// The first stored filter goes to Filter1 and the
 															// second to Filter2. The And/Or operator only
 															// matters with two filters, so it is restored only
 															// then.
 															if( viewTaskColumn.FieldFilters.Count() > 0 ) {
 																var filter = viewTaskColumn.FieldFilters.ElementAt( 0 );
-																fvdf.Filter1.Operator = (FilterOperator)filter.Item1;
-																fvdf.Filter1.IsCaseSensitive = filter.Item3;
+																fieldFilter.Filter1.Operator = (FilterOperator)filter.Item1;
+																fieldFilter.Filter1.IsCaseSensitive = filter.Item3;
 																try {
 																	// A blank stored value means the filter has no
 																	// value, so it becomes UnsetValue rather than being
 																	// parsed.
 																	if( filter.Item2 == null || filter.Item2.Trim() == String.Empty )
-																		fvdf.Filter1.Value = OperatorValueFilterDescriptorBase.UnsetValue;
+																		fieldFilter.Filter1.Value = OperatorValueFilterDescriptorBase.UnsetValue;
 																	else if( column.DataType == typeof( String ) )
-																		fvdf.Filter1.Value = filter.Item2;
+																		fieldFilter.Filter1.Value = filter.Item2;
 																	else if (column.DataType.IsGenericType && column.DataType.GetGenericTypeDefinition() == typeof(Nullable<>)) {
 																		// Single picks the Parse(String) overload. A type
 																		// without exactly one such overload throws, and the
 																		// catch leaves the value unset.
-																		fvdf.Filter1.Value = column.DataType.GetGenericArguments()[0].GetMethods( BindingFlags.Public | BindingFlags.Static ).Single( m => {
+																		fieldFilter.Filter1.Value = column.DataType.GetGenericArguments()[0].GetMethods( BindingFlags.Public | BindingFlags.Static ).Single( m => {
 																			var methodParams = m.GetParameters();
 																			return m.Name == "Parse" && methodParams.Length == 1 && methodParams[0].ParameterType == typeof(String);
 																		})
 																		.Invoke( null, new[] { filter.Item2 } );
 																	} else
-																		fvdf.Filter1.Value = column.DataType.GetMethods( BindingFlags.Public | BindingFlags.Static ).Single( m => {
+																		fieldFilter.Filter1.Value = column.DataType.GetMethods( BindingFlags.Public | BindingFlags.Static ).Single( m => {
 																			var methodParams = m.GetParameters();
 																			return m.Name == "Parse" && methodParams.Length == 1 && methodParams[0].ParameterType == typeof(String);
 																		})
@@ -935,21 +935,21 @@ namespace Artemis {
 																if( viewTaskColumn.FieldFilters.Count() > 1 ) {
 																	column.ColumnFilterDescriptor.FieldFilter.LogicalOperator = viewTaskColumn.FieldFilterOperatorAnd ? FilterCompositionLogicalOperator.And : FilterCompositionLogicalOperator.Or;
 																	filter = viewTaskColumn.FieldFilters.ElementAt( 1 );
-																	fvdf.Filter2.Operator = (FilterOperator)filter.Item1;
-																	fvdf.Filter2.IsCaseSensitive = filter.Item3;
+																	fieldFilter.Filter2.Operator = (FilterOperator)filter.Item1;
+																	fieldFilter.Filter2.IsCaseSensitive = filter.Item3;
 																	try {
 																		if( filter.Item2 == null || filter.Item2.Trim() == String.Empty )
-																			fvdf.Filter2.Value = OperatorValueFilterDescriptorBase.UnsetValue;
+																			fieldFilter.Filter2.Value = OperatorValueFilterDescriptorBase.UnsetValue;
 																		else if( column.DataType == typeof( String ) )
-																			fvdf.Filter2.Value = filter.Item2;
+																			fieldFilter.Filter2.Value = filter.Item2;
 																		else if (column.DataType.IsGenericType && column.DataType.GetGenericTypeDefinition() == typeof(Nullable<>))
-																			fvdf.Filter2.Value = column.DataType.GetGenericArguments()[0].GetMethods(BindingFlags.Public | BindingFlags.Static).Single( m => {
+																			fieldFilter.Filter2.Value = column.DataType.GetGenericArguments()[0].GetMethods(BindingFlags.Public | BindingFlags.Static).Single( m => {
 																				var methodParams = m.GetParameters();
 																				return m.Name == "Parse" && methodParams.Length == 1 && methodParams[0].ParameterType == typeof(String);
 																			})
 																			.Invoke( null, new[] { filter.Item2 } );
 																		else
-																			fvdf.Filter2.Value = column.DataType.GetMethods(BindingFlags.Public | BindingFlags.Static).Single( m => {
+																			fieldFilter.Filter2.Value = column.DataType.GetMethods(BindingFlags.Public | BindingFlags.Static).Single( m => {
 																				var methodParams = m.GetParameters();
 																				return m.Name == "Parse" && methodParams.Length == 1 && methodParams[0].ParameterType == typeof(String);
 																			})
@@ -1049,14 +1049,14 @@ namespace Artemis {
 												}
 
 												if( groupStateApplication != ViewGroupStateApplication.Exclusive ) {
-													var fir = viewTaskColumns.OrderBy( c => c.DisplayIndex ).IndexOf( vtc => !vtc.IsFrozen, 1 );
-													if( fir == -1 )
-														fir = viewTaskColumns.Length;
+													var firstUnfrozenTaskIndex = viewTaskColumns.OrderBy( c => c.DisplayIndex ).IndexOf( vtc => !vtc.IsFrozen, 1 );
+													if( firstUnfrozenTaskIndex == -1 )
+														firstUnfrozenTaskIndex = viewTaskColumns.Length;
 													// Stored task columns start at display index 1, so
 													// one is added to also freeze the leading column at
 													// index 0. Example: two frozen stored columns make
 													// FrozenColumnCount 3.
-													taskGridView.FrozenColumnCount = viewTaskColumns.Any( c => c.IsFrozen ) ? ( fir + 1 ) : 0;
+													taskGridView.FrozenColumnCount = viewTaskColumns.Any( c => c.IsFrozen ) ? ( firstUnfrozenTaskIndex + 1 ) : 0;
 												}
 												#endregion
 
@@ -1125,35 +1125,35 @@ namespace Artemis {
 																} catch { }
 															}
 														}
-														var fvdf = column.ColumnFilterDescriptor.FieldFilter;
+														var fieldFilter = column.ColumnFilterDescriptor.FieldFilter;
 														if( viewTimeColumn.FieldFilters.Count() > 0 ) {
 															var filter = viewTimeColumn.FieldFilters.ElementAt( 0 );
-															fvdf.Filter1.Operator = (FilterOperator)filter.Item1;
-															fvdf.Filter1.IsCaseSensitive = filter.Item3;
+															fieldFilter.Filter1.Operator = (FilterOperator)filter.Item1;
+															fieldFilter.Filter1.IsCaseSensitive = filter.Item3;
 															try {
 																if( filter.Item2 == null || filter.Item2.Trim() == String.Empty )
-																	fvdf.Filter1.Value = OperatorValueFilterDescriptorBase.UnsetValue;
+																	fieldFilter.Filter1.Value = OperatorValueFilterDescriptorBase.UnsetValue;
 																else if( column.DataType == typeof( String ) )
-																	fvdf.Filter1.Value = filter.Item2;
+																	fieldFilter.Filter1.Value = filter.Item2;
 																else if( column.DataType.IsGenericType && column.DataType.GetGenericTypeDefinition() == typeof( Nullable<> ) )
-																	fvdf.Filter1.Value = column.DataType.GetGenericArguments()[0].GetMethod( "Parse", BindingFlags.Static | BindingFlags.Public, null, new[] { typeof( String ) }, null ).Invoke( null, new[] { filter.Item2 } );
+																	fieldFilter.Filter1.Value = column.DataType.GetGenericArguments()[0].GetMethod( "Parse", BindingFlags.Static | BindingFlags.Public, null, new[] { typeof( String ) }, null ).Invoke( null, new[] { filter.Item2 } );
 																else
-																	fvdf.Filter1.Value = column.DataType.GetMethod( "Parse", BindingFlags.Static | BindingFlags.Public, null, new[] { typeof( String ) }, null ).Invoke( null, new[] { filter.Item2 } );
+																	fieldFilter.Filter1.Value = column.DataType.GetMethod( "Parse", BindingFlags.Static | BindingFlags.Public, null, new[] { typeof( String ) }, null ).Invoke( null, new[] { filter.Item2 } );
 															} catch { }
 															if( viewTimeColumn.FieldFilters.Count() > 1 ) {
 																column.ColumnFilterDescriptor.FieldFilter.LogicalOperator = viewTimeColumn.FieldFilterOperatorAnd ? FilterCompositionLogicalOperator.And : FilterCompositionLogicalOperator.Or;
 																filter = viewTimeColumn.FieldFilters.ElementAt( 1 );
-																fvdf.Filter2.Operator = (FilterOperator)filter.Item1;
-																fvdf.Filter2.IsCaseSensitive = filter.Item3;
+																fieldFilter.Filter2.Operator = (FilterOperator)filter.Item1;
+																fieldFilter.Filter2.IsCaseSensitive = filter.Item3;
 																try {
 																	if( filter.Item2 == null || filter.Item2.Trim() == String.Empty )
-																		fvdf.Filter2.Value = OperatorValueFilterDescriptorBase.UnsetValue;
+																		fieldFilter.Filter2.Value = OperatorValueFilterDescriptorBase.UnsetValue;
 																	else if( column.DataType == typeof( String ) )
-																		fvdf.Filter2.Value = filter.Item2;
+																		fieldFilter.Filter2.Value = filter.Item2;
 																	else if( column.DataType.IsGenericType && column.DataType.GetGenericTypeDefinition() == typeof( Nullable<> ) )
-																		fvdf.Filter2.Value = column.DataType.GetGenericArguments()[0].GetMethod( "Parse", BindingFlags.Static | BindingFlags.Public, null, new[] { typeof( String ) }, null ).Invoke( null, new[] { filter.Item2 } );
+																		fieldFilter.Filter2.Value = column.DataType.GetGenericArguments()[0].GetMethod( "Parse", BindingFlags.Static | BindingFlags.Public, null, new[] { typeof( String ) }, null ).Invoke( null, new[] { filter.Item2 } );
 																	else
-																		fvdf.Filter2.Value = column.DataType.GetMethod( "Parse", BindingFlags.Static | BindingFlags.Public, null, new[] { typeof( String ) }, null ).Invoke( null, new[] { filter.Item2 } );
+																		fieldFilter.Filter2.Value = column.DataType.GetMethod( "Parse", BindingFlags.Static | BindingFlags.Public, null, new[] { typeof( String ) }, null ).Invoke( null, new[] { filter.Item2 } );
 																} catch { }
 															}
 														}
@@ -1182,12 +1182,12 @@ namespace Artemis {
 														} );
 													}
 
-													var fi2r = viewTimeColumns.OrderBy( c => c.DisplayIndex ).IndexOf( vtc => !vtc.IsFrozen, 1 );
-													if( fi2r == -1 )
-														fi2r = viewTimeColumns.Length;
+													var firstUnfrozenTimeIndex = viewTimeColumns.OrderBy( c => c.DisplayIndex ).IndexOf( vtc => !vtc.IsFrozen, 1 );
+													if( firstUnfrozenTimeIndex == -1 )
+														firstUnfrozenTimeIndex = viewTimeColumns.Length;
 													// No +1 here, because stored time columns start at
 													// display index 0.
-													timeGridView.FrozenColumnCount = viewTimeColumns.Any( c => c.IsFrozen ) ? fi2r : 0;
+													timeGridView.FrozenColumnCount = viewTimeColumns.Any( c => c.IsFrozen ) ? firstUnfrozenTimeIndex : 0;
 												}
 												#endregion
 											} );

@@ -14,10 +14,10 @@ public class ModelTests
         var time = new Time { Start = new DateTime(2026, 12, 1, 9, 0, 0, 700) };
         Assert.Null(time.Duration);
 
-        // Setting the duration moves End; Defigit drops the fractions of a second from both ends.
+        // Setting the duration moves End; TruncateToSeconds drops the fractions of a second from both ends.
         time.Duration = HourSpan.FromMinutes(90);
         Assert.Equal(new DateTime(2026, 12, 1, 10, 30, 0, 700), time.End);
-        time.Defigit();
+        time.TruncateToSeconds();
         Assert.Equal(new DateTime(2026, 12, 1, 9, 0, 0), time.Start);
         Assert.Equal(HourSpan.FromMinutes(90), time.Duration);
     }

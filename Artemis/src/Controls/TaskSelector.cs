@@ -243,14 +243,14 @@ namespace Artemis.Controls {
 				this.taskGridView.SelectedItems.Clear();
 				// While quick search text is present, a fixed early date is passed instead of
 				// CompleteSinceWhen, so searching is not limited by the selected range.
-				DateTime temporal = string.IsNullOrWhiteSpace(this.quickSearch.Text) ? this.CompleteSinceWhen : new DateTime(2000, 1, 1);
+				DateTime referenceDate = string.IsNullOrWhiteSpace(this.quickSearch.Text) ? this.CompleteSinceWhen : new DateTime(2000, 1, 1);
 
 				Garsalin.WPF.Disjoin(() => {
 					var tasks = App.TaskInterlocker.Retrieve(null, null);
 
 					// Temporal properties are set before the tasks reach the grid, so the first
 					// render already shows current values.
-					tasks.Each((t) => t.UpdateTemporalProperties(temporal));
+					tasks.Each((t) => t.UpdateTemporalProperties(referenceDate));
 
 					var activeTaskId = Artemis.Background.GetInstance<Timing>().ActiveTaskId;
 					Task scrollToTask = null;
@@ -370,8 +370,8 @@ namespace Artemis.Controls {
 									while (tries > 0) {
 										try {
 											ts.Where(t => TaskPaneTasks.Any(task => task.Id == t.Id)).Each(t => {
-												var dbt = this.TaskPaneTasks[this.TaskPaneTasks.IndexOf(tpt => tpt.Id == t.Id, 1)];
-												dbt.Emulate(t);
+												var paneTask = this.TaskPaneTasks[this.TaskPaneTasks.IndexOf(tpt => tpt.Id == t.Id, 1)];
+												paneTask.Emulate(t);
 											});
 											break;
 										}
@@ -453,9 +453,9 @@ namespace Artemis.Controls {
 
 		private void RefreshTaskTemporalFields() {
 			Garsalin.WPF.Join(() => {
-				DateTime temporal = string.IsNullOrWhiteSpace(this.quickSearch.Text) ? this.CompleteSinceWhen : new DateTime(2000, 1, 1);
+				DateTime referenceDate = string.IsNullOrWhiteSpace(this.quickSearch.Text) ? this.CompleteSinceWhen : new DateTime(2000, 1, 1);
 				if (!this.taskGridView.IsBusy) {
-					this.TaskPaneTasks.Each((t) => t.UpdateTemporalProperties(temporal));
+					this.TaskPaneTasks.Each((t) => t.UpdateTemporalProperties(referenceDate));
 				}
 			});
 		}

@@ -22,14 +22,14 @@ namespace Artemis.Converters
             // rather than a span.
             if (values[0] is DateTime? && values[1] is TimeSpan? && values[2] is DateTime? && values[3] is TimeSpan?)
             {
-                DateTime? d1x = values[2] as DateTime?;
+                DateTime? endDate = values[2] as DateTime?;
 
                 // Both instants are reduced to second granularity before subtracting, so the
                 // difference is end minus start and is negative when end is earlier.
-                double days = ((Extensions.ApplyGranularity(d1x.Value + (values[3] as TimeSpan?).Value, TemporalGranularity.Second)) - (Extensions.ApplyGranularity((values[0] as DateTime?).Value + (values[1] as TimeSpan?).Value, TemporalGranularity.Second))).TotalSeconds;
+                double totalSeconds = ((Extensions.ApplyGranularity(endDate.Value + (values[3] as TimeSpan?).Value, TemporalGranularity.Second)) - (Extensions.ApplyGranularity((values[0] as DateTime?).Value + (values[1] as TimeSpan?).Value, TemporalGranularity.Second))).TotalSeconds;
 
                 // Any leftover fraction is rounded up.
-                return HourSpan.FromSeconds(Math.Ceiling((double)days));
+                return HourSpan.FromSeconds(Math.Ceiling(totalSeconds));
 
 
             }
