@@ -36,7 +36,7 @@ namespace Artemis
 			FlowDirection = App.LocalizedFlowDirection;
 			Title = Strings.AboutDialog_Caption;
 			credits.Header = Strings.AboutDialog_Credits;
-			versionLabel.Text = string.Format("{0}", App.Version.ToValdenoStyleString());
+			versionLabel.Text = App.Version.ToValdenoStyleString();
 			designDevelopment.Text = Strings.AboutDialog_DesignDevelopment.ToUpper();
 			industryGurusAdvisors.Text = Strings.AboutDialog_IndustryGurusAdvisors.ToUpper();
 			sublimeWisdom.Text = Strings.AboutDialog_SublimeWisdom.ToUpper();

@@ -31,7 +31,7 @@ namespace Artemis {
         /// </summary>
         void command_KeyDown(object sender, KeyEventArgs e) {
             if (e.Key == Key.LeftShift || e.Key == Key.RightShift) command.AcceptsReturn = true;
-            else if (e.Key == Key.Return || e.Key == Key.Return) {
+            else if (e.Key == Key.Return) {
                 string result = string.Empty;
                 // Any compile or runtime failure is shown in the console instead of thrown; a
                 // script that yields None converts to null, and then no result line is written.

@@ -71,7 +71,7 @@ namespace Artemis {
                         var timeSpan = Finish - DateTime.Now;
                         if (timeSpan <= TimeSpan.Zero) {
                             //  achievement
-                            timingDisplayAmount.Text = HourSpan.FromTimeSpan(TimeSpan.Zero).ToString();
+                            timingDisplayAmount.Text = HourSpan.Zero.ToString();
                             Stop();
                             Achievement.Award(Achievements.FinishEggTimer);
 
@@ -93,9 +93,8 @@ namespace Artemis {
         }
 
         void Stop() {
-            // -1 is Timeout.Infinite for both due time and period, which suspends the timer
-            // without disposing it.
-            Timer.Change(-1, -1);
+            // An infinite due time and period suspend the timer without disposing it.
+            Timer.Change(Timeout.Infinite, Timeout.Infinite);
             Running = false;
         }
 

@@ -1840,7 +1840,7 @@ WHERE
             if (!App.ClientAccessKey.HasValue || App.TaskForceUrl == null)
                 return new List<Task>();
             // Tasks the user chose to leave unsubmitted are excluded.
-            return new List<Task>(App.TaskInterlocker.Retrieve(string.Format(@"a.Id NOT IN (SELECT Id FROM TaskForceTasks) AND a.TaskForceIgnoreUnsubmitted = 0"), null));
+            return new List<Task>(App.TaskInterlocker.Retrieve(@"a.Id NOT IN (SELECT Id FROM TaskForceTasks) AND a.TaskForceIgnoreUnsubmitted = 0", null));
         }
 
         public List<Time> GetUnsubmittedTimes()

@@ -197,9 +197,8 @@ namespace Artemis
 									cmd.Parameters.AddWithNullableValue("@id", id);
 									// Zero blocks per hour is stored as NULL rather than 0.
 									cmd.Parameters.AddWithNullableValue("@blocks", r.BlocksPerHour == 0 ? DBNull.Value : (object)(Int32)(r.BlocksPerHour));
-									// The charge goes through double before becoming decimal
-									// because the column takes a decimal.
-									cmd.Parameters.AddWithNullableValue("@charge", (Decimal)(Double)(r.HourlyCharge));
+									// The charge becomes decimal because the column takes a decimal.
+									cmd.Parameters.AddWithNullableValue("@charge", (Decimal)r.HourlyCharge);
 									// Every rate is tagged with the culture active during the
 									// import.
 									cmd.Parameters.AddWithNullableValue("@culture", culture);
@@ -395,7 +394,7 @@ namespace Artemis
 								cmd.CommandText = "INSERT INTO Rates (Id, Blocks, Charge, Culture, Fixed, Name) VALUES (@id, @blocks, @charge, @culture, @fixed, @name)";
 								cmd.Parameters.AddWithNullableValue("@id", id);
 								cmd.Parameters.AddWithNullableValue("@blocks", r.BlocksPerHour == 0 ? DBNull.Value : (object)(Int32)(r.BlocksPerHour));
-								cmd.Parameters.AddWithNullableValue("@charge", (Decimal)(Double)(r.HourlyCharge));
+								cmd.Parameters.AddWithNullableValue("@charge", (Decimal)r.HourlyCharge);
 								cmd.Parameters.AddWithNullableValue("@culture", culture);
 								cmd.Parameters.AddWithNullableValue("@fixed", String.IsNullOrEmpty(r.Fixed) ? false : Boolean.Parse(r.Fixed));
 								cmd.Parameters.AddWithNullableValue("@name", r.Name);

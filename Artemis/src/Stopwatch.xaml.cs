@@ -355,7 +355,7 @@ namespace Artemis
 				// the query returns.
 				if (lastViz == Visibility.Collapsed && timingDisplay.Visibility == Visibility.Visible)
 					{
-					timingDisplayAmount.Text = HourSpan.FromSeconds(0).ToString();
+					timingDisplayAmount.Text = HourSpan.Zero.ToString();
 					}
 			}));
 			}
@@ -657,7 +657,7 @@ namespace Artemis
 				// selects it.
 				var name = taskName.SearchText.Trim();
 
-				if (TaskStartedForLastKeyPress == false && !string.IsNullOrEmpty(name) && (e.Key == Key.Return || e.Key == Key.Return))
+				if (TaskStartedForLastKeyPress == false && !string.IsNullOrEmpty(name) && e.Key == Key.Return)
 					{
 					this.Disjoin(new Action(() =>
 						{

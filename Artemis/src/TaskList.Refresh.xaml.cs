@@ -318,7 +318,6 @@ namespace Artemis
 
 					WPF.Join(() =>
 					{
-						var replaceItems = tasks;
 
 						// Registered before Replace so that the DataLoaded raised by this
 						// replacement is the one that runs the callback.
@@ -333,7 +332,7 @@ namespace Artemis
 						    WPF.Disjoin(() => RefreshTime(setBusy, onFinished));
 						});
 
-						TaskPaneTasks.Replace(replaceItems);
+						TaskPaneTasks.Replace(tasks);
 					});
 				});
 			});

@@ -520,9 +520,9 @@ namespace Artemis
                         QuickSearchRefresh = null;
                 });
             });
-            // The due time is 250 ms and the period is -1, so the timer fires once and does not
-            // repeat.
-            QuickSearchRefresh.Change(250, -1);
+            // The due time is 250 ms and the period is infinite, so the timer fires once and does
+            // not repeat.
+            QuickSearchRefresh.Change(250, Timeout.Infinite);
         }
 
         #endregion

@@ -525,7 +525,7 @@ namespace Artemis
 							// so runs never overlap even when a refresh takes longer than a
 							// second. Once the timer is disposed, the rearm fails and is ignored,
 							// which ends the loop.
-							FilterStatusUpdater.Change(TimeSpan.FromSeconds(1), TimeSpan.FromMilliseconds(Timeout.Infinite));
+							FilterStatusUpdater.Change(TimeSpan.FromSeconds(1), Timeout.InfiniteTimeSpan);
 						}
 						catch (NullReferenceException)
 						{
@@ -545,7 +545,7 @@ namespace Artemis
 
 			// A zero due time runs the first check immediately. The infinite period keeps it from
 			// repeating on its own.
-			FilterStatusUpdater.Change(TimeSpan.Zero, TimeSpan.FromMilliseconds(Timeout.Infinite)); // start the timer
+			FilterStatusUpdater.Change(TimeSpan.Zero, Timeout.InfiniteTimeSpan); // start the timer
 
 			// Initialize task temporal field update timer
 			TaskTemporalFieldUpdater = new Timer
@@ -559,7 +559,7 @@ namespace Artemis
 						// Invalidate the timer after the refresh is done
 						try
 						{
-							TaskTemporalFieldUpdater.Change(TimeSpan.FromSeconds(1), TimeSpan.FromMilliseconds(Timeout.Infinite));
+							TaskTemporalFieldUpdater.Change(TimeSpan.FromSeconds(1), Timeout.InfiniteTimeSpan);
 						}
 						catch (NullReferenceException)
 						{
@@ -575,7 +575,7 @@ namespace Artemis
 				}
 			);
 			// This starts the same one-shot loop as the filter timer.
-			TaskTemporalFieldUpdater.Change(TimeSpan.Zero, TimeSpan.FromMilliseconds(Timeout.Infinite)); // Kick off the timer
+			TaskTemporalFieldUpdater.Change(TimeSpan.Zero, Timeout.InfiniteTimeSpan); // Kick off the timer
 
 			// Setup timing auto-restart
 			var timing = Artemis.Background.GetInstance<Timing>();
@@ -634,9 +634,6 @@ namespace Artemis
 						}
 					);
 
-					// Grab list of current items - this is the best we can do given the current context, since the Items actually be filtered - but also just are an estimate
-					var items = taskGridView.Items.Cast<Task>().Select(t => t.Id);
-
 					// Enumerate items in pane and check which items should be removed, if any
 					// Collate items into list in case some need to be removed
 					var statusChangedTasks = TaskPaneTasks.Where(t => taskFilters.Any(filter => !filter(t))).ToArray();
@@ -676,9 +673,6 @@ namespace Artemis
 
 						return filterDelegate;
 					});
-
-					// Grab list of current items - this is the best we can do given the current context, since the Items actually be filtered - but also just are an estimate
-					var items = timeGridView.Items.Cast<Time>();
 
 					// Enumerate items in pane and check which items should be removed, if any
 					// Collate items into list in case some need to be removed

@@ -289,7 +289,7 @@ namespace Artemis
 		{
 			// The confirmation only appears when something is selected. Deletion proceeds only
 			// when the dialog returns 0. Every selected task's Id is passed in a single call.
-			if (taskGridView.SelectedItems.Count > 0 && WarningDialog.Present(this, Strings.Task_DeleteConfirm_Caption, Strings.Task_DeleteConfirm_Message) == 0)
+			if (taskGridView.SelectedItems.Count > 0 && WarningDialog.Present(this, Strings.Task_DeleteConfirm_Caption, Strings.Task_DeleteConfirm_Message) == WarningDialog.Result.Ok)
 				App.TaskInterlocker.Delete(taskGridView.SelectedItems.Cast<Task>().Select(t => t.Id), false);
 		}
 

@@ -340,7 +340,7 @@ namespace Artemis
 			{
 				// Deletion happens only when the warning dialog returns None, which is its
 				// confirming result here.
-				if (WarningDialog.Present(this, Strings.Time_DeleteConfirm_Caption, Strings.Time_DeleteConfirm_Message) == MessageBoxResult.None)
+				if (WarningDialog.Present(this, Strings.Time_DeleteConfirm_Caption, Strings.Time_DeleteConfirm_Message) == WarningDialog.Result.Ok)
 				{
 					App.TimeInterlocker.Delete(timeGridView.SelectedItems.Cast<Time>().Select(t => t.Id), false);
 				}
@@ -530,7 +530,7 @@ namespace Artemis
 
 		private void SaveViewUI()
 		{
-			string viewName = InputBoxDialog.Present(this, Strings.SaveView_Title, Strings.SaveView_Instructions, typeof(DeskLampDisk), "") as string;
+			string viewName = InputBoxDialog.Present(this, Strings.SaveView_Title, Strings.SaveView_Instructions, typeof(DeskLampDisk), "");
 			if (viewName != null)
 			{
 				// Layout-change handlers would otherwise auto-save and unset the view while the
@@ -561,7 +561,7 @@ namespace Artemis
 			// Requires a selected view before asking for confirmation.
 			if (viewDropdown.SelectedIndex >= 0 &&
 				WarningDialog.Present(this, Strings.Warning_DeleteView,
-				Strings.Warning_DeleteViewMessage) == MessageBoxResult.None)
+				Strings.Warning_DeleteViewMessage) == WarningDialog.Result.Ok)
 			{
 				string viewName = (string)viewDropdown.SelectedItem;
 				View.Delete(viewName, () => { RefreshViews(); });

@@ -174,8 +174,7 @@ namespace Artemis.Controls {
 							Tag = customField.Id
 						}; // gridViewColumn
 
-						TT.GridViewDataColumn customFieldColumn = gridViewColumn;
-						this.taskGridView.Columns.Add(customFieldColumn);
+						this.taskGridView.Columns.Add(gridViewColumn);
 					} // foreach
 					// Columns are grouped for the menus by tag. A Guid tag marks a custom field
 					// ("cf"); otherwise the first two characters of the string tag are used ("bi"
@@ -396,7 +395,7 @@ namespace Artemis.Controls {
 						try {
 							this.RefreshFilterStatus();
 							try {
-								this.FilterStatusUpdater.Change(TimeSpan.FromSeconds(1), TimeSpan.FromMilliseconds(-1));
+								this.FilterStatusUpdater.Change(TimeSpan.FromSeconds(1), System.Threading.Timeout.InfiniteTimeSpan);
 							}
 							catch (NullReferenceException) {
 								// ignore
@@ -409,7 +408,7 @@ namespace Artemis.Controls {
 							FatalErrorDialog.Present(exc);
 						}
 					});
-					this.FilterStatusUpdater.Change(TimeSpan.Zero, TimeSpan.FromMilliseconds(-1));
+					this.FilterStatusUpdater.Change(TimeSpan.Zero, System.Threading.Timeout.InfiniteTimeSpan);
 					var rangeSelectionRegistration =
 						App.RangeSelection.Register((selection) => {
 							// Keeps the date of the range end but the current time of day. For
@@ -425,7 +424,7 @@ namespace Artemis.Controls {
 						try {
 							this.RefreshTaskTemporalFields();
 							try {
-								this.TaskTemporalFieldUpdater.Change(TimeSpan.FromSeconds(1), TimeSpan.FromMilliseconds(-1));
+								this.TaskTemporalFieldUpdater.Change(TimeSpan.FromSeconds(1), System.Threading.Timeout.InfiniteTimeSpan);
 							}
 								catch (NullReferenceException) {
 								// ignore
@@ -438,7 +437,7 @@ namespace Artemis.Controls {
 							FatalErrorDialog.Present(exc);
 						}
 					});
-					this.TaskTemporalFieldUpdater.Change(TimeSpan.Zero, TimeSpan.FromMilliseconds(-1));
+					this.TaskTemporalFieldUpdater.Change(TimeSpan.Zero, System.Threading.Timeout.InfiniteTimeSpan);
 
 					var timingObj = Artemis.Background.GetInstance<Timing>();
 					timingObj.PropertyChanged += this.Timing_PropertyChanged;
@@ -644,7 +643,7 @@ namespace Artemis.Controls {
 		private void DeleteTask() {
 			if (this.taskGridView.SelectedItems.Count > 0) {
 				MessageBoxResult confirmation = WarningDialog.Present(Window.GetWindow(this), Strings.Task_DeleteConfirm_Caption, Strings.Task_DeleteConfirm_Message);
-				if (confirmation == MessageBoxResult.None) {
+				if (confirmation == WarningDialog.Result.Ok) {
 					App.TaskInterlocker.Delete(this.taskGridView.SelectedItems.Cast<Task>().Select(t => t.Id), false);
 				} // if
 			} // if
@@ -916,7 +915,7 @@ namespace Artemis.Controls {
 				timer.Dispose();
 				System.Threading.Interlocked.CompareExchange(ref this.QuickSearchRefresh, null, timer);
 			});
-			timer.Change(250, -1);
+			timer.Change(250, System.Threading.Timeout.Infinite);
 		} // quickSearch_TextChanged
 
 		public void ClearSearch() {
