@@ -159,7 +159,7 @@ namespace Aristotle.Client
         {
             // A bare object has no public properties, so a null parameter set is posted as the
             // empty JSON object "{}".
-            if ((object)parameters == null)
+            if (parameters == null)
                 parameters = new object();
 
             DynamicExtrapolateRequest(methodName, parameters);
@@ -198,7 +198,7 @@ namespace Aristotle.Client
         public virtual T Invoke<T>(string methodName, object parameters, T anonymousTypeObject)
         {
             // With the Microsoft convention the method return value appears inside the JSON encoded "d" tag.
-            if ((object)parameters == null)
+            if (parameters == null)
                 parameters = new object();
 
             // The request body is built from the public properties of parameters, not from the
@@ -683,14 +683,14 @@ namespace Aristotle.Client
             // Redirects are followed by hand below, not by the framework. That lets the loop check
             // and the threshold apply, and the same body is posted again to each new location.
             webRequest.AllowAutoRedirect = false;
-            // -1 means the body writes and reads never time out. Only the overall Timeout below is
+            // The body writes and reads never time out. Only the overall Timeout below is
             // configurable.
-            webRequest.ReadWriteTimeout = -1;
+            webRequest.ReadWriteTimeout = Timeout.Infinite;
 
             if (RequestTimeout != null)
                 webRequest.Timeout = (int)RequestTimeout.Value.TotalMilliseconds;
             else
-                webRequest.Timeout = -1;
+                webRequest.Timeout = Timeout.Infinite;
 
             webRequest.Headers.Add(HttpRequestHeader.AcceptEncoding, "gzip,deflate");
             // The framework inflates gzip or deflate replies before the body is read, so the
@@ -749,8 +749,6 @@ namespace Aristotle.Client
             // so a redirect or body is handled the same way whatever the status code.
             Func<WebResponse, string> readStreamFromResponse = delegate (WebResponse response)
             {
-                HttpWebResponse httpResponse = (HttpWebResponse)response;
-
                 // Handle any redirects
                 if (response.Headers.AllKeys.Contains("Location"))
                 {

@@ -1,5 +1,5 @@
-// Blank placeholders for missing art: each class stands for one drawing that the first commit
-// names (achievement icons, dialog icons); none holds any drawing.
+// Blank placeholders for missing art: each class stands for one drawing that the code names
+// (achievement icons, dialog icons); none holds any drawing.
 using System.Windows.Controls;
 
 namespace Artemis.VectorGraphics

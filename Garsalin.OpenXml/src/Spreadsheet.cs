@@ -92,7 +92,7 @@ namespace Garsalin.OpenXml
             var sheetData = new SheetData();
             worksheetPart.Worksheet = new Worksheet();
             if (dataTable.Columns.Count > 0)
-                worksheetPart.Worksheet.Append(new Columns(Enumerable.Range(1, dataTable.Columns.Count).Select(BuildColumns)));
+                worksheetPart.Worksheet.Append(new Columns(Enumerable.Range(1, dataTable.Columns.Count).Select(BuildColumn)));
             worksheetPart.Worksheet.Append(sheetData);
 
             var rowIndex = 0;
@@ -165,7 +165,7 @@ namespace Garsalin.OpenXml
         /// <summary>
         /// Gives column i, a one-column range, a fixed width of 8.43.
         /// </summary>
-        private static Column BuildColumns(int i)
+        private static Column BuildColumn(int i)
         {
             return new Column
             {

@@ -141,7 +141,7 @@ namespace Garsalin
             {
                 // Figure out which registrant is the sender of the broadcast.
 
-                Guid regId =
+                Guid senderId =
                     sendingRegistrantId.HasValue ? sendingRegistrantId.Value : Guid.Empty;
 
                 // Keep the value as the latest value
@@ -152,11 +152,11 @@ namespace Garsalin
                 // one that set the value
 
                 Registrants
-					.Where(r => r.Key != regId)
+					.Where(r => r.Key != senderId)
 					.ToList()
 					.Each(r => 
 					{
-						// When no sender id is given, regId is Guid.Empty. No registrant is
+						// When no sender id is given, senderId is Guid.Empty. No registrant is
 						// skipped, because the ids come from Guid.NewGuid.
 						r.Value.Invoke(value);
 					});

@@ -24,8 +24,8 @@ namespace Garsalin
 
             // Starting at 1 makes the first loop pass start the service without asking the user.
             int cmd = 1;
-            bool IsRunning = false;
-            bool IsPaused = false;
+            bool isRunning = false;
+            bool isPaused = false;
 
             while (true)
             {
@@ -38,7 +38,7 @@ namespace Garsalin
                     case 0:
                         // Exit skips Stop when the service is not running or cannot be stopped.
                         // The host still returns.
-                        if (!IsRunning || !hostableService.CanStop)
+                        if (!isRunning || !hostableService.CanStop)
                             return;
 
                         Console.WriteLine("Stopping {0}...", hostableService.ServiceName);
@@ -46,7 +46,7 @@ namespace Garsalin
                         return;
 
                     case 1:
-                        if (IsRunning)
+                        if (isRunning)
                         {
                             Console.WriteLine("ERROR: The service is already running.");
                         }
@@ -54,13 +54,13 @@ namespace Garsalin
                         {
                             Console.WriteLine("Starting {0}...", hostableService.ServiceName);
                             hostableService.Start(args);
-                            IsRunning = true;
+                            isRunning = true;
                         }
 
                         break;
 
                     case 2:
-                        if (!IsRunning)
+                        if (!isRunning)
                         {
                             Console.WriteLine("ERROR: The service is not running.");
                         }
@@ -72,17 +72,17 @@ namespace Garsalin
                         {
                             Console.WriteLine("Stopping {0}...", hostableService.ServiceName);
                             hostableService.Stop();
-                            IsRunning = false;
+                            isRunning = false;
                         }
 
                         break;
 
                     case 3:
-                        if (!IsRunning)
+                        if (!isRunning)
                         {
                             Console.WriteLine("ERROR: The service is not running.");
                         }
-                        else if (IsPaused)
+                        else if (isPaused)
                         {
                             Console.WriteLine("ERROR: The service is already paused.");
                         }
@@ -94,19 +94,19 @@ namespace Garsalin
                         {
                             Console.WriteLine("Pausing {0}...", hostableService.ServiceName);
                             hostableService.Pause();
-                            // IsPaused is only cleared by Continue, not by Stop. A service stopped
+                            // isPaused is only cleared by Continue, not by Stop. A service stopped
                             // while paused is still reported as Paused after it is restarted.
-                            IsPaused = true;
+                            isPaused = true;
                         }
 
                         break;
 
                     case 4:
-                        if (!IsRunning)
+                        if (!isRunning)
                         {
                             Console.WriteLine("ERROR: The service is not running.");
                         }
-                        else if (!IsPaused)
+                        else if (!isPaused)
                         {
                             Console.WriteLine("ERROR: The service is not paused.");
                         }
@@ -118,14 +118,14 @@ namespace Garsalin
                         {
                             Console.WriteLine("Continuing {0}...", hostableService.ServiceName);
                             hostableService.Continue();
-                            IsPaused = false;
+                            isPaused = false;
                         }
 
                         break;
                 }
 
-                // The nested conditional reports Stopped before it considers IsPaused.
-                Console.WriteLine("The service is currently {0}.", IsRunning ? IsPaused ? "Paused" : "Running" : "Stopped");
+                // The nested conditional reports Stopped before it considers isPaused.
+                Console.WriteLine("The service is currently {0}.", isRunning ? isPaused ? "Paused" : "Running" : "Stopped");
                 Console.Write("\r\nService Host options:\r\n0 - Exit\r\n1 - Start\r\n2 - Stop\r\n3 - Pause\r\n4 - Continue\r\n\r\nPlease enter an option: ");
 
                 // ReadLine returns null at end of input. What ParseAs does with null depends on

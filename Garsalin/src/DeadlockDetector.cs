@@ -111,7 +111,7 @@ namespace Garsalin
         {
             MutableTuple<int, StackFrame, int> competingHolder;
             if (LockHolders.TryGetValue(lockOn, out competingHolder))
-                foreach (var otherLockOn in LockSeekers.Where(lol => lol.Value.Any(ls => ls.Item1 == competingHolder.Item1)).Select(lol => lol.Key))
+                foreach (var otherLockOn in LockSeekers.Where(seekers => seekers.Value.Any(seeker => seeker.Item1 == competingHolder.Item1)).Select(seekers => seekers.Key))
                 {
                     if (LockHolders.TryGetValue(otherLockOn, out var possibleOrigin) && possibleOrigin.Item1 == origin)
                         return new List<MutableTuple<int, StackFrame, int>>() { possibleOrigin, competingHolder };

@@ -144,10 +144,9 @@ namespace Garsalin
             }
             set
             {
-                var replace = false;
                 TValue oldValue;
                 // Checked before the write, to choose Replace or Add and to keep the old value.
-                replace = InternalDictionary.TryGetValue(key, out oldValue);
+                var replace = InternalDictionary.TryGetValue(key, out oldValue);
 
                 InternalDictionary[key] = value;
 

@@ -23,34 +23,34 @@ namespace Garsalin
             {
                 // Activation data from the domain's activation arguments is preferred; otherwise
                 // the process command line is used.
-                string[] cla = null;
+                string[] commandLine = null;
 
-                var ad = AppDomain.CurrentDomain;
-                if (ad != null)
+                var currentDomain = AppDomain.CurrentDomain;
+                if (currentDomain != null)
                 {
-                    var asuper = ad.SetupInformation;
-                    if (asuper != null)
+                    var setup = currentDomain.SetupInformation;
+                    if (setup != null)
                     {
-                        var aa = asuper.ActivationArguments;
-                        if (aa != null)
-                            cla = aa.ActivationData;
+                        var activationArguments = setup.ActivationArguments;
+                        if (activationArguments != null)
+                            commandLine = activationArguments.ActivationData;
                     }
                 }
 
-                if (cla == null)
-                    cla = Environment.GetCommandLineArgs();
+                if (commandLine == null)
+                    commandLine = Environment.GetCommandLineArgs();
 
                 // The command line starts with the executable path. It is dropped when it names
                 // the entry assembly file, leaving only the user's arguments.
-                if (cla.Length > 0 && cla[0] != null)
+                if (commandLine.Length > 0 && commandLine[0] != null)
                 {
-                    var fi1 = new FileInfo(Assembly.GetEntryAssembly().GetName().CodeBase.Substring(8));
-                    var fi2 = File.Exists(cla[0]) ? new FileInfo(cla[0]) : null;
-                    if (fi2 != null && fi1.FullName == fi2.FullName)
-                        cla = cla.Skip(1).ToArray();
+                    var entryAssemblyFile = new FileInfo(Assembly.GetEntryAssembly().GetName().CodeBase.Substring(8));
+                    var firstArgumentFile = File.Exists(commandLine[0]) ? new FileInfo(commandLine[0]) : null;
+                    if (firstArgumentFile != null && entryAssemblyFile.FullName == firstArgumentFile.FullName)
+                        commandLine = commandLine.Skip(1).ToArray();
                 }
 
-                return cla;
+                return commandLine;
             }
         }
 

@@ -84,7 +84,7 @@ namespace System.Data.SqlServerCe
         {
             var header = new byte[16];
             using (var file = new FileStream(path, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
-                return file.Length >= 512 && file.Length % 512 == 0 && file.Read(header, 0, 16) == 16
+                return file.Length >= 512 && file.Length % 512 == 0 && file.Read(header, 0, header.Length) == header.Length
                     && Text.Encoding.ASCII.GetString(header) != "SQLite format 3\0";
         }
 

@@ -32,13 +32,13 @@ namespace System.Data.SqlServerCe
 
         static int NativeErrorOf(SqliteException e, string path)
         {
-            if (e.SqliteErrorCode == 26 && path != null && SqlCeEngine.IsEncrypted(path))
+            if (e.SqliteErrorCode == SQLitePCL.raw.SQLITE_NOTADB && path != null && SqlCeEngine.IsEncrypted(path))
                 return 25028;                       // SSCE_M_INVALIDPASSWORD
             switch (e.SqliteErrorCode)
             {
-                case 8: case 14: return 25039;      // read-only, cannot open (a missing file is found before): SSCE_M_FILEACCESSDENIED
-                case 11: return 25017;              // corrupt: SSCE_M_DATABASECORRUPTED
-                case 26: return 25011;              // not a database: SSCE_M_INVALIDDATABASE
+                case SQLitePCL.raw.SQLITE_READONLY: case SQLitePCL.raw.SQLITE_CANTOPEN: return 25039;      // read-only, cannot open (a missing file is found before): SSCE_M_FILEACCESSDENIED
+                case SQLitePCL.raw.SQLITE_CORRUPT: return 25017;              // corrupt: SSCE_M_DATABASECORRUPTED
+                case SQLitePCL.raw.SQLITE_NOTADB: return 25011;              // not a database: SSCE_M_INVALIDDATABASE
                 default: return 25501;              // any other, such as a bad statement: SSCE_M_QP_BADPARSE
             }
         }
