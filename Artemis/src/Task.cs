@@ -243,7 +243,7 @@ namespace Artemis
 
     private DateTime? _EarliestTimeStart;
     /// <summary>
-    /// Gets the earliest <see cref="TimeEntry.Start"/> time that is grouped under the task.
+    /// Gets the earliest <see cref="Time.Start"/> time that is grouped under the task.
     /// </summary>
     public DateTime? EarliestTimeStart
     {
@@ -257,7 +257,7 @@ namespace Artemis
 
     private DateTime? _LatestTimeEnd;
     /// <summary>
-    /// Gets the latest <see cref="TimeEntry.End"/> time that is grouped under the task.
+    /// Gets the latest <see cref="Time.End"/> time that is grouped under the task.
     /// </summary>
     public DateTime? LatestTimeEnd
     {
