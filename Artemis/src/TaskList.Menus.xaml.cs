@@ -722,13 +722,13 @@ namespace Artemis
 							Thread.Sleep(1000); //	Waiting for GS3 TaskForce to get most recently recorded times.
 
 							// Runs off the UI thread; the result is applied back on the UI thread.
-							int times = Artemis.Background.GetInstance<GorgoSync>().GetUnsubmittedTimesCount();
+							int unsubmittedCount = Artemis.Background.GetInstance<GorgoSync>().GetUnsubmittedTimesCount();
 
 							WPF.Join
 							(
 								delegate()
 								{
-									UnsubmittedTime = times > 0;
+									UnsubmittedTime = unsubmittedCount > 0;
 								}
 							);
 						}
@@ -840,7 +840,7 @@ namespace Artemis
 			(
 				delegate()
 				{
-					bool getUpdates = false;
+					bool updatesReceived = false;
 
 					GorgoSync sync = Artemis.Background.GetInstance<GorgoSync>();
 
@@ -850,7 +850,7 @@ namespace Artemis
 					{
 						sync.GetUpdates();
 
-						getUpdates = true;
+						updatesReceived = true;
 					}
 					catch (GorgoSecurityException)
 					{
@@ -863,7 +863,7 @@ namespace Artemis
 
 					// Changes are sent only if getting updates succeeded, so local changes are
 					// never pushed over a failed or denied fetch.
-					if (getUpdates)
+					if (updatesReceived)
 					{
 						dlg.ChangeStatus(Strings.TaskForceSync_SendingChanges);
 
