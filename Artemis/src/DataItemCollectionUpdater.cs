@@ -47,11 +47,7 @@ namespace Artemis
 			ObservableCollection = observableCollection;
 
 			lock(ItemsToUpdateLock)
-				foreach(INotifyPropertyChanged dataItem in ObservableCollection.Cast<INotifyPropertyChanged>())
-				{
-					dataItem.PropertyChanged += new PropertyChangedEventHandler(dataItem_PropertyChanged);
-					SubscribedItems.Add(dataItem);
-				}
+				FollowCollectionItems();
 			ObservableCollection.CollectionChanged += new NotifyCollectionChangedEventHandler(ObservableCollection_CollectionChanged);
 
 			UpdateTimer = new Timer(delegate(object state)
@@ -85,6 +81,15 @@ namespace Artemis
 			UpdateTimer.Change(100, 100);
 		}
 
+		private void FollowCollectionItems()
+		{
+			foreach(INotifyPropertyChanged item in ObservableCollection.Cast<INotifyPropertyChanged>())
+			{
+				item.PropertyChanged += new PropertyChangedEventHandler(dataItem_PropertyChanged);
+				SubscribedItems.Add(item);
+			}
+		}
+
 		private void dataItem_PropertyChanged(object sender, PropertyChangedEventArgs e)
 		{
 			lock(ItemsToUpdateLock)
@@ -102,11 +107,7 @@ namespace Artemis
 					foreach(INotifyPropertyChanged item in SubscribedItems)
 						item.PropertyChanged -= new PropertyChangedEventHandler(dataItem_PropertyChanged);
 					SubscribedItems.Clear();
-					foreach(INotifyPropertyChanged item in ObservableCollection.Cast<INotifyPropertyChanged>())
-					{
-						item.PropertyChanged += new PropertyChangedEventHandler(dataItem_PropertyChanged);
-						SubscribedItems.Add(item);
-					}
+					FollowCollectionItems();
 				}
 
 			// A change may carry items directly or a single enumerable of items as its first
