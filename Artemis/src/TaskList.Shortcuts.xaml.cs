@@ -470,7 +470,8 @@ namespace Artemis
                 QuickSearchRefresh.Dispose();
                 QuickSearchRefresh = null;
             }
-            QuickSearchRefresh = new System.Threading.Timer(state =>
+            System.Threading.Timer timer = null;
+            QuickSearchRefresh = timer = new System.Threading.Timer(state =>
             {
                 WPF.Join(() =>
                 {
@@ -513,16 +514,12 @@ namespace Artemis
                 // This runs on the timer thread after the dispatched work. Only this callback's own
                 // timer is disposed, and the field is cleared only if a new keystroke has not
                 // already replaced it.
-                ((System.Threading.Timer)state).Dispose();
-                WPF.Join(() =>
-                {
-                    if (ReferenceEquals(QuickSearchRefresh, state))
-                        QuickSearchRefresh = null;
-                });
+                timer.Dispose();
+                Interlocked.CompareExchange(ref QuickSearchRefresh, null, timer);
             });
             // The due time is 250 ms and the period is infinite, so the timer fires once and does
             // not repeat.
-            QuickSearchRefresh.Change(250, Timeout.Infinite);
+            timer.Change(250, Timeout.Infinite);
         }
 
         #endregion
