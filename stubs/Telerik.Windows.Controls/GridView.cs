@@ -580,12 +580,25 @@ namespace Telerik.Windows.Controls
 			ApplyFilter(false);
 		}
 
-		/// <summary>Any change of the items shown, such as a reload of the source, counts as data loaded.</summary>
+		bool dataLoadedPosted;
+
+		/// <summary>
+		/// Any change of the items shown, such as a reload of the source, counts as data loaded.
+		/// DataLoaded comes once the change is done, posted to the grid's dispatcher, not inside
+		/// it: a handler that changes the items again is not re-entered, and the changes of one
+		/// pass raise it once.
+		/// </summary>
 		protected override void OnItemsChanged(NotifyCollectionChangedEventArgs e)
 		{
 			base.OnItemsChanged(e);
-			var h = DataLoaded;
-			if (h != null) h(this, EventArgs.Empty);
+			if (dataLoadedPosted) return;
+			dataLoadedPosted = true;
+			Dispatcher.BeginInvoke(System.Windows.Threading.DispatcherPriority.Loaded, new Action(() =>
+			{
+				dataLoadedPosted = false;
+				var h = DataLoaded;
+				if (h != null) h(this, EventArgs.Empty);
+			}));
 		}
 
 		protected override void OnSelectionChanged(SelectionChangedEventArgs e)
