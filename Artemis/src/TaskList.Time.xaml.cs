@@ -399,12 +399,13 @@ namespace Artemis
 		private void BroadcastRangeSelection()
 		{
 			// Completion cutoff is the chosen start day at the current time of day, not midnight;
-			// the broadcast range below uses whole dates only.
-			CompleteSinceWhen = fromDate.SelectedDate.Value.Date + DateTime.Now.TimeOfDay;
+			// the broadcast range below uses whole dates only, the range UpdateDates made (an empty
+			// box is an open end; ToDate is exclusive, so the last day is the day before it).
+			CompleteSinceWhen = FromDate.Date + DateTime.Now.TimeOfDay;
 			App.RangeSelection.SetValue(new System.Tuple<Guid[], DateTime, DateTime>(
 				taskGridView.SelectedItems.Cast<Task>().Select(t => t.Id).ToArray(),
-				fromDate.SelectedDate.Value.Date,
-				toDate.SelectedDate.Value.Date), RangeSelectionRegistrationId);
+				FromDate.Date,
+				ToDate.AddDays(-1).Date), RangeSelectionRegistrationId);
 		}
 
 		void toDate_SelectionChanged(object sender, SelectionChangedEventArgs e)
