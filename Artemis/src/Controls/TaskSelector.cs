@@ -328,8 +328,10 @@ namespace Artemis.Controls {
 				if (this.FirstLoad) {
 					this.RefreshLocale();
 					// Must be taken before RefreshAll adds custom-field columns, otherwise those
-					// columns would be treated as built-in and never removed.
-					this.TaskGridDefaultColumnCount = this.taskGridView.Columns.Count;
+					// columns would be treated as built-in and never removed; so it is taken on
+					// the first load only, not again after an unload (the stopwatch's popup).
+					if (this.TaskGridDefaultColumnCount == 0)
+						this.TaskGridDefaultColumnCount = this.taskGridView.Columns.Count;
 					this.toolbarColumnsBuiltIn.ItemsSource = this.BuiltInColumnMenuItems;
 					this.toolbarColumnsDynamic.ItemsSource = this.DynamicColumnMenuItems;
 					this.toolbarColumnsCustomFields.ItemsSource = this.CustomFieldColumnMenuItems;
