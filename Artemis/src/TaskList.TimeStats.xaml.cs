@@ -93,10 +93,5 @@ namespace Artemis
 		{
 			RefreshTimeStats();
 		}
-
-		private void menuHelpReadOnlineManual_Click(object sender, RadRoutedEventArgs e)
-		{
-			Garsalin.Windows.ShellExecuteOpen("http://support.vendor.example");
-		}
 	}
 }
