@@ -1016,13 +1016,13 @@ namespace Artemis {
 														var groupRows = taskGridView.GetAllDescendents<GridViewGroupRow>();
 														taskGridView.GroupDescriptors.SuspendNotifications();
 														Action<IGroup, Guid> loadGroup = null;
-														// A group's state is found by its key text, using
-														// the first state with that key. Groups without a
+														// A group's state is found by its parent's id and
+														// its key text, as Save stored it. Groups without a
 														// stored state are left as they are, along with
 														// their subgroups.
 														loadGroup = ( g, id ) => {
 															var k = g.Key == null ? null : g.Key.ToString();
-															var groupState = groupStates.FirstOrDefault(gs => gs.Item3 == k);
+															var groupState = groupStates.FirstOrDefault(gs => gs.Item2 == id && gs.Item3 == k);
 															if( groupState != null ){
 																var gr = groupRows.FirstOrDefault(r => r.Group == g);
 																if( groupState.Item4 ) {
