@@ -34,8 +34,8 @@ namespace Artemis
         private bool ConnectivityIssue = false;
         /// <summary>
         /// The notification currently on screen, or null. Each dialog's close callback sets this
-        /// back to null. While it is non-null, a tick invokes it again and then stops after the
-        /// step that produced it.
+        /// back to null. The next tick dismisses it at its start; within a tick, a step that
+        /// sets it stops the steps after it.
         /// </summary>
         private Action DismissLastNotice = null;
 
@@ -82,11 +82,14 @@ namespace Artemis
                 // notification and changes no state.
                 if (App.ClientAccessKey.HasValue && App.TaskForceUrl != null)
                 {
-                    // A notification still pending from an earlier tick is invoked again here.
-                    // Because DismissLastNotice stays set until the user closes it, the checks after each
-                    // step return early, so nothing is synchronized until it is dismissed.
+                    // A notification still pending from an earlier tick is dismissed here, shown or
+                    // still waiting to be shown (which runs no close callback), and the tick then
+                    // goes on with all its steps.
                     if (this.DismissLastNotice != null)
+                    {
                         this.DismissLastNotice();
+                        this.DismissLastNotice = null;
+                    }
                     try
                     {
                         this.GetUpdates();
@@ -602,9 +605,9 @@ namespace Artemis
                                         else
                                         {
                                             // Alert on due date changes
-                                            if (task.Due != tfTask.GetValue<DateTime?>("Due"))
+                                            if (task.Due != dueDate)
                                             {
-                                                if (tfTask.GetValue<DateTime?>("Due") == null)
+                                                if (dueDate == null)
                                                     NotificationDialog.Produce(
                                                         Strings.TaskForceSync_Task_DueRevoked,
                                                         task.GetDescriptiveText(),
@@ -612,15 +615,15 @@ namespace Artemis
                                                 else
                                                     NotificationDialog.Produce(
                                                         Strings.TaskForceSync_Task_DueChanged,
-                                                        String.Format(Strings.TaskForceSync_Task_DueChangedDetails, task.GetDescriptiveText(), tfTask.GetValue<DateTime?>("Due").Value),
+                                                        String.Format(Strings.TaskForceSync_Task_DueChangedDetails, task.GetDescriptiveText(), dueDate.Value),
                                                         NotificationDialog.Kind.Info);
                                             }
                                             // A null estimate on either side counts as zero. So
                                             // "no estimate" and "0 seconds" are treated as equal
                                             // and do not trigger a notice.
-                                            if ((task.Estimate ?? HourSpan.Zero) != HourSpan.FromSeconds(tfTask.GetValue<long?>("Estimate") ?? 0L))
+                                            if ((task.Estimate ?? HourSpan.Zero) != HourSpan.FromSeconds(t.Estimate ?? 0L))
                                             {
-                                                if (tfTask.GetValue<long?>("Estimate") == null)
+                                                if (t.Estimate == null)
                                                     NotificationDialog.Produce(
                                                         Strings.TaskForceSync_Task_EstimateRevoked,
                                                         task.GetDescriptiveText(),
@@ -628,7 +631,7 @@ namespace Artemis
                                                 else
                                                     NotificationDialog.Produce(
                                                         Strings.TaskForceSync_Task_EstimateChanged,
-                                                        String.Format(Strings.TaskForceSync_Task_EstimateChangedDetails, task.GetDescriptiveText(), HourSpan.FromSeconds(tfTask.GetValue<long?>("Estimate") ?? 0L)),
+                                                        String.Format(Strings.TaskForceSync_Task_EstimateChangedDetails, task.GetDescriptiveText(), HourSpan.FromSeconds(t.Estimate ?? 0L)),
                                                         NotificationDialog.Kind.Info);
                                             }
 
@@ -1524,6 +1527,7 @@ WHERE
                                                 var removables = task.CustomValues.Where(cv => customFieldIds.Any(cf => cf.Value == cv.Key)).Select(cv => cv.Key).ToArray();
                                                 removables.Each(key => task.CustomValues.Remove(key));
                                                 t.CustomValues.Each(cv => task.CustomValues.Add(getCustomFieldId(cv.CustomFieldId), cv.Value));
+                                                App.TaskInterlocker.Update(new Task[] { task }, false);
                                             }
                                         }
                                     }
@@ -2035,11 +2039,9 @@ WHERE
                                     cmd.Parameters.AddWithNullableValue("@taskForceId", taskId.Value);
                                     cmd.ExecuteNonQuery();
                                 }
-                                // Every key that was looked up is cached in customFieldIds,
-                                // including keys for unsubmitted fields, which are cached as 0. So
-                                // this filter also writes mirror values for fields the server
-                                // never received. The send diff compares against these values.
-                                t.CustomValues.Where(cv => customFieldIds.Any(cfid => cfid.Key == cv.Key)).Each(cv =>
+                                // Only the values that were sent (their field is known to the
+                                // server) are mirrored. The send diff compares against these values.
+                                t.CustomValues.Where(cv => getCustomFieldId(cv.Key) > 0).Each(cv =>
                                     {
                                         using (var cmd = db.CreateCommand())
                                         {
