@@ -202,7 +202,8 @@ namespace Artemis
 
     /// <summary>
     /// Colours evenly spread around the colour wheel, starting at red, at one saturation and
-    /// brightness (each 0 to 1).
+    /// brightness (each 0 to 1); the components are cut to bytes, so Config's default accent
+    /// 0x4883BF is the eighth of (12, 0.62, 0.75).
     /// </summary>
     public static IEnumerable<Color> GetColors(int count, double saturation, double value)
     {
@@ -211,10 +212,10 @@ namespace Artemis
         var hue = 6.0 * i / count;
         var sector = (int)Math.Floor(hue);
         var fraction = hue - sector;
-        byte v = (byte)Math.Round(255 * value);
-        byte p = (byte)Math.Round(255 * value * (1 - saturation));
-        byte q = (byte)Math.Round(255 * value * (1 - saturation * fraction));
-        byte t = (byte)Math.Round(255 * value * (1 - saturation * (1 - fraction)));
+        byte v = (byte)(255 * value);
+        byte p = (byte)(255 * value * (1 - saturation));
+        byte q = (byte)(255 * value * (1 - saturation * fraction));
+        byte t = (byte)(255 * value * (1 - saturation * (1 - fraction)));
         switch (sector)
         {
           case 0: yield return Color.FromRgb(v, t, p); break;

@@ -231,7 +231,7 @@ timeConsideredRange.IsChecked ?? false
                                 { "@taskId", this.Task.Id }
                             })
                             .Select(t => { t.RateId = newRate.Id; return t; }),
-                        true
+                        false
                     );
                 });
             }

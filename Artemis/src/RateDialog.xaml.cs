@@ -192,7 +192,7 @@ namespace Artemis
 			blocksPerHourLabel.Content = Strings.Label_BlocksPerHour;
 			cultureLabel.Content = Strings.Label_Culture;
 			CultureInfo dialogCulture = (CultureInfo)culture.SelectedItem;
-			currencyPreview.Content = dialogCulture == null ? "" : string.Format (Strings.RateDialog_CurrencyPreview, new RegionInfo (dialogCulture.LCID).CurrencyNativeName, 1000.ToString ("c", dialogCulture));
+			currencyPreview.Content = dialogCulture == null ? "" : string.Format (Strings.RateDialog_CurrencyPreview, new RegionInfo (dialogCulture.Name).CurrencyNativeName, 1000.ToString ("c", dialogCulture));
 			notesLabel.Content = Strings.Label_Notes;
 			ok.Content = Strings.Button_OK;
 			cancel.Content = Strings.Button_Cancel;
@@ -218,7 +218,7 @@ namespace Artemis
 			}
 
 			CultureInfo newCulture = (CultureInfo)e.AddedItems[0];
-			currencyPreview.Content = string.Format (Strings.RateDialog_CurrencyPreview, new RegionInfo (newCulture.LCID).CurrencyNativeName,
+			currencyPreview.Content = string.Format (Strings.RateDialog_CurrencyPreview, new RegionInfo (newCulture.Name).CurrencyNativeName,
 				1000.ToString ("c", newCulture));
 			if (oldChargeIsValid)
 				charge.Text = oldCharge.ToString ("c", newCulture);
@@ -230,7 +230,7 @@ namespace Artemis
 		{
 			// Throws if no culture is selected.
 			CultureInfo newCulture = (CultureInfo)culture.SelectedItem;
-			RegionInfo region = new RegionInfo (newCulture.LCID);
+			RegionInfo region = new RegionInfo (newCulture.Name);
 
 			if (name.Text.Trim().Length == 0)
 			{

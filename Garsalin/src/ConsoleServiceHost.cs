@@ -73,6 +73,7 @@ namespace Garsalin
                             Console.WriteLine("Stopping {0}...", hostableService.ServiceName);
                             hostableService.Stop();
                             isRunning = false;
+                            isPaused = false;
                         }
 
                         break;
@@ -94,8 +95,7 @@ namespace Garsalin
                         {
                             Console.WriteLine("Pausing {0}...", hostableService.ServiceName);
                             hostableService.Pause();
-                            // isPaused is only cleared by Continue, not by Stop. A service stopped
-                            // while paused is still reported as Paused after it is restarted.
+                            // Cleared by Continue, and by Stop.
                             isPaused = true;
                         }
 

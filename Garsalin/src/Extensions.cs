@@ -136,13 +136,13 @@ namespace Garsalin {
         }
 
         /// <summary>
-        /// Converts the text to T and hands it to onSuccess; text that is null or does not convert
-        /// calls onFailure instead.
+        /// Converts the text, read in the current culture as its callers write it, to T and hands
+        /// it to onSuccess; text that is null or does not convert calls onFailure instead.
         /// </summary>
         public static void ParseAs<T>(this string text, Action<T> onSuccess, Action onFailure = null) {
             T value;
             try {
-                value = (T)TypeDescriptor.GetConverter(typeof(T)).ConvertFromInvariantString(text);
+                value = (T)TypeDescriptor.GetConverter(typeof(T)).ConvertFromString(null, CultureInfo.CurrentCulture, text);
             }
             catch (Exception) {
                 if (onFailure != null) onFailure();

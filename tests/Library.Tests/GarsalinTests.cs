@@ -180,6 +180,63 @@ public class GarsalinTests
         Assert.Null(StringTableBase.ResourceManager.GetString("Missing", new CultureInfo("fr")));
     }
 
+    [Fact]
+    public void ParseAsReadsTheTextInTheCurrentCulture()
+    {
+        var culture = Thread.CurrentThread.CurrentCulture;
+        Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+        try
+        {
+            decimal charge = 0;
+            var failed = false;
+            "150,50".ParseAs<decimal>(c => charge = c, () => failed = true);
+            Assert.False(failed);
+            Assert.Equal(150.50m, charge);
+            "abc".ParseAs<decimal>(c => charge = c, () => failed = true);
+            Assert.True(failed);
+        }
+        finally
+        {
+            Thread.CurrentThread.CurrentCulture = culture;
+        }
+    }
+
+    class RecordingService : IHostableService
+    {
+        public static readonly List<string> Calls = new List<string>();
+        public bool CanPauseAndContinue { get { return true; } }
+        public bool CanStop { get { return true; } }
+        public string ServiceName { get { return "recorder"; } }
+        public void Continue() { Calls.Add("Continue"); }
+        public void Pause() { Calls.Add("Pause"); }
+        public void Start(string[] args) { Calls.Add("Start"); }
+        public void Stop() { Calls.Add("Stop"); }
+    }
+
+    [Fact]
+    public void ConsoleServiceHostForgetsThePauseWhenTheServiceStops()
+    {
+        var input = Console.In;
+        var output = Console.Out;
+        var written = new StringWriter();
+        // Pause, Stop, Start, then Continue (refused: not paused), Pause again, Exit.
+        Console.SetIn(new StringReader("3\n2\n1\n4\n3\n0\n"));
+        Console.SetOut(written);
+        try
+        {
+            ConsoleServiceHost.Host<RecordingService>();
+        }
+        finally
+        {
+            Console.SetIn(input);
+            Console.SetOut(output);
+        }
+
+        Assert.Equal(new[] { "Start", "Pause", "Stop", "Start", "Pause", "Stop" }, RecordingService.Calls);
+        Assert.Contains("ERROR: The service is not paused.", written.ToString());
+        Assert.Equal(2, written.ToString().Split(new[] { "currently Paused" }, StringSplitOptions.None).Length - 1);
+    }
+
     static void WriteResx(string path, params string[] pairs)
     {
         using (var writer = new ResXResourceWriter(path))
