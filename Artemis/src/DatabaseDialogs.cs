@@ -171,14 +171,6 @@ namespace Artemis
                     return;
                 }
 
-                // SqlCeEngine.CreateDatabase will not create over an existing file, so any file
-                // already at the path is deleted first. The save dialog's overwrite prompt is the
-                // only confirmation the user sees.
-                if (File.Exists(this.newDatabasePath.Text))
-                {
-                    File.Delete(this.newDatabasePath.Text);
-                }
-
                 string connectionString = null;
 
                 if (this.newDatabaseEncrypt.IsChecked == true)
@@ -214,6 +206,14 @@ namespace Artemis
                 {
                     connectionString = App.GenerateDatabaseConnectionString(
                         this.newDatabasePath.Text);
+                }
+
+                // SqlCeEngine.CreateDatabase will not create over an existing file, so any file
+                // already at the path is deleted once the password checks have passed. The save
+                // dialog's overwrite prompt is the only confirmation the user sees.
+                if (File.Exists(this.newDatabasePath.Text))
+                {
+                    File.Delete(this.newDatabasePath.Text);
                 }
 
                 // The engine is disposed once the file exists. No connection is kept, and the

@@ -270,8 +270,14 @@ namespace Artemis
 
         public static bool TryParse(string s, out HourSpan result)
         {
-            // Accepts only TimeSpan syntax, unlike Parse. "30:15" fails here because the hour
-            // field exceeds 23, so callers needing hour totals over a day should use Parse.
+            // Accepts only TimeSpan syntax, unlike Parse, save that a bare integer is read as
+            // hours, as Parse reads it. "30:15" fails here because the hour field exceeds 23, so
+            // callers needing hour totals over a day should use Parse.
+            if (int.TryParse(s, out int hours))
+            {
+                result = new HourSpan(new TimeSpan(hours / 24, hours % 24, 0, 0));
+                return true;
+            }
             if (TimeSpan.TryParse(s, out TimeSpan t))
             {
                 result = new HourSpan(t);

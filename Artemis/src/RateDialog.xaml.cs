@@ -168,6 +168,9 @@ namespace Artemis
 		public RateDialog ()
 		{
 			InitializeComponent();
+			// Filled here, before the Present methods select the rate's culture, since a
+			// selection made in an empty list is lost.
+			culture.ItemsSource = from c in CultureInfo.GetCultures (CultureTypes.SpecificCultures) orderby c.NativeName select c;
 		}
 
 		private void Window_Loaded (object sender, RoutedEventArgs e)
@@ -175,10 +178,6 @@ namespace Artemis
 			this.InstallZoom().VistaGlass();
 
 			RefreshLocale();
-
-			// Items are filled only after RefreshLocale, which leaves the preview blank when
-			// nothing is selected yet.
-			culture.ItemsSource = from c in CultureInfo.GetCultures (CultureTypes.SpecificCultures) orderby c.NativeName select c;
 		}
 
 		public void RefreshLocale()

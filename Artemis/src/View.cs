@@ -83,8 +83,9 @@ namespace Artemis {
 						}
 
 						// Builds a quoted IN list from the Guid values, e.g. 'a…', 'b…'. Only Guid
-						// strings are formatted into the SQL text here.
-						var taskColumnIdString = String.Join( ", ", taskColumnIds.Select(i => String.Format("'{0}'", i) ) );
+						// strings are formatted into the SQL text here. An empty list becomes the
+						// empty Guid, which matches no row, since IN () is not valid SQL.
+						var taskColumnIdString = String.Join( ", ", taskColumnIds.DefaultIfEmpty( Guid.Empty ).Select(i => String.Format("'{0}'", i) ) );
 						using( var com = db.CreateCommand() ) {
 							com.CommandText = String.Format( @"
 						DELETE FROM ViewTaskColumnAggregates WHERE ViewTaskColumnId IN ({0})
@@ -104,7 +105,7 @@ namespace Artemis {
 							com.ExecuteNonQuery();
 						}
 
-						var timeColumnIdString = String.Join( ", ", timeColumnIds.Select( i => String.Format( "'{0}'", i ) ) );
+						var timeColumnIdString = String.Join( ", ", timeColumnIds.DefaultIfEmpty( Guid.Empty ).Select( i => String.Format( "'{0}'", i ) ) );
 						using( var com = db.CreateCommand() ) {
 							com.CommandText = String.Format( @"
 						DELETE FROM ViewTimeColumnDistinctFilters WHERE ViewTimeColumnId IN ({0})

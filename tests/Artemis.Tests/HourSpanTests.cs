@@ -60,6 +60,9 @@ public class HourSpanTests
         // TryParse reads TimeSpan text only: an hour total past a day is refused.
         HourSpan parsed;
         Assert.False(HourSpan.TryParse("30:15", out parsed));
+        // A bare integer is hours, as Parse reads it.
+        Assert.True(HourSpan.TryParse("5", out parsed));
+        Assert.Equal(HourSpan.Parse("5"), parsed);
         Assert.Throws<ArgumentException>(() => HourSpan.Zero.CompareTo((object)TimeSpan.Zero));
     }
 }
