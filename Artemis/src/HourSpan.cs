@@ -275,7 +275,7 @@ namespace Artemis
             // callers needing hour totals over a day should use Parse.
             if (int.TryParse(s, out int hours))
             {
-                result = new HourSpan(new TimeSpan(hours / 24, hours % 24, 0, 0));
+                result = FromHours(hours);
                 return true;
             }
             if (TimeSpan.TryParse(s, out TimeSpan t))
